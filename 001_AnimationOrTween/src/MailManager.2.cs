@@ -1,0 +1,21 @@
+using Protocol;
+using UnityEngine;
+using Date = Utils.Date;
+
+/// <summary>
+/// None is zero, so an unset icon type shows none of these.
+/// </summary>
+public enum MailIconType
+{
+    None,
+    Gem,
+    Money,
+    Prop,
+}
+
+
+public enum PopShowType
+{
+    None,
+    Award_Get,
+}

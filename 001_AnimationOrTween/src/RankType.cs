@@ -1,0 +1,16 @@
+/// <summary>
+/// Values are positional: inserting a member renumbers every rank type after it.
+/// </summary>
+public enum RankType
+{
+    None,
+    Rank,
+    Dan,
+    Champion,
+    Length,
+    Kill,
+    Charm,
+    Tyrant,
+    Skin,
+    Fans,
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using Utils;
+
+/// <summary>
+/// None is zero, so a fresh value never means SyncLoginCer.
+/// </summary>
+public enum SDK_ENVIRONMENT
+{
+    None,
+    SyncLoginCer,
+}

@@ -1,0 +1,27 @@
+using ProtoBuf;
+using System.Collections.Generic;
+
+namespace netData
+{
+    /// <summary>
+    /// Wrapper message carrying a repeated list of mails under field 1.
+    /// </summary>
+    [ProtoContract(IgnoreListHandling = true)]
+    public class AddMailsData : IExtensible
+    {
+        /// <summary>
+        /// Readonly and pre-created, so reading appends to this list.
+        /// </summary>
+        private readonly System.Collections.Generic.List<MailData> _addList = new System.Collections.Generic.List<MailData>();
+        [ProtoMember(1, DataFormat = DataFormat.Default)]
+        public List<MailData> addList
+        {
+            get { return _addList; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+}
