@@ -17,7 +17,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
             int val0 = obj.sid;
             // Sid is written even when it is zero, unlike the ShareData counters, so the receiver
             // always sees it. Its header byte is (1 << 3) | 0 = 0x08.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val0, dest);
         }
         {   // uidList
@@ -97,7 +97,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
             // target's current value, so decoding into a reused object keeps its old number rather
             // than resetting it to 0.
             if (val0 != default(int)) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 // WriteInt32 sign-extends negative values to a 10-byte varint. For example, -1
                 // takes 10 bytes, while 300 takes 2 (0xAC 0x02).
                 ProtoWriter.WriteInt32(val0, dest);
@@ -106,14 +106,14 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         {   // dayNum
             int val0 = obj.dayNum;
             if (val0 != default(int)) {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val0, dest);
             }
         }
         {   // refreshTime
             long val0 = obj.refreshTime;
             if (val0 != default(long)) {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 // This is the only 64-bit field of the message and must stay paired with ReadInt64
                 // in Read. As a varint it takes from 1 to 10 bytes.
                 ProtoWriter.WriteInt64(val0, dest);
@@ -122,14 +122,14 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         {   // clickShare
             int val0 = obj.clickShare;
             if (val0 != default(int)) {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val0, dest);
             }
         }
         {   // clickDown
             int val0 = obj.clickDown;
             if (val0 != default(int)) {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val0, dest);
             }
         }
@@ -211,12 +211,12 @@ public sealed partial class ProtocolSeralizer : TypeModel {
             int val0 = obj.regTime;
             // regTime and nowTime are written unconditionally, zero included, with headers 0x08
             // and 0x10.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val0, dest);
         }
         {   // nowTime
             int val0 = obj.nowTime;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val0, dest);
         }
         {   // daylist
@@ -224,7 +224,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
             if (val0 != null) { foreach (var val1 in val0) { // daylist
                 // Lists are written unpacked, with one header and one varint per element. For
                 // example, [5, 7] becomes 0x18 0x05 0x18 0x07.
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val1, dest);
                 }
             }
@@ -232,7 +232,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         {   // getList
             List<int> val0 = obj.getList;
             if (val0 != null) { foreach (var val1 in val0) { // getList
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val1, dest);
                 }
             }
@@ -240,7 +240,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         {   // dayBeforelist
             List<int> val0 = obj.dayBeforelist;
             if (val0 != null) { foreach (var val1 in val0) { // dayBeforelist
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val1, dest);
                 }
             }
@@ -248,7 +248,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         {   // getBeforeList
             List<int> val0 = obj.getBeforeList;
             if (val0 != null) { foreach (var val1 in val0) { // getBeforeList
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val1, dest);
                 }
             }
@@ -299,7 +299,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
                             j = ProtoReader.StartSubItem(source);
                             // HasSubValue stays true until the byte count from the block's length
                             // prefix is used up, so an empty packed block adds nothing.
-                            while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+                            while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                                 int k;
                                 k = source.ReadInt32();
                                 val0.Add(k);
@@ -325,7 +325,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
                         if (val0 == null) val0 = new List<int>();
                         if (source.WireType == WireType.String) { SubItemToken j;
                             j = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+                            while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                                 int k;
                                 k = source.ReadInt32();
                                 val0.Add(k);
@@ -348,7 +348,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
                         if (val0 == null) val0 = new List<int>();
                         if (source.WireType == WireType.String) { SubItemToken j;
                             j = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+                            while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                                 int k;
                                 k = source.ReadInt32();
                                 val0.Add(k);
@@ -371,7 +371,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
                         if (val0 == null) val0 = new List<int>();
                         if (source.WireType == WireType.String) { SubItemToken j;
                             j = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+                            while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                                 int k;
                                 k = source.ReadInt32();
                                 val0.Add(k);
@@ -466,7 +466,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
             if (val0 != null) { foreach (var val1 in val0) { // delList
                 // Ids go out unpacked as 64-bit varints with header (2 << 3) | 0 = 0x10. Read also
                 // accepts them packed.
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(val1, dest);
                 }
             }
@@ -512,7 +512,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
                         // reads 64-bit values.
                         if (source.WireType == WireType.String) { SubItemToken j;
                             j = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+                            while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                                 long k;
                                 k = source.ReadInt64();
                                 val0.Add(k);
@@ -696,7 +696,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         {   // id
             int val0 = obj.id;
             if (val0 != default(int)) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val0, dest);
             }
         }
@@ -710,35 +710,35 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         {   // length
             int val0 = obj.length;
             if (val0 != default(int)) {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val0, dest);
             }
         }
         {   // bodyRes
             int val0 = obj.bodyRes;
             if (val0 != default(int)) {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val0, dest);
             }
         }
         {   // headRes
             int val0 = obj.headRes;
             if (val0 != default(int)) {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val0, dest);
             }
         }
         {   // lightRes
             int val0 = obj.lightRes;
             if (val0 != default(int)) {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val0, dest);
             }
         }
         {   // tipRes
             int val0 = obj.tipRes;
             if (val0 != default(int)) {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val0, dest);
             }
         }
@@ -756,7 +756,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         {   // angle
             int val0 = obj.angle;
             if (val0 != default(int)) {
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val0, dest);
             }
         }
@@ -776,28 +776,28 @@ public sealed partial class ProtocolSeralizer : TypeModel {
             bool val0 = obj.acceleration;
             // False is the default and is omitted. True is written as the single varint byte 0x01.
             if (val0 != default(bool)) {
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(val0, dest);
             }
         }
         {   // width
             int val0 = obj.width;
             if (val0 != default(int)) {
-                ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val0, dest);
             }
         }
         {   // eyeRes
             int val0 = obj.eyeRes;
             if (val0 != default(int)) {
-                ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val0, dest);
             }
         }
         {   // ghostRes
             int val0 = obj.ghostRes;
             if (val0 != default(int)) {
-                ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val0, dest);
             }
         }
@@ -806,7 +806,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
             if (val0 != default(int)) {
                 // The header is (15 << 3) | 0 = 0x78, the last single-byte header. Field numbers
                 // from 16 up need two-byte headers.
-                ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val0, dest);
             }
         }

@@ -129,7 +129,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
                 SubItemToken token = ProtoReader.StartSubItem(source);
                 // Null is passed here, so every element is a new MapPointData, never a merge into
                 // an earlier one.
-                global::netData.MapPointData item = ProtocolSeralizer.Read(null, source);
+                global::netData.MapPointData item = ProtocolSeralizer.Read((global::netData.MapPointData)null, source);
                 ProtoReader.EndSubItem(token, source);
                 target.Add(item);
               }
@@ -217,7 +217,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         if (id != 0) {
           // Tag byte = (field << 3) | wire type. For field 1 as Varint that is 0x08, and fields 1
           // to 15 always fit in one tag byte.
-          ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
           ProtoWriter.WriteInt32(id, dest);
         }
         global::netData.MapPointData headPoint = val.headPoint;
@@ -233,7 +233,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         // tag, while 90 costs 2 (tag 0x18 plus one value byte).
         int angle = val.angle;
         if (angle != 0) {
-          ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
           ProtoWriter.WriteInt32(angle, dest);
         }
         List<int> eatFoods = val.eatFoods;
@@ -242,28 +242,28 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         if (eatFoods != null) {
           List<int> foods = eatFoods;
           foreach (int item in foods) {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(item, dest);
           }
         }
         int toAngle = val.toAngle;
         if (toAngle != 0) {
-          ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
           ProtoWriter.WriteInt32(toAngle, dest);
         }
         bool acceleration = val.acceleration;
         if (acceleration) {
-          ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
           ProtoWriter.WriteBoolean(acceleration, dest);
         }
         int foodLength = val.foodLength;
         if (foodLength != 0) {
-          ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
           ProtoWriter.WriteInt32(foodLength, dest);
         }
         bool invincible = val.invincible;
         if (invincible) {
-          ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
           ProtoWriter.WriteBoolean(invincible, dest);
         }
         // Unknown fields kept from an earlier read go out last, after all known fields.
@@ -340,7 +340,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
               SubItemToken token = ProtoReader.StartSubItem(source);
               // Reads varints until the packed block's length is used up. An empty block adds no
               // items.
-              while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+              while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                 foods.Add(source.ReadInt32());
               }
               ProtoReader.EndSubItem(token, source);
@@ -413,7 +413,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         }
         int myRank = val.myRank;
         if (myRank != 0) {
-          ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
           ProtoWriter.WriteInt32(myRank, dest);
         }
         string name = val.name;
@@ -425,7 +425,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         }
         int foodLength = val.foodLength;
         if (foodLength != 0) {
-          ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
           ProtoWriter.WriteInt32(foodLength, dest);
         }
         global::netData.MapPointData point = val.point;
@@ -437,7 +437,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         }
         int teamId = val.teamId;
         if (teamId != 0) {
-          ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
           ProtoWriter.WriteInt32(teamId, dest);
         }
         ProtoWriter.AppendExtensionData(val, dest);
@@ -553,7 +553,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
           foreach (int snakeId in snakeIds) {
             // Snake and food ids are written unpacked, with one tag byte per id. 3 ids below 128
             // cost 6 bytes.
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(snakeId, dest);
           }
         }
@@ -561,7 +561,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         if (removeFoods != null) {
           List<int> foodIds = removeFoods;
           foreach (int foodId in foodIds) {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(foodId, dest);
           }
         }
@@ -588,7 +588,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         int serialId = val.serialId;
         // A serialId of 0 is not sent and cannot be told apart from an absent one.
         if (serialId != 0) {
-          ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
           ProtoWriter.WriteInt32(serialId, dest);
         }
         ProtoWriter.AppendExtensionData(val, dest);
@@ -618,7 +618,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
               List<global::netData.SnakeMoveData> target = moves;
               SubItemToken token = ProtoReader.StartSubItem(source);
               // Every move is read into a new object, never merged into an existing list entry.
-              global::netData.SnakeMoveData move = ProtocolSeralizer.Read(null, source);
+              global::netData.SnakeMoveData move = ProtocolSeralizer.Read((global::netData.SnakeMoveData)null, source);
               ProtoReader.EndSubItem(token, source);
               target.Add(move);
             }
@@ -647,7 +647,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
             }
             else {
               SubItemToken token = ProtoReader.StartSubItem(source);
-              while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+              while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                 ids.Add(source.ReadInt32());
               }
               ProtoReader.EndSubItem(token, source);
@@ -675,7 +675,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
             }
             else {
               SubItemToken token = ProtoReader.StartSubItem(source);
-              while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+              while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                 ids.Add(source.ReadInt32());
               }
               ProtoReader.EndSubItem(token, source);
@@ -699,7 +699,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
               SubItemToken token = ProtoReader.StartSubItem(source);
               // Each added snake goes through the full SnakeData reader, including keeping its own
               // unknown fields.
-              global::netData.SnakeData snake = ProtocolSeralizer.Read(null, source);
+              global::netData.SnakeData snake = ProtocolSeralizer.Read((global::netData.SnakeData)null, source);
               ProtoReader.EndSubItem(token, source);
               target.Add(snake);
             }
@@ -721,7 +721,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
             do {
               List<global::netData.FoodData> target = foods;
               SubItemToken token = ProtoReader.StartSubItem(source);
-              global::netData.FoodData food = ProtocolSeralizer.Read(null, source);
+              global::netData.FoodData food = ProtocolSeralizer.Read((global::netData.FoodData)null, source);
               ProtoReader.EndSubItem(token, source);
               target.Add(food);
             }
@@ -764,7 +764,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         }
         int myRank = val.myRank;
         if (myRank != 0) {
-          ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
           ProtoWriter.WriteInt32(myRank, dest);
         }
         List<global::netData.SnakeRankData> list = val.list;
@@ -819,7 +819,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
             do {
               List<global::netData.SnakeRankData> target = ranks;
               SubItemToken token = ProtoReader.StartSubItem(source);
-              global::netData.SnakeRankData rank = ProtocolSeralizer.Read(null, source);
+              global::netData.SnakeRankData rank = ProtocolSeralizer.Read((global::netData.SnakeRankData)null, source);
               ProtoReader.EndSubItem(token, source);
               target.Add(rank);
             }
@@ -876,13 +876,13 @@ public sealed partial class ProtocolSeralizer : TypeModel {
         }
         int killNum = val.killNum;
         if (killNum != 0) {
-          ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
           ProtoWriter.WriteInt32(killNum, dest);
         }
         bool isNew = val.isNew;
         // False is the default and is not written. True costs 2 bytes: tag 0x18 and value 1.
         if (isNew) {
-          ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+          ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
           ProtoWriter.WriteBoolean(isNew, dest);
         }
         // Unknown fields kept from reading are written after the known ones.

@@ -71,37 +71,37 @@ public sealed partial class ProtocolSeralizer : TypeModel
         // False is never written. A reader that sees no field 2 leaves isConcern unchanged.
         if (isConcern)
         {
-            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteBoolean(isConcern, dest);
         }
         bool isBlack = instance.isBlack;
         if (isBlack)
         {
-            ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteBoolean(isBlack, dest);
         }
         int cNum = instance.cNum;
         if (cNum != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(cNum, dest);
         }
         int fNum = instance.fNum;
         if (fNum != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(fNum, dest);
         }
         int eNum = instance.eNum;
         if (eNum != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(eNum, dest);
         }
         int bNum = instance.bNum;
         if (bNum != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(bNum, dest);
         }
         // Extension data captured by Read is appended after all known fields, which lets unknown
@@ -185,74 +185,74 @@ public sealed partial class ProtocolSeralizer : TypeModel
     {
         if (instance.GetType() != typeof(global::netData.StoreData)) TypeModel.ThrowUnexpectedSubtype(typeof(global::netData.StoreData), instance.GetType());
         var val = instance.id;
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         // id is written as a 64-bit varint. A negative id takes the full 10 bytes.
         ProtoWriter.WriteInt64(val, dest);
         var val2 = instance.tabType;
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(val2, dest);
         var val3 = instance.itemId;
-        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(val3, dest);
         int num = instance.num;
         // The skipped default for num is 1, not 0. A quantity of 1 costs no bytes on the wire, and
         // it reads back as 1 only if a newly constructed StoreData starts with num equal to 1.
         if (num != 1)
         {
-            ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         int order = instance.order;
         if (order != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(order, dest);
         }
         bool hot = instance.hot;
         if (hot)
         {
-            ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteBoolean(hot, dest);
         }
         int currType = instance.currType;
         if (currType != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(currType, dest);
         }
         int price = instance.price;
         // price is written unconditionally, so a price of 0 is sent explicitly. A negative Int32
         // is sign-extended to a 10-byte varint.
-        ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(price, dest);
         int discPrice = instance.discPrice;
         if (discPrice != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(discPrice, dest);
         }
         int startTime = instance.startTime;
         if (startTime != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(startTime, dest);
         }
         int endTime = instance.endTime;
         if (endTime != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(endTime, dest);
         }
         int purchNum = instance.purchNum;
         if (purchNum != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(purchNum, dest);
         }
         int purchRef = instance.purchRef;
         if (purchRef != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(purchRef, dest);
         }
         // A null reqList and an empty one both write nothing, and the reader cannot tell them
@@ -429,7 +429,7 @@ public sealed partial class ProtocolSeralizer : TypeModel
         }
         // nowTime is written even when it is 0, so every StoreDatas message carries it.
         var val = instance.nowTime;
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -581,7 +581,7 @@ public sealed partial class ProtocolSeralizer : TypeModel
         // A roomId of 0 is not sent, so the reader keeps the value it already has.
         if (val2 != default(global::System.Int64))
         {
-            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt64(val2, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -633,7 +633,7 @@ public sealed partial class ProtocolSeralizer : TypeModel
         int lv = instance.lv;
         if (lv != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(lv, dest);
         }
         // exp and money are Int64. The reader must use ReadInt64 for fields 2 and 3 to accept
@@ -641,19 +641,19 @@ public sealed partial class ProtocolSeralizer : TypeModel
         long exp = instance.exp;
         if (exp != default(global::System.Int64))
         {
-            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt64(exp, dest);
         }
         long money = instance.money;
         if (money != default(global::System.Int64))
         {
-            ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt64(money, dest);
         }
         int maxLen = instance.maxLen;
         if (maxLen != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(maxLen, dest);
         }
         int killNum = instance.killNum;
@@ -661,37 +661,37 @@ public sealed partial class ProtocolSeralizer : TypeModel
         {
             // For example, killNum 300 is written as header 5*8+0 = 40 followed by the two varint
             // bytes 0xAC 0x02.
-            ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(killNum, dest);
         }
         int maxKill = instance.maxKill;
         if (maxKill != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(maxKill, dest);
         }
         int maxCombo = instance.maxCombo;
         if (maxCombo != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(maxCombo, dest);
         }
         int winNum = instance.winNum;
         if (winNum != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(winNum, dest);
         }
         int dan = instance.dan;
         if (dan != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(dan, dest);
         }
         int score = instance.score;
         if (score != default(global::System.Int32))
         {
-            ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(score, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);

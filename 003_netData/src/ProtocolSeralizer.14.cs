@@ -616,7 +616,7 @@ private static netData.UsersData Read(netData.UsersData obj, ProtoBuf.ProtoReade
 	}
 	return -1;
 }
- protected internal override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest) {
+ protected override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest) {
 	switch(key) {
 	// A key with no case writes nothing and raises no error.
 	default:

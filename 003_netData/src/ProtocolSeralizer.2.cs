@@ -75,7 +75,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
 				SubItemToken token = ProtoReader.StartSubItem(b);
 				// Passing null makes each element a fresh instance rather than merging into an
 				// existing one.
-				BattleEndCharData item = Read(null, b);
+				BattleEndCharData item = Read((BattleEndCharData)null, b);
 				ProtoReader.EndSubItem(token, b);
 				list2.Add(item);
 			}
@@ -313,7 +313,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
 			{
 				List<BattleInviteChar> list2 = list;
 				SubItemToken token = ProtoReader.StartSubItem(b);
-				BattleInviteChar item = Read(null, b);
+				BattleInviteChar item = Read((BattleInviteChar)null, b);
 				ProtoReader.EndSubItem(token, b);
 				list2.Add(item);
 			}
@@ -657,7 +657,7 @@ public sealed partial class ProtocolSeralizer : TypeModel {
 				{
 					List<BattleRoomData> list2 = list;
 					SubItemToken token = ProtoReader.StartSubItem(b);
-					BattleRoomData item = Read(null, b);
+					BattleRoomData item = Read((BattleRoomData)null, b);
 					ProtoReader.EndSubItem(token, b);
 					list2.Add(item);
 				}

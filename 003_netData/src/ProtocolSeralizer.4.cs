@@ -445,7 +445,7 @@ public sealed partial class ProtocolSeralizer : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(source);
 					// Each room is read into a new object, so entries never merge into one
 					// another.
-					netData.ChatRoomData item = ProtocolSeralizer.Read(null, source);
+					netData.ChatRoomData item = ProtocolSeralizer.Read((netData.ChatRoomData)null, source);
 					ProtoReader.EndSubItem(token, source);
 					target.Add(item);
 				}

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace ProtoBuf
-{
     public sealed partial class ProtocolSeralizer : TypeModel
     {
         /// <summary>
@@ -427,7 +425,7 @@ namespace ProtoBuf
                             // Each element is read as a new object from a null start. Nested
                             // element bytes are bounded by StartSubItem and EndSubItem, so a short
                             // element cannot read into the next field.
-                            global::netData.giveUserData item = global::ProtoBuf.ProtocolSeralizer.Read((global::netData.giveUserData)null, b);
+                            global::netData.giveUserData item = global::ProtocolSeralizer.Read((global::netData.giveUserData)null, b);
                             ProtoReader.EndSubItem(t, b);
                             _giveList_.Add(item);
                         } while(b.TryReadFieldHeader(fn));
@@ -444,7 +442,7 @@ namespace ProtoBuf
                         int fn = b.FieldNumber;
                         do {
                             SubItemToken t = ProtoReader.StartSubItem(b);
-                            global::netData.ItemData item = global::ProtoBuf.ProtocolSeralizer.Read((global::netData.ItemData)null, b);
+                            global::netData.ItemData item = global::ProtocolSeralizer.Read((global::netData.ItemData)null, b);
                             ProtoReader.EndSubItem(t, b);
                             _itemList_.Add(item);
                         } while(b.TryReadFieldHeader(fn));
@@ -461,7 +459,7 @@ namespace ProtoBuf
                         int fn = b.FieldNumber;
                         do {
                             SubItemToken t = ProtoReader.StartSubItem(b);
-                            global::netData.EquipData item = global::ProtoBuf.ProtocolSeralizer.Read((global::netData.EquipData)null, b);
+                            global::netData.EquipData item = global::ProtocolSeralizer.Read((global::netData.EquipData)null, b);
                             ProtoReader.EndSubItem(t, b);
                             _equipList_.Add(item);
                         } while(b.TryReadFieldHeader(fn));
@@ -600,7 +598,7 @@ namespace ProtoBuf
                         int fn = b.FieldNumber;
                         do {
                             SubItemToken t = ProtoReader.StartSubItem(b);
-                            global::netData.PhotoData item = global::ProtoBuf.ProtocolSeralizer.Read((global::netData.PhotoData)null, b);
+                            global::netData.PhotoData item = global::ProtocolSeralizer.Read((global::netData.PhotoData)null, b);
                             ProtoReader.EndSubItem(t, b);
                             _photoList_.Add(item);
                         } while(b.TryReadFieldHeader(fn));
@@ -734,5 +732,3 @@ namespace ProtoBuf
         } 
 
     }
-
-}

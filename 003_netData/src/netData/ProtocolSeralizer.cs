@@ -3,14 +3,52 @@ using System.Collections.Generic;
 using ProtoBuf.Meta;
 using ProtoBuf;
 
-namespace netData
-{
+using netData;
     sealed public partial class ProtocolSeralizer : TypeModel
     {
         /// <summary>
-        /// Maps each contract type to an index. It is not filled in this part of the class.
+        /// Maps each contract type to its key, the case number that Serialize and Deserialize use
+        /// for it; the static constructor fills it in key order.
         /// </summary>
         static readonly System.Collections.Generic.Dictionary<System.Type, int> knownTypes = new System.Collections.Generic.Dictionary<System.Type, int>();
+
+        static ProtocolSeralizer()
+        {
+            System.Type[] types = {
+            typeof(AccRegisterData), typeof(ActivityData), typeof(ActivitysData), typeof(AddItemsData),
+            typeof(AddMailData), typeof(AddMailsData), typeof(AddSociasData), typeof(ApcAdminData),
+            typeof(ApcData), typeof(AwardData), typeof(AwardListData), typeof(BattleCharData),
+            typeof(BattleData), typeof(BattleEndCharData), typeof(BattleEndCharsData),
+            typeof(BattleInviteChar), typeof(BattleInviteChars), typeof(BattleReturnData),
+            typeof(BattleRoomData), typeof(BattleRoomsData), typeof(BindAccData), typeof(BindMobileData),
+            typeof(BoolData), typeof(BroadcastRoomInfo), typeof(CharBaseData), typeof(CharDanData),
+            typeof(CharInitData), typeof(ChatData), typeof(ChatRoomData), typeof(ChatRoomsData),
+            typeof(CreateParamsData), typeof(DoubleIntData), typeof(DoubleLongData),
+            typeof(DoubleStringData), typeof(EnemyData), typeof(EnterRoomData), typeof(EquipData),
+            typeof(FloatData), typeof(FoodData), typeof(FoodsData), typeof(GiveData), typeof(giveUserData),
+            typeof(GiveUserData), typeof(GiveUsersData), typeof(HeartData), typeof(IntData),
+            typeof(IntListData), typeof(IntoGameBattleRoome), typeof(InviteData), typeof(InviteInfo),
+            typeof(IosFuncData), typeof(ItemData), typeof(ItemsData), typeof(JoinTeamSuccInfo),
+            typeof(LocalBattleData), typeof(LocalEnemyData), typeof(LoginParamsData),
+            typeof(LoginPspParamsData), typeof(LongData), typeof(LongDatas), typeof(LongIntData),
+            typeof(MailData), typeof(MailsData), typeof(MapPointData), typeof(MobileParamsData),
+            typeof(OpenRoomData), typeof(OutRoomData), typeof(OverEnemyInfoData), typeof(OverInfoData),
+            typeof(PhotoData), typeof(PhotosData), typeof(PhotoStateData), typeof(PspParamsData),
+            typeof(QuickParamsData), typeof(RankData), typeof(RankParams), typeof(RanksData),
+            typeof(ReqData), typeof(RobotData), typeof(RoomCharInfoData), typeof(RoomData), typeof(RoomInfo),
+            typeof(ServerConnData), typeof(ServerIpData), typeof(ServerUserList), typeof(ServerUsersData),
+            typeof(ShareData), typeof(SignsData), typeof(SingleCharsData), typeof(SkinsData),
+            typeof(SmsRegisterData), typeof(SnakeData), typeof(SnakeMoveData), typeof(SnakeRankData),
+            typeof(SnakesMoveData), typeof(SnakesRankData), typeof(SociaData), typeof(SocialOperate),
+            typeof(StoreData), typeof(StoreDatas), typeof(StringData), typeof(StringListData),
+            typeof(TeamRoomData), typeof(UpCharData), typeof(UseItemData), typeof(UserData),
+            typeof(UserPhotosData), typeof(UserPosition), typeof(UsersData)
+            };
+            for (int i = 0; i < types.Length; i++)
+            {
+                knownTypes.Add(types[i], i);
+            }
+        }
         /// <summary>
         /// Writes fields in ascending number order. Null or "" strings are skipped, so they read
         /// back as "".
@@ -417,7 +455,7 @@ namespace netData
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
                             // Passing null makes each child a new instance, so no entry is merged
                             // into an existing one.
-                            netData.ActivityData newItem = Read(null, source);
+                            netData.ActivityData newItem = Read((netData.ActivityData)null, source);
                             ProtoBuf.ProtoReader.EndSubItem(token, source);
                             addList_hook.Add(newItem);
                         }
@@ -479,7 +517,7 @@ namespace netData
                         do
                         {
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            netData.ItemData newItem = Read(null, source);
+                            netData.ItemData newItem = Read((netData.ItemData)null, source);
                             ProtoBuf.ProtoReader.EndSubItem(token, source);
                             addList_hook.Add(newItem);
                         }
@@ -635,7 +673,7 @@ namespace netData
                         do
                         {
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            netData.AwardData newItem = Read(null, source);
+                            netData.AwardData newItem = Read((netData.AwardData)null, source);
                             ProtoBuf.ProtoReader.EndSubItem(token, source);
                             awardList_hook.Add(newItem);
                         }
@@ -697,7 +735,7 @@ namespace netData
                         do
                         {
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            netData.MailData newItem = Read(null, source);
+                            netData.MailData newItem = Read((netData.MailData)null, source);
                             ProtoBuf.ProtoReader.EndSubItem(token, source);
                             addList_hook.Add(newItem);
                         }
@@ -759,7 +797,7 @@ namespace netData
                         do
                         {
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            netData.SociaData newItem = Read(null, source);
+                            netData.SociaData newItem = Read((netData.SociaData)null, source);
                             ProtoBuf.ProtoReader.EndSubItem(token, source);
                             addList_hook.Add(newItem);
                         }
@@ -867,4 +905,3 @@ namespace netData
             return obj;
         }
     }
-}

@@ -1,9 +1,8 @@
 using netData;
 using ProtoBuf;
 using ProtoBuf.Serializers;
+using ProtoBuf.Meta;
 
-namespace ProtoBuf.Meta
-{
     public sealed partial class ProtocolSeralizer : TypeModel
     {
 		/// <summary>
@@ -11,7 +10,7 @@ namespace ProtoBuf.Meta
 		/// the instance to fill, or null so that Read can create one, and source is already
 		/// positioned at that message's data. The object returned is the filled message.
 		/// </summary>
-		protected internal override object Deserialize(int key, object value, ProtoReader source)
+		protected override object Deserialize(int key, object value, ProtoReader source)
 	{
 		// Keys run 0 to 108 with no gaps, one per message type. They carry no meaning beyond
 		// position, so inserting or removing a case shifts every later key and breaks streams tied
@@ -140,4 +139,3 @@ namespace ProtoBuf.Meta
 	}
         
     }
-}
