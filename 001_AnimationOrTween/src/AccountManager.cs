@@ -162,7 +162,7 @@ public class AccountManager
 
 	public bool CanRequestSms(MobileRequestCDType type)
 	{
-		if (type == MobileRequestCDType.BindMobile)
+		if (type == MobileRequestCDType.Bind)
 		{
 			return PlayerPrefsManager.Instance.GetBindMobileTime() == 0L || CommonHelper.ServerTimestamp - PlayerPrefsManager.Instance.GetBindMobileTime() > 60L;
 		}
@@ -183,7 +183,7 @@ public class AccountManager
 
 	public long GetRequestTime(MobileRequestCDType type)
 	{
-		if (type == MobileRequestCDType.BindMobile)
+		if (type == MobileRequestCDType.Bind)
 		{
 			long num = CommonHelper.ServerTimestamp - PlayerPrefsManager.Instance.GetBindMobileTime();
 			if (num < 60L)
@@ -235,7 +235,7 @@ public class AccountManager
 
 	public void SetRequestTime(MobileRequestCDType type, long time)
 	{
-		if (type == MobileRequestCDType.BindMobile)
+		if (type == MobileRequestCDType.Bind)
 		{
 			PlayerPrefsManager.Instance.SetBindMobileTime(CommonHelper.ServerTimestamp);
 		}

@@ -7,8 +7,8 @@ public class BattleLoadingView : IView
 {
     protected override void Init()
     {
-        this.m_Layer = IView.UILayer.Loading;
-        this.m_StackMode = IView.StackMode.Overlay;
+        this.m_Layer = UILayer.Loading;
+        this.m_StackMode = StackMode.Overlay;
 
     }
 
@@ -16,9 +16,9 @@ public class BattleLoadingView : IView
     /// <summary>
     /// Wait keeps the screen open when escape is pressed.
     /// </summary>
-    public override IView.EscapeState OnEscape()
+    public override EscapeState OnEscape()
     {
-        return IView.EscapeState.Wait;
+        return EscapeState.Wait;
     }
 
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using CoClass;
 using System.Collections.Generic;
 
 public class BattleLocView : IView

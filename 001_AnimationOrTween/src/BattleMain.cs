@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using netData;
-using business;
 /// <summary>
 /// Drives the battle scene each frame: spawns snakes and food that have come into view, updates
 /// them, runs the match clock and sends the keep-alive.

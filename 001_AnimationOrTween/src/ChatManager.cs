@@ -78,7 +78,7 @@ public class ChatManager
             return;
         }
         //已收到的消息
-        if (data.type != (int)ChatType.PrivateType)
+        if (data.type != (int)ChatType.PrivateChatType)
         {
             //公共聊天
             List<ChatData> msgList = null;

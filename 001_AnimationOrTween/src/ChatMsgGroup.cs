@@ -40,7 +40,7 @@ public class ChatMsgGroup : IGroup
         m_Uid = data.uid;
         // Named by timestamp for ChatView.SortByTime.
         m_UIGameObj.name = data.atTime.ToString();
-        if (data.type == (int)ChatType.LocalType)
+        if (data.type == (int)ChatType.HornType)
         {
             m_LblConent.text = System.Text.Encoding.UTF8.GetString(data.msg);
         }
@@ -64,7 +64,7 @@ public class ChatMsgGroup : IGroup
             m_SpWomen.gameObject.SetActive(false);
             m_SpMen.gameObject.SetActive(false);
         }
-        else if (data.sex == (int)ChatSex.Men)
+        else if (data.sex == (int)Sex.Men)
         {
             m_SpWomen.gameObject.SetActive(false);
             m_SpMen.gameObject.SetActive(true);

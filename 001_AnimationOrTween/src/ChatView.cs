@@ -139,13 +139,13 @@ public class ChatView : IView
     }
 
     /// <summary>
-    /// The public tab also shows LocalType messages. Messages for other tabs only refresh that
+    /// The public tab also shows HornType messages. Messages for other tabs only refresh that
     /// tab's unread marker.
     /// </summary>
     private void AddChatMsg(netData.ChatData data)
     {
         if ((int)m_ChatType == data.type ||
-            (m_ChatType == ChatType.CommonalityType && data.type == (int)ChatType.LocalType))
+            (m_ChatType == ChatType.CommonalityType && data.type == (int)ChatType.HornType))
         {
             // Private messages from or to anyone other than the open partner are not drawn here;
             // the private group is notified instead.

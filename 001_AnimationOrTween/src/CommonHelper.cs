@@ -1,7 +1,6 @@
 using System;
 using System.Security.Cryptography;
 using System.Text;
-using Network;
 using UnityEngine;
 using System.Globalization;
 using System.IO;

@@ -1,4 +1,3 @@
-using U3DEX;
 using UnityEngine;
 
 [ExecuteInEditMode]

@@ -1,4 +1,3 @@
-using QTFramework;
 ///用来接收逻辑层广播过来的消息框，统一控制消息框显示；
 public class DialogPopView : IView
 {

@@ -47,3 +47,42 @@ public enum ECropHeadType
     TakePhoto = 0,
     GallaryChoose,
 }
+
+/// <summary>
+/// Index of a part in an item's groupSource ("face#head#body").
+/// </summary>
+public enum E_CostumeType
+{
+    E_Face = 0,
+    E_Head,
+    E_Body,
+}
+
+/// <summary>
+/// Team ids the battle server sends; 0 is no team.
+/// </summary>
+public enum ETeamId
+{
+    Red = 1,
+    Blue,
+    Yellow,
+}
+
+/// <summary>
+/// BattlefieldConfig ids.
+/// </summary>
+public enum EBattlefield
+{
+    Normal = 1,
+    Endless = 2,
+    Multiple = 3,
+}
+
+/// <summary>
+/// BattlefieldDesc.m_type values that lead to ResultView (2 is the team result).
+/// </summary>
+public enum UIType
+{
+    Normal = 1,
+    Arcade = 3,
+}

@@ -18,14 +18,14 @@ using System.Xml;
         public int m_lv;
 
         /// <summary>
-        /// Selects the root named FaceConfig and its ExpDesc children; any other root makes it
+        /// Selects the root named ExpConfig and its ExpDesc children; any other root makes it
         /// return null.
         /// </summary>
         public static ExpDesc[] Parse(string xmlText)
         {
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.LoadXml(xmlText);
-            XmlNode xmlNode = xmlDoc.SelectSingleNode("FaceConfig");
+            XmlNode xmlNode = xmlDoc.SelectSingleNode("ExpConfig");
             if (xmlNode == null) return null;
             List<ExpDesc> descList = new List<ExpDesc>();
             XmlNodeList xmlList = xmlNode.SelectNodes("ExpDesc");

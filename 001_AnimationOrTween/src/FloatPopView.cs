@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using QTFramework;
 using UnityEngine;
 
 ///用来接收逻辑层广播过来的飘字，统一控制飘字的显示及个数

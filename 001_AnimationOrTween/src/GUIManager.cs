@@ -148,7 +148,7 @@ public class GUIManager : MonoBehaviour
         {
             return;
         }
-        else if (view.CurStatckMode == StackMode.Solid)
+        else if (view.CurStatckMode == StackMode.FullOnly)
         {
             if (m_UIStack.Count > 0)
             {
@@ -175,7 +175,7 @@ public class GUIManager : MonoBehaviour
         }
         else if (view.CurStatckMode == StackMode.OverMain)//解决同时弹出注册界面和提示界面，存入栈之后，都会关闭界面的BUG。
         {
-            // With an empty stack an OverMain view is not recorded at all, unlike a Solid view.
+            // With an empty stack an OverMain view is not recorded at all, unlike a FullOnly view.
             if (m_UIStack.Count > 0)
             {
                 System.Type last = m_UIStack[m_UIStack.Count - 1];
@@ -184,8 +184,8 @@ public class GUIManager : MonoBehaviour
                     IView lastView = GetView(last);
                     if (lastView != null)
                     {
-                        // Only a view of the same OverMain mode is hidden underneath; a Solid view
-                        // below stays visible.
+                        // Only a view of the same OverMain mode is hidden underneath; a FullOnly
+                        // view below stays visible.
                         if (lastView.CurStatckMode == view.CurStatckMode)
                         {
                             lastView.ActiveHide(false);

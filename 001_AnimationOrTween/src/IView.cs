@@ -100,8 +100,8 @@ public abstract class IView : IControlContiner
         {
             GUIManager.Instance.PushUI(this);
         }
-        // The open sound plays only for user shows on layers below PopBeginDepth.
-        if (isActive && IsAudio && m_Layer < UILayer.PopBeginDepth)
+        // The open sound plays only for user shows on layers below Pop.
+        if (isActive && IsAudio && m_Layer < UILayer.Pop)
         {
             AudioManager.Instance.Play2DSound("open");
 

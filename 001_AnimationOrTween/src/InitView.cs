@@ -1,6 +1,4 @@
 using UnityEngine;
-using BDFramework;
-using QT_ResSys;
 
 /// <summary>
 /// 初始化界面

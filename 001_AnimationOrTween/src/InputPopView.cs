@@ -966,8 +966,8 @@ public class InputPopView : IView
                 {
                     // The login method picks the bind request: plain bind for account logins,
                     // formal bind otherwise.
-                    LoginType loginType = GamePlayer.Instance.GetAccountManager().GetLoginWay();
-                    if (loginType == LoginType.Account)
+                    ELoginWay loginType = GamePlayer.Instance.GetAccountManager().GetLoginWay();
+                    if (loginType == ELoginWay.Account)
                     {
                         NetLogicManager.Instance.GetNetLogic<LoginNetLogic>().ReqBindAccount(m_InputRegisterAccount.value, pwdFirst);
                     }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using netData;
 
 /// <summary>
-/// Inventory keyed by unique item id. Value is the summed skin value of all Skin and Fashion items
+/// Inventory keyed by unique item id. Value is the summed skin value of all Skin and Suit items
 /// and is recomputed after every add, update or delete.
 /// </summary>
 public class ItemManager  
@@ -66,11 +66,11 @@ public class ItemManager
     {
      
         // The total is rebuilt from nothing each time. For example, two Skin items worth 30 and 20
-        // plus one Fashion item worth 50 give Value 100.
+        // plus one Suit item worth 50 give Value 100.
         m_Value = 0;
         foreach (Item tempItem in m_ItemDic.Values)
         {
-            if (tempItem.BaseData.m_mainType== (int)ItemMainType.Skin|| tempItem.BaseData.m_mainType == (int)ItemMainType.Fashion)
+            if (tempItem.BaseData.m_mainType== (int)ItemMainType.Skin|| tempItem.BaseData.m_mainType == (int)ItemMainType.Suit)
             {
                 m_Value += tempItem.BaseData.m_value;
             }
@@ -119,12 +119,12 @@ public class ItemManager
     /// <returns></returns>
     public int GetSkinId(int index)
     {
-        // Falls back to the boss style only when no head style is equipped. If neither is, the
+        // Falls back to the suit (sub type 0) only when no skin is equipped. If neither is, the
         // group lookup is done with template id 0.
-        int tempId = GetEquipItemId((int)ItemSkinSubType.HeadStyle);
+        int tempId = GetEquipItemId((int)ItemSubType.TolerantSnick);
         if (tempId == 0)
         {
-            tempId = GetEquipItemId((int)ItemSkinSubType.BossStyle);
+            tempId = GetEquipItemId((int)ItemSubType.SuitAndProp);
         }
 
         //根据组  找到 子项   进而找到皮肤
@@ -138,7 +138,7 @@ public class ItemManager
     /// <returns></returns>
     public int GetNecklaceId()
     {
-        return GetEquipItemId((int)ItemSkinSubType.Necklace);
+        return GetEquipItemId((int)ItemSubType.TolerantPendant);
     }
     /// <summary>
     /// 获取加速器装备id
@@ -146,7 +146,7 @@ public class ItemManager
     /// <returns></returns>
     public int GetSpeedUpId()
     {
-        return GetEquipItemId((int)ItemSkinSubType.Speeder);
+        return GetEquipItemId((int)ItemSubType.TolerantSpeedup);
     }
     /// <summary>
     /// 获取拖尾装备ID
@@ -154,7 +154,7 @@ public class ItemManager
     /// <returns></returns>
     public int GetTrailId()
     {
-        return GetEquipItemId((int)ItemSkinSubType.Trail);
+        return GetEquipItemId((int)ItemSubType.TolerantGhost);
     }
     /// <summary>
     /// 获取能量值道具ID
@@ -162,7 +162,7 @@ public class ItemManager
     /// <returns></returns>
     public int GetEnergy()
     {
-        return GetEquipItemId((int)ItemSkinSubType.RankEnergyStyle);
+        return GetEquipItemId((int)ItemSubType.TolerantEnergyBall);
     }
     #region  道具数据显示
     /// <summary>
@@ -252,7 +252,7 @@ public class ItemManager
         {
             if (tempItem.BaseData.m_subType == subType)
             {
-                if ((tempItem.BaseData.m_mainType == (int)ItemMainType.Skin || tempItem.BaseData.m_mainType == (int)ItemMainType.Fashion))
+                if ((tempItem.BaseData.m_mainType == (int)ItemMainType.Skin || tempItem.BaseData.m_mainType == (int)ItemMainType.Suit))
                 {
                     skinList.Add(tempItem.BaseData);
                 }            
@@ -310,7 +310,7 @@ public class ItemManager
     {
         foreach (Item tempItem in m_ItemDic.Values)
         {
-            if (tempItem.TempId== (int)ItemType.RadioEntryLv1)
+            if (tempItem.TempId== (int)PropId.RadioEntryLv1)
             {
                 return tempItem.Num;
             }

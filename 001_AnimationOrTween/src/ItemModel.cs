@@ -1,8 +1,3 @@
-using comqutang.rankbattle;
-using Main;
-using Protocol;
-using Protocol.Extend;
-using Utils;
 
 public enum ItemMainType
 {
@@ -11,6 +6,7 @@ public enum ItemMainType
     Suit,
     Prop,
     Hort,
+    ReduceCountDown,//消除冷却
 
 }
 
@@ -27,4 +23,8 @@ public enum ItemSubType
     TolerantSpeedup = 4,//加速
     TolerantGhost = 5,//阿飞
     TolerantEnergyBall = 6,//能量球
+    others_flower = 7,//道具 鲜花(礼物)
+    com_stone = 8,//道具 石头
+    chest = 9,//道具 宝箱
+    ReducePrepareGrow = 10,//消除冷却 蛋
 }

@@ -1,6 +1,5 @@
 using ProtoBuf;
 using UnityEngine;
-using Utils;
 
 /// <summary>
 /// Arguments arrive untyped, so each handler must know the count and order its loader passes.

@@ -1,7 +1,4 @@
-using Protocol;
 using ProtoBuf;
-using Utils;
-using com.net.rgb4399.Login;
 
 /// <summary>
 /// One signature serves every event type, so handlers read whatever they need from the package.

@@ -13,10 +13,9 @@ public class LoginNetLogic : BaseNetLogic
 	#region protected function
 	protected override void OnLoad()
 	{
-		// Each reply name is bound to a handler with the message type it is read as; handlers cast
-		// with "as", so a mismatched type arrives as null.
+		// Each reply name is bound to a handler with the message type it is read as.
 		NetMessageDispatcher.Instance.RegisterMsgHandler<ServerIpData>("cbGameIpPort", OnEnterLoginServerResp);
-		NetMessageDispatcher.Instance.RegisterMsgHandler<ServerIpData>("cbPspLoginFailed", OnLoginFailedResp);
+		NetMessageDispatcher.Instance.RegisterMsgHandler<StringData>("cbPspLoginFailed", OnLoginFailedResp);
 		NetMessageDispatcher.Instance.RegisterMsgHandler<IntData>("cbQueue", OnLoginQueueResp);
 		NetMessageDispatcher.Instance.RegisterMsgHandler<QuickParamsData>("cbQuickReg", OnQickRegisterResp);
 		NetMessageDispatcher.Instance.RegisterMsgHandler<CharInitData>("cbEnterGame", OnEnterGameResp);
@@ -70,14 +69,14 @@ public class LoginNetLogic : BaseNetLogic
 	#region public function
 
 	/// <summary>
-	/// Only the NONE and SyncLoginCer environments send a login request; any other value returns
+	/// Only the None and SyncLoginCer environments send a login request; any other value returns
 	/// without contacting the login server.
 	/// </summary>
 	public void ReqEnterLoginServer()
 	{
 		switch (CommonDefine.SDKEnvironment)
 		{
-			case SDK_ENVIRONMENT.NONE: //连接测试服等待SDK登录
+			case SDK_ENVIRONMENT.None: //连接测试服等待SDK登录
 				{
 					ReqLoginByQuaberexAccount();
 					break;
@@ -349,7 +348,7 @@ public class LoginNetLogic : BaseNetLogic
 		// on whether the player is a tourist.
 		if (!resp.result)
 		{
-			if(GamePlayer.Instance.GetAccountManager().GetLoginWay() == LoginWay.Tourist)
+			if(GamePlayer.Instance.GetAccountManager().GetLoginWay() == ELoginWay.Guest)
             {
 				PopUIManager.Instance.ShowDialog("AccountSureLogin", InputPopView.OnSureCreatPhone);
 			}
@@ -362,7 +361,7 @@ public class LoginNetLogic : BaseNetLogic
 		}
 		else
 		{
-			if(GamePlayer.Instance.GetAccountManager().GetLoginWay() == LoginWay.Tourist)
+			if(GamePlayer.Instance.GetAccountManager().GetLoginWay() == ELoginWay.Guest)
             {
 				PopUIManager.Instance.ShowDialog("PhoneNotExistsTourist", InputPopView.OnSureCreatPhone);
 			}
@@ -494,7 +493,7 @@ public class LoginNetLogic : BaseNetLogic
 		else
 		{
 			//账户已经存在
-			if(GamePlayer.Instance.GetAccountManager().GetLoginWay() == LoginWay.Tourist)
+			if(GamePlayer.Instance.GetAccountManager().GetLoginWay() == ELoginWay.Guest)
             {
 				PopUIManager.Instance.ShowDialog("AccountAlreadyTourist", InputPopView.OnSureLogin);
 			}
@@ -531,7 +530,7 @@ public class LoginNetLogic : BaseNetLogic
 		{
 			if(resp.result)
 			{
-				if(GamePlayer.Instance.GetAccountManager().GetLoginWay() == LoginWay.Tourist)
+				if(GamePlayer.Instance.GetAccountManager().GetLoginWay() == ELoginWay.Guest)
                 {
 					PopUIManager.Instance.ShowDialog("AccountCreat", InputPopView.OnSureChangeLogin);
 				}
@@ -546,7 +545,7 @@ public class LoginNetLogic : BaseNetLogic
 			if (!resp.result)
 			{
 				//账户已经存在  如果为保存状态则进行登陆
-				if(GamePlayer.Instance.GetAccountManager().GetLoginWay() == LoginWay.Tourist)
+				if(GamePlayer.Instance.GetAccountManager().GetLoginWay() == ELoginWay.Guest)
                 {
 					PopUIManager.Instance.ShowDialog("AccountSureLogin", InputPopView.OnSureChangeLoginRegister);
 				}

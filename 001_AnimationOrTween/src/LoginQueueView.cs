@@ -1,5 +1,3 @@
-using BDFramework;
-using protocol.game;
 using UnityEngine;
 
 public class LoginQueueView : IView

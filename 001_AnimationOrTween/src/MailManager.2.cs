@@ -1,6 +1,4 @@
-using Protocol;
 using UnityEngine;
-using Date = Utils.Date;
 
 /// <summary>
 /// None is zero, so an unset icon type shows none of these.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using netData;
-using protocol.game;
 
 public class MailManager
 {

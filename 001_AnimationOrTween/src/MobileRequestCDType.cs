@@ -1,4 +1,3 @@
-using Main;
 
 /// <summary>
 /// There is no None member: an unset field reads as Bind, value zero.

@@ -1,9 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using netData;
-using Protocol;
-using Protocol.UserProtocol;
-using Protocol.DataDefine;
 using System;
 
 

@@ -288,9 +288,9 @@ public class PlayerNetLogic : BaseNetLogic
             BattleDataLoc.Instance().kSelfSnakeDataLoc.id = -1;
             // The local snake's appearance comes from the skins the player has equipped right now,
             // not from anything in the server message.
-            BattleDataLoc.Instance().kSelfSnakeDataLoc.bodyRes = GamePlayer.Instance.GetItemManager().GetSkinId(ItemManager.SkinType.BODY);
-            BattleDataLoc.Instance().kSelfSnakeDataLoc.eyeRes = GamePlayer.Instance.GetItemManager().GetSkinId(ItemManager.SkinType.EYE);
-            BattleDataLoc.Instance().kSelfSnakeDataLoc.headRes = GamePlayer.Instance.GetItemManager().GetSkinId(ItemManager.SkinType.HEAD);
+            BattleDataLoc.Instance().kSelfSnakeDataLoc.bodyRes = GamePlayer.Instance.GetItemManager().GetSkinId((int)E_CostumeType.E_Body);
+            BattleDataLoc.Instance().kSelfSnakeDataLoc.eyeRes = GamePlayer.Instance.GetItemManager().GetSkinId((int)E_CostumeType.E_Face);
+            BattleDataLoc.Instance().kSelfSnakeDataLoc.headRes = GamePlayer.Instance.GetItemManager().GetSkinId((int)E_CostumeType.E_Head);
             BattleDataLoc.Instance().kSelfSnakeDataLoc.ghostRes = GamePlayer.Instance.GetItemManager().GetTrailId();
             BattleDataLoc.Instance().kSelfSnakeDataLoc.lightRes = GamePlayer.Instance.GetItemManager().GetSpeedUpId();
             BattleDataLoc.Instance().kSelfSnakeDataLoc.tipRes = GamePlayer.Instance.GetItemManager().GetNecklaceId();

@@ -32,7 +32,7 @@ public class PresentView : IView
         if (package.EventType == LogicEventType.Property)
         {
             m_LblName.text = UIHelper.GetLanguageText("ConfirmGive", (package.EventObject[1] as string));
-            m_Item = GamePlayer.Instance.GetItemManager().GetItemList((int)ItemMainType.others, (int)ItemSubType.others_flower);
+            m_Item = GamePlayer.Instance.GetItemManager().GetItemList((int)ItemMainType.Prop, (int)ItemSubType.others_flower);
             // Six slots are created once, on first open, and reused afterwards; the guard stops
             // later opens adding more.
             for (int i = 0; i < 6; i++)
@@ -55,7 +55,7 @@ public class PresentView : IView
         }
         else if (package.EventType == LogicEventType.UseItem)
         {
-            m_Item = GamePlayer.Instance.GetItemManager().GetItemList((int)ItemMainType.others, (int)ItemSubType.others_flower);
+            m_Item = GamePlayer.Instance.GetItemManager().GetItemList((int)ItemMainType.Prop, (int)ItemSubType.others_flower);
             UpdateItem();
         }
     }

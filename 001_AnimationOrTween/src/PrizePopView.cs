@@ -208,13 +208,13 @@ public class PrizePopView : IView
                 UIHelper.SetItemIcon(m_Icon, itemDesc.m_resCode);
                 m_Name.text = DataManager.Instance.ItemDescContainer.GetItemData(data.tempID).m_name;
                 m_Icon.MakePixelPerfect();
-                if (itemDesc.m_mainType == (int)ItemMainType.item && itemDesc.m_subType == (int)ItemSubType.com_stone)
+                if (itemDesc.m_mainType == (int)ItemMainType.Prop && itemDesc.m_subType == (int)ItemSubType.com_stone)
                 {
                     // This subtype's icon is halved after the pixel-perfect resize, e.g. 128x96
                     // becomes 64x48.
                     m_Icon.SetDimensions((int)m_Icon.localSize.x / 2, (int)m_Icon.localSize.y / 2);
                 }
-                else if (itemDesc.m_mainType == (int)ItemMainType.item && itemDesc.m_subType == (int)ItemSubType.chest)
+                else if (itemDesc.m_mainType == (int)ItemMainType.Prop && itemDesc.m_subType == (int)ItemSubType.chest)
                 {
                     m_Icon.SetDimensions(110, 110);
                 }

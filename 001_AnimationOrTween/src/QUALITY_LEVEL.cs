@@ -1,4 +1,3 @@
-using Utils;
 
 public enum QUALITY_LEVEL
 {

@@ -120,17 +120,17 @@ public class ResIcon : IGroup
                         {
                             Store store = list[i];
                             Uid = store.Id;
-                                if (store.MoneyType == (int)E_Money.E_Diamond)
+                                if (store.MoneyType == (int)IconType.Gem)
                             {
                                 m_MoneyIcon.spriteName = "icon_zuanshi";
-                                    m_Money = (int)E_Money.E_Diamond;
+                                    m_Money = (int)IconType.Gem;
                                     m_MoneyNeedNum = store.Money;
                                 m_LblMoney.text = string.Format("{0}", store.Money);
                             }
-                            else if (store.MoneyType == (int)E_Money.E_Gold)
+                            else if (store.MoneyType == (int)IconType.Money)
                             {
                                 m_MoneyIcon.spriteName = "icon_gold";
-                                    m_Money = (int)E_Money.E_Gold;
+                                    m_Money = (int)IconType.Money;
                                     m_MoneyNeedNum = store.Money;
                                 m_LblMoney.text = string.Format("{0}", store.Money);
                             }
@@ -201,16 +201,16 @@ public class ResIcon : IGroup
         }
         m_MoneyNeedNum = store.Money;
 
-        if (store.MoneyType == (int)E_Money.E_Diamond)
+        if (store.MoneyType == (int)IconType.Gem)
         {
             m_MoneyIcon.spriteName = "icon_zuanshi";
-                m_Money = (int)E_Money.E_Diamond;
+                m_Money = (int)IconType.Gem;
              
         }
-        else if (store.MoneyType == (int)E_Money.E_Gold)
+        else if (store.MoneyType == (int)IconType.Money)
         {
             m_MoneyIcon.spriteName = "icon_gold";
-                m_Money = (int)E_Money.E_Gold;
+                m_Money = (int)IconType.Money;
         }
         // Always true here because of the early return above.
         if (store != null)

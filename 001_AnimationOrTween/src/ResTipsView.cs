@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Snake.Tools;
 
 /// <summary>
 /// Item detail popup. Its static fields must be set before Show, because OnShow reads them to
@@ -137,11 +136,11 @@ public class ResTipsView : IView
                 if (GamePlayer.Instance.GetStoreManager().IsExistItem(m_TempID))
                 {
                     m_ObjBuy.SetActive(true);
-                    if (m_Money == (int)E_Money.E_Diamond)
+                    if (m_Money == (int)IconType.Gem)
                     {
                         m_MoneyIcon.spriteName = "icon_zuanshi";
                     }
-                    else if (m_Money == (int)E_Money.E_Gold)
+                    else if (m_Money == (int)IconType.Money)
                     {
                         m_MoneyIcon.spriteName = "icon_gold";
                     }
@@ -172,11 +171,11 @@ public class ResTipsView : IView
             {
                 m_ObjHot.SetActive(false);
             }
-            if (store.MoneyType == (int)E_Money.E_Diamond)
+            if (store.MoneyType == (int)IconType.Gem)
             {
                 m_MoneyIcon.spriteName = "icon_zuanshi";
             }
-            else if (store.MoneyType == (int)E_Money.E_Gold)
+            else if (store.MoneyType == (int)IconType.Money)
             {
                 m_MoneyIcon.spriteName = "icon_gold";
             }
@@ -439,9 +438,9 @@ public class ResTipsView : IView
 
     void OnClickBuy(GameObject obj)
     {
-        // The check compares against Gold even when the price is in diamonds. When it fails, the
+        // Gold holds the player's diamonds (gems). When too few for a diamond price, the
         // free-gem dialog is shown instead of sending the buy request.
-        if (m_MoneyType == (int)E_Money.E_Diamond && GamePlayer.Instance.Gold < m_MoneyNum)
+        if (m_MoneyType == (int)IconType.Gem && GamePlayer.Instance.Gold < m_MoneyNum)
         {
             PopUIManager.Instance.ShowDialog("GetFreeGem", OnShOwShareView, null);
             Hide();

@@ -114,7 +114,7 @@ public class ResourcesManager
     /// <param name="name"></param>
     /// <param name="path"></param>
     /// <returns></returns>
-    public GameObject CreatePrefab(string name, string path)
+    public GameObject CreatePrefab(string name, string path = RES_DEF.RESPATH_PREFABS)
     {
         GameObject templateObj = LoadPrefab(name, path);
         if (templateObj == null)

@@ -261,9 +261,9 @@ public class ResultView : IView
         }
         else if (go.name == "Share")
         {
-            // The battle template id is checked against BattleType values. It also looks up the
+            // The battle template id is checked against EBattlefield values. It also looks up the
             // share template, so both must use the same numbering.
-            if (BattleData.Instance().battleTempId == (int)BattleType.Normal)
+            if (BattleData.Instance().battleTempId == (int)EBattlefield.Normal)
             {
                 BattlefieldDesc desc = DataManager.Instance.BattlefieldDescContainer.GetData(BattleData.Instance().battleTempId);
                 if (desc != null)
@@ -275,7 +275,7 @@ public class ResultView : IView
                     ShareContent(content);
                 }
             }
-            else if (BattleData.Instance().battleTempId == (int)BattleType.Endless)
+            else if (BattleData.Instance().battleTempId == (int)EBattlefield.Endless)
             {
                 BattlefieldDesc desc = DataManager.Instance.BattlefieldDescContainer.GetData(BattleData.Instance().battleTempId);
                 // Endless mode shares a score made of the player's stored score plus the score

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Utils;
 
 /// <summary>
 /// None is zero, so a fresh value never means SyncLoginCer.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Mode;
 
 /// <summary>
 /// Carousel of game modes. The chosen mode arrives as a SelectGameMode event carrying its id as a

@@ -1,4 +1,3 @@
-using QTGameSdk;
 using UnityEngine;
 
 /// <summary>
@@ -119,11 +118,11 @@ public class SettingView : IView {
     }
 
     /// <summary>
-    /// In the Seltalio SDK environment the player group stays hidden and the internal login group
-    /// takes the account tab instead.
+    /// In the None (test server) SDK environment the player group stays hidden and the internal
+    /// login group takes the account tab instead.
     /// </summary>
     private void ShowAccountSetting(bool enabled) {
-        if (CommonDefine.SDKEnvironment == SDKEnvironment.Seltalio)
+        if (CommonDefine.SDKEnvironment == SDK_ENVIRONMENT.None)
         {
             m_SettingPlayer.Hide();
             m_InternalAccountLogin.SetEnabled(enabled);

@@ -1,4 +1,3 @@
-using QTGameSdk;
 using UnityEngine;
 
 /// <summary>
@@ -94,7 +93,7 @@ public class ShareSocialView : IView {
             // Only WebPage shares are sent to QQ; PureText content does nothing.
             if (content.m_ShareType == ESocialShareType.WebPage)
             {
-                QTGameSdk.QTGameSdk.ShareWebPageToQQ(content.title,content.content,content.webUrl);
+                QTGameSdk.ShareWebPageToQQ(content.title,content.content,content.webUrl);
             }
             else if (content.m_ShareType == ESocialShareType.PureText)
             { }
@@ -116,7 +115,7 @@ public class ShareSocialView : IView {
             // Like QQ, only WebPage content is shared to QZone.
             if (content.m_ShareType == ESocialShareType.WebPage)
             {
-                QTGameSdk.QTGameSdk.ShareWebPageToQZone(content.title, content.content, content.webUrl);
+                QTGameSdk.ShareWebPageToQZone(content.title, content.content, content.webUrl);
             }
             else if (content.m_ShareType == ESocialShareType.PureText)
             { }
@@ -137,12 +136,12 @@ public class ShareSocialView : IView {
             if (content.m_ShareType == ESocialShareType.WebPage)
             {
                 Debuger.LogWarning(content.content + content.webUrl);
-                QTGameSdk.QTGameSdk.ShareWebToWechat(content.title,  content.content, content.webUrl);
+                QTGameSdk.ShareWebToWechat(content.title,  content.content, content.webUrl);
             }
             else if (content.m_ShareType == ESocialShareType.PureText)
             {
                 Debuger.LogWarning(content.content);
-                QTGameSdk.QTGameSdk.ShareTextToWeChat(content.title, content.content);
+                QTGameSdk.ShareTextToWeChat(content.title, content.content);
             }
         }
         //http提示
@@ -160,12 +159,12 @@ public class ShareSocialView : IView {
             if (content.m_ShareType == ESocialShareType.WebPage)
             {
                 Debuger.LogWarning(content.content + content.webUrl);
-                QTGameSdk.QTGameSdk.ShareWebToMoments(content.title,  content.content, content.webUrl);
+                QTGameSdk.ShareWebToMoments(content.title,  content.content, content.webUrl);
             }
             else if (content.m_ShareType == ESocialShareType.PureText)
             {
                 Debuger.LogWarning(content.content);
-                QTGameSdk.QTGameSdk.ShareTextToMoments(content.title, content.content);
+                QTGameSdk.ShareTextToMoments(content.title, content.content);
             }
         }
         //http提示
@@ -186,11 +185,11 @@ public class ShareSocialView : IView {
             // url are not passed.
             if (content.m_ShareType == ESocialShareType.WebPage)
             {
-                QTGameSdk.QTGameSdk.ShareWebToSina(content.content);
+                QTGameSdk.ShareWebToSina(content.content);
             }
             else if (content.m_ShareType == ESocialShareType.PureText)
             {
-                 QTGameSdk.QTGameSdk.ShareWebToSina(content.content);
+                 QTGameSdk.ShareWebToSina(content.content);
             }
         }
 

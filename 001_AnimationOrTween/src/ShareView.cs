@@ -1,4 +1,3 @@
-using QTGameSdk;
 using UnityEngine;
 
 using System.Collections.Generic;
@@ -154,7 +153,7 @@ public class ShareView : IView {
         // Nothing is copied and no toast is shown until a share url has been received.
         if (!string.IsNullOrEmpty(m_LblLinkAddress.text))
         {
-            QTGameSdk.QTGameSdk.CopyText2Clipboard (m_LblLinkAddress.text);
+            QTGameSdk.CopyText2Clipboard (m_LblLinkAddress.text);
             PopUIManager.Instance.ShowFloat("CopySuccess");
         }
     }

@@ -85,7 +85,7 @@ public class SignView : IView
 
     protected override void Init()
     {
-        this.m_StackMode = IView.StackMode.OverMain;
+        this.m_StackMode = StackMode.OverMain;
         this.m_Layer = UILayer.Layer1;
 
         this.m_ObjWgt = this.m_UIGameObj;
@@ -160,10 +160,10 @@ public class SignView : IView
 
     }
 
-    public override IView.EscapeState OnEscape()
+    public override EscapeState OnEscape()
     {
         this.Hide();
-        return IView.EscapeState.Hide;
+        return EscapeState.Hide;
     }
 
     protected override void OnShow()

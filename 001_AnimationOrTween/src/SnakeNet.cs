@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using netData;
 using UnityEngine;
-using business;
 
 /// <summary>
 /// Snake driven by server move packets; each frame it eases the head and body toward the last

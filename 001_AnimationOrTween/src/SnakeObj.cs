@@ -232,14 +232,14 @@ public class SnakeObj
                     necklace_obj = ResourcesManager.Instance.CreatePrefab(m_strNecklaceName);
                 }
                 necklace_obj.SetActive(true);
-                Transform necklace = necklace_obj.transform;
-                necklace.parent = m_kHeadTrans;
-                necklace.localPosition = new Vector2(x, y);
-                necklace.localScale = Vector3.one;
-                necklace.localRotation = Quaternion.identity;
-                m_kNecklaceTrans.Add(necklace);
-                var mr = necklace.GetComponentInChildren<SkinnedMeshRenderer>();
-                var sr = necklace.GetComponentInChildren<SpriteRenderer>();
+                Transform necklace_trans = necklace_obj.transform;
+                necklace_trans.parent = m_kHeadTrans;
+                necklace_trans.localPosition = new Vector2(x, y);
+                necklace_trans.localScale = Vector3.one;
+                necklace_trans.localRotation = Quaternion.identity;
+                m_kNecklaceTrans.Add(necklace_trans);
+                var mr = necklace_trans.GetComponentInChildren<SkinnedMeshRenderer>();
+                var sr = necklace_trans.GetComponentInChildren<SpriteRenderer>();
                 sr.sprite = ResourcesManager.Instance.LoadSpriteFromPrefab(res[1]);
                 sr.color = NGUIText.ParseColor(res[2]);
                 // The necklace mesh takes the head colour, while its sprite uses the necklace's
@@ -465,7 +465,7 @@ public class SnakeObj
     {
         m_kBodyPos.Clear();
         float qualityLevel = 1;
-        if (QualityManager.Instance.QualityLevel == QUALITY_LEVEL.Low)
+        if (QualityManager.Instance.QualityLevel == QUALITY_LEVEL.Medium)
         {
             qualityLevel = 1.666f;
         }
@@ -474,7 +474,7 @@ public class SnakeObj
             qualityLevel = 1.0f / 1;
         }
         // This is the spacing between body points along the path: 0.25 per unit of scale, or 1.666
-        // times that on Low quality. With scale 2 on Low, the step is 2 * 0.25 * 1.666 ≈ 0.83.
+        // times that on Medium quality. With scale 2 on Medium, the step is 2*0.25*1.666 ≈ 0.83.
         float currentLength = m_fScale * 0.25f * qualityLevel;//内嵌值，用作步长
         float currentBodyToNextDis = 0;
         for (int i = 0; i < m_kHeadPath.Count - 1; i++)

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
-using Qarth;
 using netData;
-using Hello.Debug;
 
 /// <summary>
 /// Panel that shows one page of rooms, reusing one card per slot and asking the server for each

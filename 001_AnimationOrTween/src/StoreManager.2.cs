@@ -1,9 +1,5 @@
-using Filter;
-using Main;
-using Protocol;
 using ProtoBuf;
 using UnityEngine;
-using Utils;
 
 public enum PropId
 {
@@ -14,6 +10,7 @@ public enum PropId
     PurpleGem = 800004,
     RedGem = 800005,
     Diamond = 800006,
+    RadioEntryLv1 = 900001,//喇叭
 }
 
 public enum StoreToggle

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using UI;
 using netData;
 
 public class TeamBattleView : IView
@@ -401,6 +400,15 @@ public class TeamBattleView : IView
         m_TPInviteRight.PlayReverse();
         m_TAInviteRight.PlayReverse();
         m_InviteIsShow = false;
+    }
+
+    /// <summary>
+    /// Escape asks the same as the close button; the view hides once the room is left.
+    /// </summary>
+    public override EscapeState OnEscape()
+    {
+        OnCloseView(null);
+        return EscapeState.Wait;
     }
 
     /// <summary>

@@ -1,17 +1,16 @@
 using System;
 using System.Collections.Generic;
-using ProtoMessage;
 using UnityEngine;
 using netData;
 /// <summary>
 /// Static helpers shared by the UI views; every lookup here returns null instead of throwing when
 /// the parent or child is missing.
 /// </summary>
-public class UIHelper
+public static class UIHelper
 {
     #region
 
-    public static T GetChild<T>(GameObject parent, string childPath) where T : MonoBehaviour
+    public static T GetChild<T>(this GameObject parent, string childPath) where T : MonoBehaviour
     {
         if (parent == null)
         {
@@ -46,7 +45,7 @@ public class UIHelper
         return null;
     }
 
-    public static GameObject GetChild(GameObject parent, string childPath)
+    public static GameObject GetChild(this GameObject parent, string childPath)
     {
         if (parent == null)
         {
@@ -79,7 +78,7 @@ public class UIHelper
     /// Hands the values to the tip view through its static fields, so they must all be set before
     /// ShowView opens it.
     /// </summary>
-    public static void ShowTipByAward(int tempid, long id, bool isFriend, int moneytype,int money)
+    public static void ShowTipByAward(int tempid, long id = 0L, bool isFriend = false, int moneytype = 0, int money = 0)
     {
         ResTipsView.m_TempID = tempid;
         ResTipsView.id = id;
@@ -402,8 +401,8 @@ public class UIHelper
                 ItemDesc itemDesc = DataManager.Instance.ItemDescContainer.GetItemData(int.Parse(str[0]));
                  // Items of this main and sub type all share the egg icon instead of their own
                  // resource code.
-                 if (itemDesc.m_mainType == Convert.ToInt32(EItemType.ItemType_ReduceCountDown)//消除冷却
-                    && itemDesc.m_subType ==  Convert.ToInt32(EReduceCountDownType.ReducePrepareGrow))//蛋
+                 if (itemDesc.m_mainType == Convert.ToInt32(ItemMainType.ReduceCountDown)//消除冷却
+                    && itemDesc.m_subType ==  Convert.ToInt32(ItemSubType.ReducePrepareGrow))//蛋
                  {
                      UIHelper.SetItemIcon(icon, "icon_egg3");
                  }

@@ -1,6 +1,4 @@
-using Utils;
 using UnityEngine;
-using Date = Utils.Date;
 
 /// <summary>
 /// Steps of ten leave room to insert layers; Blocking sits between Loading and Mode.

@@ -1538,7 +1538,7 @@ public class UserInformationView : IView
         /// </summary>
         private void OnItemSkinClick(GameObject obj)
         {
-            UIHelper.ShowTipByAward(m_Id);
+            UIHelper.ShowTipByAward(m_Id, 0L, true);
         }
 
         #region 贪吃蛇动画

@@ -1,0 +1,55 @@
+// Stand-in for the game's servers: reads the command line, starts the HTTP side on 127.0.0.1 and runs until stopped.
+using System;
+using System.Threading;
+
+public class Program
+{
+    /// <summary>
+    /// Options come in pairs: --port (HTTP, 18080), --login-port (announced in the server-info
+    /// reply, 18081), --psp (the channel id the channel config lists, 1001), --version (the server
+    /// version; above the client's LocalVersion it asks for an update, 1.0.0), --gift-code (the one
+    /// valid gift code, GIFT100) and --maintenance (a tip text: the server is in maintenance).
+    /// </summary>
+    public static void Main(string[] args)
+    {
+        int port = 18080;
+        int loginPort = 18081;
+        string psp = "1001";
+        string version = "1.0.0";
+        string giftCode = "GIFT100";
+        string maintenanceTip = string.Empty;
+        for (int i = 0; i + 1 < args.Length; i += 2)
+        {
+            string value = args[i + 1];
+            switch (args[i])
+            {
+                case "--port":
+                    port = int.Parse(value);
+                    break;
+                case "--login-port":
+                    loginPort = int.Parse(value);
+                    break;
+                case "--psp":
+                    psp = value;
+                    break;
+                case "--version":
+                    version = value;
+                    break;
+                case "--gift-code":
+                    giftCode = value;
+                    break;
+                case "--maintenance":
+                    maintenanceTip = value;
+                    break;
+                default:
+                    Console.WriteLine("GameServer: unknown option " + args[i]);
+                    break;
+            }
+        }
+
+        HttpSide http = new HttpSide(port, loginPort, psp, version, giftCode, maintenanceTip);
+        http.Start();
+        Console.WriteLine("GameServer: http://127.0.0.1:" + port + "/ (login port " + loginPort + ")");
+        Thread.Sleep(Timeout.Infinite);
+    }
+}

@@ -1,0 +1,84 @@
+// Stand-in for NGUI's UIToggle: a checkbox or, with a group number, one of a set of radio tabs.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class UIToggle : MonoBehaviour
+{
+    private static List<UIToggle> s_All = new List<UIToggle>();
+
+    /// <summary>
+    /// The toggle whose onChange is running. A change made while it is set is not announced, which
+    /// is why callers clear it before setting a value from inside a handler.
+    /// </summary>
+    public static UIToggle current;
+
+    /// <summary>
+    /// Toggles sharing a nonzero group are radio tabs: turning one on turns the others off, and one
+    /// cannot be turned off unless optionCanBeNone. 0 (the default) is a plain checkbox.
+    /// </summary>
+    public int group;
+    public bool optionCanBeNone;
+    public List<EventDelegate> onChange = new List<EventDelegate>();
+
+    [SerializeField]
+    private bool m_Value;
+
+    public bool value
+    {
+        get { return m_Value; }
+        set
+        {
+            if (value == m_Value || (!value && group != 0 && !optionCanBeNone))
+            {
+                return;
+            }
+            if (value && group != 0)
+            {
+                foreach (UIToggle other in s_All.ToArray())
+                {
+                    if (other != this && other != null && other.group == group)
+                    {
+                        other.Set(false);
+                    }
+                }
+            }
+            Set(value);
+        }
+    }
+
+    private void Set(bool state)
+    {
+        if (m_Value == state)
+        {
+            return;
+        }
+        m_Value = state;
+        if (current == null)
+        {
+            current = this;
+            EventDelegate.Execute(onChange);
+            current = null;
+        }
+    }
+
+    private void Awake()
+    {
+        s_All.Add(this);
+    }
+
+    private void OnDestroy()
+    {
+        s_All.Remove(this);
+    }
+
+    /// <summary>
+    /// A tap flips the value (a radio tab that is on stays on).
+    /// </summary>
+    private void OnClick()
+    {
+        if (enabled)
+        {
+            value = !m_Value;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for Unity's ParticleSystemRenderer.
+namespace UnityEngine
+{
+    public class ParticleSystemRenderer : Renderer
+    {
+    }
+}

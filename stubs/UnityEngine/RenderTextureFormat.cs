@@ -1,0 +1,8 @@
+// Stand-in for Unity's RenderTextureFormat.
+namespace UnityEngine
+{
+    public enum RenderTextureFormat
+    {
+        ARGB32 = 0
+    }
+}

@@ -1,0 +1,199 @@
+// Stand-in for the Unity player: does what the player and the first scene do (the GameMain object,
+// the frame loop), and takes the player's touches and typing as lines of standard input.
+using System;
+using System.Collections.Concurrent;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using UnityEngine;
+
+public class Player
+{
+    private int m_WaitFrames;
+
+    /// <summary>Points the engine at the game's folders and applies the project's time settings.</summary>
+    public static void Setup(string persistentDataPath)
+    {
+        string game = FindGame(Directory.GetCurrentDirectory()) ?? FindGame(AppContext.BaseDirectory);
+        PlayerHost.ResourcesPath = Path.Combine(game, "Resources");
+        PlayerHost.StreamingAssetsPath = Path.Combine(game, "StreamingAssets");
+        PlayerHost.PersistentDataPath = persistentDataPath;
+        Directory.CreateDirectory(persistentDataPath);
+        foreach (string line in File.ReadAllLines(Path.Combine(game, "ProjectSettings", "TimeManager.asset")))
+        {
+            string[] pair = line.Trim().Split(':');
+            if (pair[0] == "Fixed Timestep")
+            {
+                Time.fixedDeltaTime = float.Parse(pair[1], CultureInfo.InvariantCulture);
+            }
+        }
+    }
+
+    /// <summary>The game's folder, in DIR or above it.</summary>
+    private static string FindGame(string dir)
+    {
+        for (; dir != null; dir = Path.GetDirectoryName(dir))
+        {
+            if (Directory.Exists(Path.Combine(dir, "001_AnimationOrTween")))
+            {
+                return Path.Combine(dir, "001_AnimationOrTween");
+            }
+        }
+        return null;
+    }
+
+    /// <summary>The first scene: the object that carries GameMain.</summary>
+    public static GameMain Boot()
+    {
+        return new GameObject("GameMain").AddComponent<GameMain>();
+    }
+
+    public static int Main(string[] args)
+    {
+        Setup(args.Length > 0 ? args[0] : Path.Combine(Path.GetTempPath(), "UnityPlayer"));
+        Boot();
+        BlockingCollection<string> input = new BlockingCollection<string>();
+        Thread reader = new Thread(() =>
+        {
+            string line;
+            while ((line = Console.In.ReadLine()) != null)
+            {
+                input.Add(line);
+            }
+            input.CompleteAdding();
+        });
+        reader.IsBackground = true;
+        reader.Start();
+        Player player = new Player();
+        while (!PlayerHost.QuitRequested)
+        {
+            string command;
+            if (player.m_WaitFrames > 0)
+            {
+                player.m_WaitFrames--;
+            }
+            else if (input.TryTake(out command))
+            {
+                player.Run(command);
+            }
+            else if (input.IsCompleted)
+            {
+                break;
+            }
+            PlayerHost.RunFrame();
+            Thread.Sleep(1000 / 60);
+        }
+        PlayerHost.Shutdown();
+        return 0;
+    }
+
+    /// <summary>One line of input: tap PATH, type PATH TEXT, look, wait N, quit.</summary>
+    public void Run(string command)
+    {
+        string[] parts = command.Trim().Split(new char[] { ' ' }, 3);
+        switch (parts[0])
+        {
+            case "tap":
+                Tap(parts[1]);
+                break;
+            case "type":
+                Type(parts[1], parts.Length > 2 ? parts[2] : "");
+                break;
+            case "look":
+                Console.Write(Look());
+                break;
+            case "wait":
+                m_WaitFrames = int.Parse(parts[1]);
+                break;
+            case "quit":
+                Application.Quit();
+                break;
+            case "":
+                break;
+            default:
+                Console.WriteLine("unknown command: " + parts[0]);
+                break;
+        }
+    }
+
+    /// <summary>The active object at PATH, whose first part names a view (or any live object).</summary>
+    public static GameObject Find(string path)
+    {
+        string[] parts = path.Split(new char[] { '/' }, 2);
+        foreach (GameObject root in Views())
+        {
+            if (root.name == parts[0])
+            {
+                return parts.Length == 1 ? root : FindActive(root.transform, parts[1]);
+            }
+        }
+        return null;
+    }
+
+    private static GameObject FindActive(Transform parent, string path)
+    {
+        Transform child = parent.Find(path);
+        return child != null && child.gameObject.activeInHierarchy ? child.gameObject : null;
+    }
+
+    /// <summary>The enabled views: the active objects under the UI camera.</summary>
+    public static System.Collections.Generic.List<GameObject> Views()
+    {
+        System.Collections.Generic.List<GameObject> views = new System.Collections.Generic.List<GameObject>();
+        Transform ui = UICamera.mainCamera.transform;
+        for (int i = 0; i < ui.childCount; i++)
+        {
+            if (ui.GetChild(i).gameObject.activeInHierarchy)
+            {
+                views.Add(ui.GetChild(i).gameObject);
+            }
+        }
+        return views;
+    }
+
+    /// <summary>A touch on the object: what NGUI sends to it.</summary>
+    public static bool Tap(string path)
+    {
+        GameObject go = Find(path);
+        if (go == null)
+        {
+            Console.WriteLine("nothing to tap at " + path);
+            return false;
+        }
+        go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        return true;
+    }
+
+    /// <summary>Typing into the input at PATH and submitting it.</summary>
+    public static bool Type(string path, string text)
+    {
+        GameObject go = Find(path);
+        UIInput field = go != null ? go.GetComponent<UIInput>() : null;
+        if (field == null)
+        {
+            Console.WriteLine("no input at " + path);
+            return false;
+        }
+        field.value = text;
+        field.Submit();
+        return true;
+    }
+
+    /// <summary>The screen, in plain text: each enabled view and the text of its active labels.</summary>
+    public static string Look()
+    {
+        StringWriter screen = new StringWriter();
+        foreach (GameObject view in Views())
+        {
+            screen.WriteLine("[" + view.name + "]");
+            foreach (UILabel label in view.GetComponentsInChildren<UILabel>())
+            {
+                if (label.gameObject.activeInHierarchy && !string.IsNullOrEmpty(label.text))
+                {
+                    screen.WriteLine("  " + label.text);
+                }
+            }
+        }
+        return screen.ToString();
+    }
+}
