@@ -18,7 +18,7 @@ using netData;
             typeof(AccRegisterData), typeof(ActivityData), typeof(ActivitysData), typeof(AddItemsData),
             typeof(AddMailData), typeof(AddMailsData), typeof(AddSociasData), typeof(ApcAdminData),
             typeof(ApcData), typeof(AwardData), typeof(AwardListData), typeof(BattleCharData),
-            typeof(BattleData), typeof(BattleEndCharData), typeof(BattleEndCharsData),
+            typeof(netData.BattleData), typeof(BattleEndCharData), typeof(BattleEndCharsData),
             typeof(BattleInviteChar), typeof(BattleInviteChars), typeof(BattleReturnData),
             typeof(BattleRoomData), typeof(BattleRoomsData), typeof(BindAccData), typeof(BindMobileData),
             typeof(BoolData), typeof(BroadcastRoomInfo), typeof(CharBaseData), typeof(CharDanData),
