@@ -1,12 +1,12 @@
-// Stand-in for the game's servers: reads the command line, starts the HTTP side on 127.0.0.1 and runs until stopped.
+// Stand-in for the game's servers: reads the command line, starts the HTTP side and the login connection on 127.0.0.1 and runs until stopped.
 using System;
 using System.Threading;
 
 public class Program
 {
     /// <summary>
-    /// Options come in pairs: --port (HTTP, 18080), --login-port (announced in the server-info
-    /// reply, 18081), --psp (the channel id the channel config lists, 1001), --version (the server
+    /// Options come in pairs: --port (HTTP, 18080), --login-port (the login connection, announced in
+    /// the server-info reply, 18081), --psp (the channel id the channel config lists, 1001), --version (the server
     /// version; above the client's LocalVersion it asks for an update, 1.0.0), --gift-code (the one
     /// valid gift code, GIFT100) and --maintenance (a tip text: the server is in maintenance).
     /// </summary>
@@ -49,6 +49,7 @@ public class Program
 
         HttpSide http = new HttpSide(port, loginPort, psp, version, giftCode, maintenanceTip);
         http.Start();
+        new LoginSide(loginPort).Start();
         Console.WriteLine("GameServer: http://127.0.0.1:" + port + "/ (login port " + loginPort + ")");
         Thread.Sleep(Timeout.Infinite);
     }

@@ -179,7 +179,18 @@ public class Player
         return true;
     }
 
-    /// <summary>The screen, in plain text: each enabled view and the text of its active labels.</summary>
+    private static string PathOf(Transform child, Transform view)
+    {
+        string path = child.name;
+        for (Transform t = child.parent; t != view; t = t.parent)
+        {
+            path = t.name + "/" + path;
+        }
+        return view.name + "/" + path;
+    }
+
+    /// <summary>The screen, in plain text: each enabled view, the text of its active labels and
+    /// the buttons it offers.</summary>
     public static string Look()
     {
         StringWriter screen = new StringWriter();
@@ -191,6 +202,13 @@ public class Player
                 if (label.gameObject.activeInHierarchy && !string.IsNullOrEmpty(label.text))
                 {
                     screen.WriteLine("  " + label.text);
+                }
+            }
+            foreach (UIButton button in view.GetComponentsInChildren<UIButton>())
+            {
+                if (button.gameObject.activeInHierarchy)
+                {
+                    screen.WriteLine("  (button) " + PathOf(button.transform, view.transform));
                 }
             }
         }

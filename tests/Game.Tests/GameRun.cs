@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in is one process-wide player, so the tests take turns.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts the game once, as the player stand-in does, against the server stand-in on its default
+/// ports (those the shipped ClientConfig names), and runs frames for the tests.
+/// </summary>
+public static class GameRun
+{
+    private static bool m_Booted;
+
+    public static void Boot()
+    {
+        if (m_Booted)
+        {
+            return;
+        }
+        m_Booted = true;
+        new HttpSide(18080, 18081, "1001", "1.0.0", "GIFT100", string.Empty).Start();
+        new LoginSide(18081).Start();
+        Player.Setup(Path.Combine(Path.GetTempPath(), "GameTests-" + Guid.NewGuid().ToString("N")));
+        Player.Boot();
+        Assert.True(Pump(() => NetworkManager.Instance.IsInit && NetworkManager.Instance.LoginNet.IsConnected()));
+    }
+
+    /// <summary>Runs frames until DONE holds, for at most 20 seconds of real time.</summary>
+    public static bool Pump(Func<bool> done)
+    {
+        DateTime end = DateTime.UtcNow.AddSeconds(20);
+        while (!done())
+        {
+            if (DateTime.UtcNow > end)
+            {
+                return false;
+            }
+            PlayerHost.RunFrame();
+            Thread.Sleep(1);
+        }
+        return true;
+    }
+}
