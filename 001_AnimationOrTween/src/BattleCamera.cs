@@ -6,13 +6,13 @@ using UnityEngine;
 /// </summary>
 public class BattleCamera : MonoBehaviour
 {
-    private Camera cam;
-    private Transform camTrans;
+    private Camera m_kCam;
+    private Transform m_kCamTrans;
 
     public void Awake()
     {
-        cam = Camera.main;
-        camTrans = cam.transform;
+        m_kCam = Camera.main;
+        m_kCamTrans = m_kCam.transform;
     }
 
     public void _Update()
@@ -22,9 +22,9 @@ public class BattleCamera : MonoBehaviour
         if (snake != null && snake.GetTrans() != null)
         {
             Vector3 pos = snake.GetTrans().position;
-            camTrans.position = new Vector3(pos.x, pos.y, camTrans.position.z);
+            m_kCamTrans.position = new Vector3(pos.x, pos.y, m_kCamTrans.position.z);
             // Scale 1 gives size 12, scale 2 gives 15.
-            cam.orthographicSize = 3 * (snake.GetScale() - 1) + 12;
+            m_kCam.orthographicSize = 3 * (snake.GetScale() - 1) + 12;
         }
     }
 }

@@ -65,8 +65,12 @@ public class BattleView : IView
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < data.list.Count && i < 10; i++)
             {
+                if (i > 0)
+                {
+                    sb.Append('\n');
+                }
                 sb.Append(data.list[i].myRank).Append(' ').Append(data.list[i].name).Append(' ')
-                  .Append(data.list[i].foodLength).Append(DataManager.Instance.LanguageContainer.GetText("Meter")).Append('\n');
+                  .Append(data.list[i].foodLength).Append(DataManager.Instance.LanguageContainer.GetText("Meter"));
             }
             m_kRankLabel.text = sb.ToString();
             m_kSelfRankLabel.text = data.myRank.ToString();
