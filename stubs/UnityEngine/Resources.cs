@@ -10,16 +10,6 @@ namespace UnityEngine
         private static readonly string[] s_textExtensions = { ".bytes", ".txt", ".xml", ".json", "" };
         private static Dictionary<string, GameObject> s_prefabs = new Dictionary<string, GameObject>();
 
-        public static T Load<T>(string path) where T : Object
-        {
-            return Load(path, typeof(T)) as T;
-        }
-
-        public static Object Load(string path)
-        {
-            return Load(path, typeof(Object));
-        }
-
         public static Object Load(string path, Type type)
         {
             string file = Path.Combine(PlayerHost.ResourcesPath, path);
