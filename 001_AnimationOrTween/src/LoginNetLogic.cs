@@ -13,9 +13,10 @@ public class LoginNetLogic : BaseNetLogic
 	#region protected function
 	protected override void OnLoad()
 	{
-		// Each reply name is bound to a handler with the message type it is read as.
+		// Each reply name is bound to a handler with the message type it is read as; handlers cast
+		// with "as", so a mismatched type arrives as null.
 		NetMessageDispatcher.Instance.RegisterMsgHandler<ServerIpData>("cbGameIpPort", OnEnterLoginServerResp);
-		NetMessageDispatcher.Instance.RegisterMsgHandler<StringData>("cbPspLoginFailed", OnLoginFailedResp);
+		NetMessageDispatcher.Instance.RegisterMsgHandler<ServerIpData>("cbPspLoginFailed", OnLoginFailedResp);
 		NetMessageDispatcher.Instance.RegisterMsgHandler<IntData>("cbQueue", OnLoginQueueResp);
 		NetMessageDispatcher.Instance.RegisterMsgHandler<QuickParamsData>("cbQuickReg", OnQickRegisterResp);
 		NetMessageDispatcher.Instance.RegisterMsgHandler<CharInitData>("cbEnterGame", OnEnterGameResp);

@@ -1,73 +1,43 @@
-// Stand-in for the game's servers: the login connection, which takes the client's framed requests
-// (4-byte big-endian length, then a protobuf ApcData envelope) on 127.0.0.1.
+// Stand-in for the game's servers: the login connection. pspLogin makes a guest account on a new
+// device (cbQuickReg), checks a saved uid and token otherwise, and hands out the game connection.
 using System;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using netData;
 
 public class LoginSide
 {
-    private TcpListener m_Listener;
-    private ProtocolSeralizer m_Seralizer = new ProtocolSeralizer();
+    private World m_World;
 
-    public LoginSide(int port)
+    public LoginSide(World world)
     {
-        m_Listener = new TcpListener(IPAddress.Loopback, port);
+        m_World = world;
+        world.Login.On<LoginParamsData>("pspLogin", PspLogin);
     }
 
-    public void Start()
+    private void PspLogin(Connection connection, LoginParamsData request)
     {
-        m_Listener.Start();
-        new Thread(Accept) { IsBackground = true }.Start();
+        ServerChar c;
+        if (string.IsNullOrEmpty(request.userName))
+        {
+            c = m_World.NewChar();
+            QuickParamsData quick = new QuickParamsData();
+            quick.uid = c.Uid;
+            quick.token = c.Token;
+            connection.Send("cbQuickReg", quick);
+        }
+        else if (!m_World.ByUid.TryGetValue(request.userName, out c) || c.Token != request.token)
+        {
+            StringData failed = new StringData();
+            failed.data = "1";
+            connection.Send("cbPspLoginFailed", failed);
+            return;
+        }
+        EnterGame(connection, c);
     }
 
-    private void Accept()
+    /// <summary>cbGameIpPort: the game connection's address and a new sign for the character.</summary>
+    public void EnterGame(Connection connection, ServerChar c)
     {
-        while (true)
-        {
-            TcpClient client = m_Listener.AcceptTcpClient();
-            new Thread(() => Serve(client)) { IsBackground = true }.Start();
-        }
-    }
-
-    /// <summary>Reads frames until the client closes, logging each request's name.</summary>
-    private void Serve(TcpClient client)
-    {
-        Stream stream = client.GetStream();
-        byte[] header = new byte[4];
-        try
-        {
-            while (ReadFull(stream, header))
-            {
-                byte[] body = new byte[IPAddress.NetworkToHostOrder(BitConverter.ToInt32(header, 0))];
-                if (!ReadFull(stream, body))
-                {
-                    break;
-                }
-                ApcData request = (ApcData)m_Seralizer.Deserialize(new MemoryStream(body), null, typeof(ApcData));
-                Console.WriteLine("login " + request.functionName + " " + request.bytes.Length + " bytes");
-            }
-        }
-        catch (IOException)
-        {
-        }
-        client.Close();
-    }
-
-    private static bool ReadFull(Stream stream, byte[] buffer)
-    {
-        int read = 0;
-        while (read < buffer.Length)
-        {
-            int n = stream.Read(buffer, read, buffer.Length - read);
-            if (n <= 0)
-            {
-                return false;
-            }
-            read += n;
-        }
-        return true;
+        c.GameSign = m_World.NewToken();
+        connection.Send("cbGameIpPort", m_World.Address(m_World.Game, c.GameSign));
     }
 }

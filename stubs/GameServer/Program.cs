@@ -1,19 +1,30 @@
-// Stand-in for the game's servers: reads the command line, starts the HTTP side and the login connection on 127.0.0.1 and runs until stopped.
+// Stand-in for the game's servers: reads the command line, starts the HTTP side and the login,
+// game, chat and battle connections on 127.0.0.1 and runs until stopped.
 using System;
 using System.Threading;
 
 public class Program
 {
+    public static void Main(string[] args)
+    {
+        Start(args);
+        Thread.Sleep(Timeout.Infinite);
+    }
+
     /// <summary>
     /// Options come in pairs: --port (HTTP, 18080), --login-port (the login connection, announced in
-    /// the server-info reply, 18081), --psp (the channel id the channel config lists, 1001), --version (the server
-    /// version; above the client's LocalVersion it asks for an update, 1.0.0), --gift-code (the one
-    /// valid gift code, GIFT100) and --maintenance (a tip text: the server is in maintenance).
+    /// the server-info reply, 18081), --game-port (18082), --chat-port (18083), --battle-port (18084),
+    /// --psp (the channel id the channel config lists, 1001), --version (the server version; above
+    /// the client's LocalVersion it asks for an update, 1.0.0), --gift-code (the one valid gift code,
+    /// GIFT100) and --maintenance (a tip text: the server is in maintenance).
     /// </summary>
-    public static void Main(string[] args)
+    public static World Start(string[] args)
     {
         int port = 18080;
         int loginPort = 18081;
+        int gamePort = 18082;
+        int chatPort = 18083;
+        int battlePort = 18084;
         string psp = "1001";
         string version = "1.0.0";
         string giftCode = "GIFT100";
@@ -28,6 +39,15 @@ public class Program
                     break;
                 case "--login-port":
                     loginPort = int.Parse(value);
+                    break;
+                case "--game-port":
+                    gamePort = int.Parse(value);
+                    break;
+                case "--chat-port":
+                    chatPort = int.Parse(value);
+                    break;
+                case "--battle-port":
+                    battlePort = int.Parse(value);
                     break;
                 case "--psp":
                     psp = value;
@@ -47,10 +67,19 @@ public class Program
             }
         }
 
-        HttpSide http = new HttpSide(port, loginPort, psp, version, giftCode, maintenanceTip);
-        http.Start();
-        new LoginSide(loginPort).Start();
-        Console.WriteLine("GameServer: http://127.0.0.1:" + port + "/ (login port " + loginPort + ")");
-        Thread.Sleep(Timeout.Infinite);
+        World world = new World();
+        world.Login = new TcpSide(world, "login", loginPort);
+        world.Game = new TcpSide(world, "game", gamePort);
+        world.Chat = new TcpSide(world, "chat", chatPort);
+        world.Battle = new TcpSide(world, "battle", battlePort);
+        new LoginSide(world);
+        new GameSide(world);
+        new HttpSide(port, loginPort, psp, version, giftCode, maintenanceTip).Start();
+        world.Login.Start();
+        world.Game.Start();
+        world.Chat.Start();
+        world.Battle.Start();
+        Console.WriteLine("GameServer: http://127.0.0.1:" + port + "/ (login " + loginPort + ", game " + gamePort + ", chat " + chatPort + ", battle " + battlePort + ")");
+        return world;
     }
 }

@@ -81,6 +81,7 @@ public class FrameworkTests
     public void EnteringAStateExitsTheCurrentOneFirst()
     {
         GameRun.Boot();
+        GameMain.Instance.ResetGame();
         GameState start = GameMain.Instance.CurrentState;
         Assert.IsType<GameStart>(start);
 
@@ -91,5 +92,6 @@ public class FrameworkTests
         Assert.Null(GUIManager.Instance.GetView<InitView>());
         Assert.True(GUIManager.Instance.IsViewEnabled<LoadingView>());
         Assert.True(GameRun.Pump(() => GameMain.Instance.CurrentState.IsLoadFinished));
+        GameMain.Instance.ResetGame();
     }
 }

@@ -14,6 +14,7 @@ using Xunit;
 public static class GameRun
 {
     private static bool m_Booted;
+    public static World Server;
 
     public static void Boot()
     {
@@ -22,11 +23,17 @@ public static class GameRun
             return;
         }
         m_Booted = true;
-        new HttpSide(18080, 18081, "1001", "1.0.0", "GIFT100", string.Empty).Start();
-        new LoginSide(18081).Start();
+        Server = Program.Start(new string[0]);
         Player.Setup(Path.Combine(Path.GetTempPath(), "GameTests-" + Guid.NewGuid().ToString("N")));
         Player.Boot();
-        Assert.True(Pump(() => NetworkManager.Instance.IsInit && NetworkManager.Instance.LoginNet.IsConnected()));
+        Assert.True(Pump(() => NetworkManager.Instance.IsInit && (NetworkManager.Instance.LoginNet.IsConnected() || NetworkManager.Instance.GameNet.IsConnected())));
+    }
+
+    /// <summary>Boots if need be and waits until the game is logged in and in the lobby.</summary>
+    public static void Lobby()
+    {
+        Boot();
+        Assert.True(Pump(() => GamePlayer.Instance != null && GameMain.Instance.IsGameState<GameMenu>() && GUIManager.Instance.GetView<MainView>() != null));
     }
 
     /// <summary>Runs frames until DONE holds, for at most 20 seconds of real time.</summary>
