@@ -61,7 +61,8 @@ public class LogicEventDispatcher
 
     /// <summary>
     /// Handlers run in the order they were added. A handler removed by an earlier one in the same
-    /// send is skipped.
+    /// send is skipped; one added by an earlier one (a view the event opens, as MainView opens
+    /// MailView on Mails_InitMailsList) gets the event too.
     /// </summary>
     public void SendLogicEvent(LogicEventType eventType, params object[] args)
     {
@@ -75,13 +76,12 @@ public class LogicEventDispatcher
         package.EventType = eventType;
         package.EventObject = args;
 
-        LogicEventHandler[] handlers = handlerList.ToArray();
-        for (int i = 0; i < handlers.Length; i++)
+        List<LogicEventHandler> called = new List<LogicEventHandler>();
+        LogicEventHandler next;
+        while ((next = handlerList.Find(handler => !called.Contains(handler))) != null)
         {
-            if (handlerList.Contains(handlers[i]))
-            {
-                handlers[i](package);
-            }
+            called.Add(next);
+            next(package);
         }
     }
 

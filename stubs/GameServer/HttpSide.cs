@@ -1,4 +1,4 @@
-// Stand-in for the game's servers: the HTTP side (channel and version config, notice, version log, resource list and files, login-server info, gift codes, bug reports).
+// Stand-in for the game's servers: the HTTP side (channel and version config, notice, version log, resource list and files, login-server info, gift codes, bug reports, event pictures, the share page).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -132,6 +132,16 @@ public class HttpSide
         else if (path == "/bugreport")
         {
             text = "ok";
+        }
+        else if (path.StartsWith("/ota/") && path.EndsWith(".png"))
+        {
+            // Event pictures: a blank 1x1 placeholder for any name.
+            body = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8/5+hHgAHggJ/PchI7wAAAABJRU5ErkJggg==");
+            contentType = "image/png";
+        }
+        else if (path == "/share")
+        {
+            text = "Snake: come and play with me!";
         }
 
         if (text != null)

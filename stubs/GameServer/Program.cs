@@ -74,6 +74,10 @@ public class Program
         world.Battle = new TcpSide(world, "battle", battlePort);
         new LoginSide(world);
         new GameSide(world);
+        new MailPart(world);
+        new SignInPart(world);
+        new StorePart(world);
+        new ActivityPart(world, port);
         new HttpSide(port, loginPort, psp, version, giftCode, maintenanceTip).Start();
         world.Login.Start();
         world.Game.Start();
