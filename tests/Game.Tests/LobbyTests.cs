@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using netData;
+using Xunit;
+
+/// <summary>Lobby jobs (mail, sign-in, store, gift codes) driven through the views against the server stand-in.</summary>
+public class LobbyTests
+{
+    static ServerChar Me()
+    {
+        GameRun.Lobby();
+        return GameRun.Server.ByCid[GamePlayer.Instance.Cid];
+    }
+
+    /// <summary>Taps PATH and waits for TEXT on the screen.</summary>
+    static void TapFor(string path, string text)
+    {
+        Assert.True(Player.Tap(path));
+        Assert.True(GameRun.Pump(() => Player.Look().Contains(text)), "no " + text + " after " + path + ":\n" + Player.Look());
+    }
+
+    [Fact]
+    public void CollectedMailGivesItsItemsAndDeletedMailLeavesNoMail()
+    {
+        ServerChar me = Me();
+        MailManager mails = GamePlayer.Instance.GetMailManager();
+        Assert.True(Player.Tap("MainView/Btn_Email"));
+        Assert.True(GameRun.Pump(() => Player.Find("MailView") != null));
+        MailData welcome = mails.GetMailsListData().Find(mail => mail.mailTitle == "Welcome");
+        TapFor("MailView/informa/left/ScrollView/UIGrid/" + welcome.id, "a few gifts");
+        TapFor("MailView/informa/right/bottom/bottom/btnGet", "Pollen");
+        Assert.Equal(5, me.FindItem(800001).itemNum);
+        Assert.Equal(5, GamePlayer.Instance.GetItemManager().GetItemByTempId(800001).Num);
+        Assert.Equal(me.Data.gold, GamePlayer.Instance.Gold);
+        Assert.True(Player.Tap("PrizePopView/Sprite"));
+
+        Assert.True(Player.Tap("MailView/informa/left/btnDelAll"));
+        Assert.True(GameRun.Pump(() => mails.GetMailsListData().Count == 0));
+        Assert.True(Player.Tap("MailView/informa/left/BtnClose"));
+        TapFor("MainView/Btn_Email", "No mail");
+        Assert.True(Player.Tap("MaskPopView/BtnClose"));
+    }
+}
