@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using netData;
 using Xunit;
@@ -38,5 +39,48 @@ public class LobbyTests
         Assert.True(Player.Tap("MailView/informa/left/BtnClose"));
         TapFor("MainView/Btn_Email", "No mail");
         Assert.True(Player.Tap("MaskPopView/BtnClose"));
+    }
+
+    [Fact]
+    public void SignedTodayStaysSignedAndMakeUpWithoutGemsIsRefused()
+    {
+        ServerChar me = Me();
+        ActivityManager signs = GamePlayer.Instance.GetActivityManager();
+        int today = DateTime.Now.Day;
+        string days = "/" + DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month);
+        TapFor("MainView/Btn_Sign", "0" + days);
+        long money = me.Data.money;
+        TapFor("SignView/sign", "PrizePopView");
+        Assert.Contains("1" + days, Player.Look());
+        Assert.Equal(money + 100, GamePlayer.Instance.Money);
+        Assert.True(Player.Tap("PrizePopView/Sprite"));
+        Assert.True(Player.Tap("SignView/close"));
+        SignsData before = signs.m_SignData;
+        Assert.True(Player.Tap("MainView/Btn_Sign"));
+        Assert.True(GameRun.Pump(() => signs.m_SignData != before));
+        Assert.Equal(new List<int> { today }, signs.m_SignData.daylist);
+
+        // A missed day of this month (none on the 1st), with fewer gems than GlobalConfig's ResignGemNum.
+        if (DateTime.Now.Day > 1)
+        {
+            int gold = me.Data.gold;
+            lock (GameRun.Server)
+            {
+                me.Data.gold = 10;
+                Awards.PushPurse(me);
+            }
+            Assert.True(GameRun.Pump(() => GamePlayer.Instance.Gold == 10));
+            Assert.True(Player.Tap("SignView/left/Panel/grid/1"));
+            TapFor("SignView/resign", "Sign in for a missed day?");
+            TapFor("DialogPopView/BtnSure", "Not enough gems");
+            Assert.True(Player.Tap("DialogPopView/BtnCancel"));
+            Assert.DoesNotContain(1, signs.m_SignData.daylist);
+            lock (GameRun.Server)
+            {
+                me.Data.gold = gold;
+                Awards.PushPurse(me);
+            }
+        }
+        Assert.True(Player.Tap("SignView/close"));
     }
 }
