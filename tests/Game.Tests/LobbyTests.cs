@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using netData;
+using UnityEngine;
 using Xunit;
 
 /// <summary>Lobby jobs (mail, sign-in, store, gift codes) driven through the views against the server stand-in.</summary>
@@ -17,6 +18,32 @@ public class LobbyTests
     {
         Assert.True(Player.Tap(path));
         Assert.True(GameRun.Pump(() => Player.Look().Contains(text)), "no " + text + " after " + path + ":\n" + Player.Look());
+    }
+
+    /// <summary>Taps the cell of GRID whose lblName reads NAME, as a player picks an item by its name.</summary>
+    static void TapCell(string grid, string name)
+    {
+        Transform cells = Player.Find(grid).transform;
+        for (int i = 0; i < cells.childCount; i++)
+        {
+            GameObject cell = cells.GetChild(i).gameObject;
+            if (cell.activeInHierarchy && cell.transform.Find("lblName").GetComponent<UILabel>().text == name)
+            {
+                cell.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                return;
+            }
+        }
+        Assert.Fail("no " + name + " in " + grid);
+    }
+
+    static void SetMoney(ServerChar me, long money)
+    {
+        lock (GameRun.Server)
+        {
+            me.Data.money = money;
+            Awards.PushPurse(me);
+        }
+        Assert.True(GameRun.Pump(() => GamePlayer.Instance.Money == money));
     }
 
     [Fact]
@@ -82,5 +109,35 @@ public class LobbyTests
             }
         }
         Assert.True(Player.Tap("SignView/close"));
+    }
+
+    [Fact]
+    public void BoughtSkinTakesTheMoneyAndIsWornAndTooLittleMoneyIsRefused()
+    {
+        ServerChar me = Me();
+        long money = me.Data.money;
+        const string grid = "StoreView/bottom/UIScrollView/UIGrid";
+        TapFor("MainView/Btn_Skin", "Red Snake");
+        SetMoney(me, 100);
+        TapCell(grid, "Red Snake");
+        TapFor("ResTipsView/bottom/money", "Not enough gold");
+        Assert.True(Player.Tap("MaskPopView/BtnClose"));
+        Assert.Null(me.FindItem(1002));
+
+        SetMoney(me, money);
+        TapCell(grid, "Red Snake");
+        Assert.True(Player.Tap("ResTipsView/bottom/money"));
+        ItemManager items = GamePlayer.Instance.GetItemManager();
+        Assert.True(GameRun.Pump(() => items.IsExistItemByTempId(1002) && GamePlayer.Instance.Money == money - 300));
+        Assert.Equal(money - 300, me.Data.money);
+        Assert.Contains((money - 300).ToString(), Player.Look());
+
+        TapCell(grid, "Red Snake");
+        Assert.True(Player.Tap("ResTipsView/bottom/sprUse"));
+        Assert.True(GameRun.Pump(() => items.GetItemByTempId(1002).IsEquip));
+        Assert.False(items.GetItemByTempId(1001).IsEquip);
+        Assert.True(me.FindItem(1002).isEquip);
+        Assert.Equal(1002, me.Data.equipList.Find(equip => equip.pos == 1).tempId);
+        Assert.True(Player.Tap("StoreView/BtnClose"));
     }
 }
