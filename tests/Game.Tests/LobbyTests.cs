@@ -140,4 +140,25 @@ public class LobbyTests
         Assert.Equal(1002, me.Data.equipList.Find(equip => equip.pos == 1).tempId);
         Assert.True(Player.Tap("StoreView/BtnClose"));
     }
+
+    [Fact]
+    public void GiftCodeIsTakenOnceThenRefusedAsUsed()
+    {
+        GameRun.Lobby();
+        Assert.True(Player.Tap("MainView/Btn_Set"));
+        Assert.True(Player.Tap("SettingView/Top/select/c"));
+        UIInput code = Player.Find("SettingView/GiftExchange/Input").GetComponent<UIInput>();
+        Assert.True(Player.Type("SettingView/GiftExchange/Input", "GIFT100"));
+        Assert.True(Player.Tap("SettingView/GiftExchange/Btn_Exchange"));
+        Assert.True(GameRun.Pump(() => code.value == string.Empty));
+        Assert.DoesNotContain("You already used this code", Player.Look());
+
+        int frame = Time.frameCount;
+        Assert.True(GameRun.Pump(() => Time.frameCount > frame + 60));
+        Assert.True(Player.Type("SettingView/GiftExchange/Input", "GIFT100"));
+        TapFor("SettingView/GiftExchange/Btn_Exchange", "You already used this code");
+        Assert.Equal("GIFT100", code.value);
+        Assert.True(Player.Tap("MaskPopView/BtnClose"));
+        Assert.True(Player.Tap("SettingView/BtnClose"));
+    }
 }
