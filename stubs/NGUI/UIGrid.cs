@@ -21,10 +21,19 @@ public class UIGrid : MonoBehaviour
         {
             return;
         }
+        // A child the sort cannot compare (a clone template, which the prefab keeps inactive and
+        // outside the sort) stays behind the sorted ones.
         List<Transform> children = new List<Transform>();
         foreach (Transform child in transform)
         {
-            children.Add(child);
+            try
+            {
+                onCustomSort(child, child);
+                children.Add(child);
+            }
+            catch (FormatException)
+            {
+            }
         }
         int index = 0;
         foreach (Transform child in children.OrderBy(t => t, Comparer<Transform>.Create(onCustomSort)).ToList())
