@@ -7,13 +7,11 @@ using netData;
 
 public class MailPart
 {
-    private World m_World;
     private Dictionary<string, List<MailData>> m_Mails = new Dictionary<string, List<MailData>>();
     private long m_NextId = 1;
 
     public MailPart(World world)
     {
-        m_World = world;
         world.OnNewChar.Add(c =>
         {
             Send(c, "Welcome", "Welcome to Snake!<br>Here are a few gifts to start with.", "0#1#50|0#2#500|800001#3#5");
