@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Carousel of game modes. The chosen mode arrives as a SelectGameMode event carrying its id as a
+/// Carousel of game modes. A tapped item sends a SelectGameMode event carrying its mode's id as a
 /// string.
 /// </summary>
 public class SelectModeView:IView
@@ -23,6 +23,11 @@ public class SelectModeView:IView
         UIEventListener.Get(rig).onClick += OnClickRight;
         GameObject mask = GetChild("Wgt_SelectMode/Mask");
         UIEventListener.Get(mask).onClick += OnClickClose;
+        // The carousel's items are named by their mode's id; a tap on one selects that mode.
+        for (int i = 1; i <= 5; i++)
+        {
+            UIEventListener.Get(GetChild("Wgt_SelectMode/Mode/" + i)).onClick += OnClickMode;
+        }
 
     }
 
@@ -70,6 +75,11 @@ public class SelectModeView:IView
         {
             NetLogicManager.Instance.GetNetLogic<PlayerNetLogic>().ReqTeamRoomCreate();
         }
+    }
+
+    void OnClickMode(GameObject obj)
+    {
+        LogicEventDispatcher.Instance.SendLogicEvent(LogicEventType.SelectGameMode, obj.name);
     }
 
     void OnClickLeft(GameObject obj)

@@ -1,0 +1,193 @@
+// Stand-in for the game's servers: the ranked (dan) season (mode "4"), kept in memory. Each player's
+// season record, the ranked matching queue (two or more queued players make one ranked battle) and
+// the season's awards from the game's RankedGameConfig, RankedJoinAwardConfig and RankedAwardConfig.
+// A player who has queued for ranked may take the join award once; one who has won a ranked battle,
+// the champion award (RankedAwardConfig's first place) once.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using netData;
+
+public class DanPart
+{
+    private const int Players = 20;
+    private World m_World;
+    private XElement m_Season;
+    private Dictionary<string, CharDanData> m_Records = new Dictionary<string, CharDanData>();
+    /// <summary>The players (by cid) matching, first come first.</summary>
+    private List<string> m_Queue = new List<string>();
+
+    public DanPart(World world)
+    {
+        m_World = world;
+        m_Season = Table("RankedGameConfig").First();
+        world.Game.On<StringData>("getCharDanInfo", (connection, request) => connection.Send("cbCharDanInfo", Record(connection.Char)));
+        world.Game.On<StringData>("startDanBattle", Start);
+        world.Game.On<StringData>("quitDanMatch", (connection, request) =>
+        {
+            m_Queue.Remove(connection.Char.Cid);
+            connection.Send("cbQuitDanMatch", RoomPart.Text(string.Empty));
+        });
+        world.Game.On<StringData>("receiveJoinAward", JoinAward);
+        world.Game.On<StringData>("receiveChampionAward", ChampionAward);
+        Action<Connection> closed = world.Game.OnClose;
+        world.Game.OnClose = connection =>
+        {
+            if (closed != null)
+            {
+                closed(connection);
+            }
+            if (connection.Char != null)
+            {
+                m_Queue.Remove(connection.Char.Cid);
+            }
+        };
+    }
+
+    /// <summary>The rows of the game's config table NAME.</summary>
+    private static IEnumerable<XElement> Table(string name)
+    {
+        string dir = AppContext.BaseDirectory;
+        while (!Directory.Exists(Path.Combine(dir, "001_AnimationOrTween")))
+        {
+            dir = Path.GetDirectoryName(dir);
+        }
+        return XElement.Load(Path.Combine(dir, "001_AnimationOrTween", "Resources", "Config", name + ".xml")).Elements();
+    }
+
+    private int Value(string key)
+    {
+        return (int)m_Season.Attribute(key);
+    }
+
+    private CharDanData Record(ServerChar c)
+    {
+        CharDanData record;
+        if (!m_Records.TryGetValue(c.Cid, out record))
+        {
+            record = new CharDanData();
+            record.year = DateTime.Now.Year;
+            record.order = Value("id");
+            record.isOpen = true;
+            m_Records[c.Cid] = record;
+        }
+        record.score = c.Data.score;
+        return record;
+    }
+
+    /// <summary>
+    /// Queues the player (its client repeats this every 5 seconds while matching): cbJoinDanSucc 0
+    /// while matching; once two are queued, each queued player (up to 20) gets the id of their
+    /// battle (World.Matched) and counts one ranked game joined.
+    /// </summary>
+    private void Start(Connection connection, StringData request)
+    {
+        CharDanData record = Record(connection.Char);
+        if (record.joinAward == 0)
+        {
+            record.joinAward = 1;
+        }
+        if (!m_Queue.Contains(connection.Char.Cid))
+        {
+            m_Queue.Add(connection.Char.Cid);
+        }
+        LongData reply = new LongData();
+        if (m_Queue.Count < 2)
+        {
+            connection.Send("cbJoinDanSucc", reply);
+            return;
+        }
+        MatchedBattle battle = new MatchedBattle(4);
+        battle.Over = Placed;
+        reply.data = battle.Id;
+        foreach (string cid in m_Queue.Take(Players).ToList())
+        {
+            m_Queue.Remove(cid);
+            battle.TeamOf[cid] = 0;
+            m_World.Matched[cid] = battle;
+            ServerChar c = m_World.ByCid[cid];
+            Record(c).joinNum++;
+            c.Push("cbJoinDanSucc", reply);
+        }
+    }
+
+    /// <summary>A ranked battle's end for one player: a win, else a loss; first place is a crown.</summary>
+    private void Placed(string cid, int place)
+    {
+        CharDanData record = Record(m_World.ByCid[cid]);
+        if (place != 1)
+        {
+            record.failNum++;
+            return;
+        }
+        record.succNum++;
+        record.winNum++;
+        if (record.winAward == 0)
+        {
+            record.winAward = 1;
+        }
+    }
+
+    /// <summary>The join award of the player's tier (five dans a tier, bronze first).</summary>
+    private void JoinAward(Connection connection, StringData request)
+    {
+        string[] tiers = { "qingtong", "baiyin", "huangjin", "baijin", "zuanshi" };
+        string tier = tiers[Math.Min(Math.Max(connection.Char.Data.dan - 1, 0) / 5, 4)];
+        XElement award = Table("RankedJoinAwardConfig").First(row => (int)row.Attribute("id") == Value(tier));
+        Claim(connection, "cbJoinAward", record => record.joinAward, record => record.joinAward = 2, award);
+    }
+
+    private void ChampionAward(Connection connection, StringData request)
+    {
+        XElement award = Table("RankedAwardConfig").First(row => (int)row.Attribute("season") == Value("seasonReward") && (int)row.Attribute("id2") == 1);
+        Claim(connection, "cbChampionAward", record => record.winAward, record => record.winAward = 2, award);
+    }
+
+    /// <summary>
+    /// Gives AWARD ("id#type#num|...": type 1 gems, 2 gold, else items) if STATE is 1 (claimable),
+    /// marks it taken and pushes the new gems, gold and items; refuses otherwise.
+    /// </summary>
+    private void Claim(Connection connection, string reply, Func<CharDanData, int> state, Action<CharDanData> take, XElement award)
+    {
+        ServerChar c = connection.Char;
+        CharDanData record = Record(c);
+        if (state(record) != 1)
+        {
+            RoomPart.Refuse(connection, 1);
+            return;
+        }
+        take(record);
+        SkinsData items = new SkinsData();
+        foreach (string[] part in ((string)award.Attribute("award")).Split('|').Select(a => a.Split('#')))
+        {
+            int num = int.Parse(part[2]);
+            if (part[1] == "1")
+            {
+                c.Data.gold += num;
+            }
+            else if (part[1] == "2")
+            {
+                c.Data.money += num;
+            }
+            else
+            {
+                items.updateList.Add(c.AddItem(int.Parse(part[0]), num));
+            }
+        }
+        IntData gold = new IntData();
+        gold.data = c.Data.gold;
+        c.Push("cbGameGold", gold);
+        LongData money = new LongData();
+        money.data = c.Data.money;
+        c.Push("cbGameMoney", money);
+        if (items.updateList.Count > 0)
+        {
+            c.Push("cbItemUp", items);
+        }
+        IntData done = new IntData();
+        done.data = 1;
+        connection.Send(reply, done);
+    }
+}

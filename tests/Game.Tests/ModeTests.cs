@@ -1,0 +1,159 @@
+using netData;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The game modes of the lobby's carousel: custom rooms, team rooms and the ranked season.</summary>
+public class ModeTests
+{
+    static void Tap(string path)
+    {
+        Assert.True(GameRun.Pump(() => Player.Find(path) != null), path);
+        Player.Tap(path);
+    }
+
+    static bool Shown(string path)
+    {
+        return Player.Find(path) != null;
+    }
+
+    /// <summary>From the lobby, the carousel (MainView's Btn_Athletics) and a tap on mode ID.</summary>
+    static void OpenMode(string id)
+    {
+        GameRun.Lobby();
+        Tap("MainView/Btn_Athletics");
+        Tap("SelectModeView/Wgt_SelectMode/Mode/" + id);
+    }
+
+    /// <summary>Closes the carousel, which comes back when a mode's view closes.</summary>
+    static void CloseModes()
+    {
+        Tap("SelectModeView/Wgt_SelectMode/Mask");
+        Assert.True(GameRun.Pump(() => !Shown("SelectModeView")));
+    }
+
+    static StringData Text(string text)
+    {
+        StringData data = new StringData();
+        data.data = text;
+        return data;
+    }
+
+    [Fact]
+    public void TappingAModeItemOpensWhatThatModeOpens()
+    {
+        OpenMode("2");
+        Assert.True(GameRun.Pump(() => Shown("SportsView/Select/btn_create")));
+        Tap("SportsView/Select/btn_close");
+        Assert.True(GameRun.Pump(() => !Shown("SportsView")));
+        CloseModes();
+    }
+
+    [Fact]
+    public void RoomWithAPasswordLetsInWhoGivesItAndRefusesAWrongOne()
+    {
+        GameRun.Lobby();
+        using (TestClient guest = TestClient.LogIn())
+        {
+            OpenMode("2");
+            Assert.True(GameRun.Pump(() => Shown("SportsView")));
+            // The time options' texts, which the room view parses, are the prefab's (blank here).
+            for (int i = 0; i < 3; i++)
+            {
+                Player.Find("SportsView/create/left/UIScrollView/UIGrid/selectTime/select/grid/" + i + "/Label").GetComponent<UILabel>().text = (5 * i + 5).ToString();
+            }
+            GameRoom room = GamePlayer.Instance.GetGameRoom();
+            string before = room.RoomNum;
+            Tap("SportsView/Select/btn_create");
+            Assert.True(GameRun.Pump(() => room.RoomNum != before && room.RoomOwenId == GamePlayer.Instance.Uid));
+            Tap("SportsView/create/right/btn_set");
+            Tap("SportsView/create/left/UIScrollView/UIGrid/selectPwd/select/grid/1");
+            Player.Type("SportsView/create/left/UIScrollView/UIGrid/inputPwd", "1234");
+            Tap("SportsView/create/left/btn_sure");
+            Assert.True(GameRun.Pump(() => room.RoomPwd == "1234"));
+
+            guest.Game.Send("joinBattleRoom", Text(room.RoomNum));
+            Assert.Equal("password", guest.Expect<StringData>("cbJoinRoom").data);
+            DoubleStringData password = new DoubleStringData();
+            password.key = room.RoomNum;
+            password.value = "4321";
+            guest.Game.Send("verifyRoomPassword", password);
+            Assert.Equal("1", guest.Expect<StringData>("cbError").data);
+            guest.Game.Send("acceptInvite", Text(room.RoomNum));
+            Assert.Equal("1", guest.Expect<StringData>("cbError").data);
+            password.value = "1234";
+            guest.Game.Send("verifyRoomPassword", password);
+            Assert.Equal("room", guest.Expect<StringData>("cbVerifyRoom").data);
+            guest.Game.Send("acceptInvite", Text(room.RoomNum));
+            Assert.Equal(2, guest.Expect<IntoGameBattleRoome>("cbOpenBattleRoom").charList.Count);
+            Assert.True(GameRun.Pump(() => Player.Look().Contains(guest.Char.name)));
+
+            Tap("SportsView/create/Sprite");
+            Tap("DialogPopView/BtnSure");
+            Assert.Equal(room.RoomNum, guest.Expect<StringData>("cbDissolveRoom").data);
+            Tap("SportsView/Select/btn_close");
+            Assert.True(GameRun.Pump(() => !Shown("SportsView")));
+            CloseModes();
+        }
+    }
+
+    [Fact]
+    public void TeamFormedByInvitationStartsAndQuitsMatching()
+    {
+        GameRun.Lobby();
+        using (TestClient guest = TestClient.LogIn())
+        {
+            OpenMode("5");
+            Tap("TeamBattleView/Team/center/Other01/player");
+            Assert.True(GameRun.Pump(() => Player.Look().Contains(guest.Char.name)));
+            Tap("TeamBattleView/Team/invite/all");
+            Tap("TeamBattleView/Team/invite/btn_sure");
+            InviteInfo invitation = guest.Expect<InviteInfo>("cbInviteTeamInfo");
+            Assert.Equal(GamePlayer.Instance.Name, invitation.name);
+            guest.Game.Send("acceptTeamInvite", Text(invitation.roomId));
+            Assert.Equal(2, guest.Expect<IntoGameBattleRoome>("cbOpenBattleTeam").charList.Count);
+            Assert.True(GameRun.Pump(() => Player.Find("TeamBattleView/Team/center/Other01/name").GetComponent<UILabel>().text == guest.Char.name));
+
+            // The matching panel starts hidden in the prefab.
+            Player.Find("TeamBattleView/Team/Matching").SetActive(false);
+            Tap("TeamBattleView/Team/center/btn_start");
+            Assert.Equal(0, guest.Expect<LongData>("cbJoinTeamSucc").data);
+            Assert.True(GameRun.Pump(() => Shown("TeamBattleView/Team/Matching")));
+            Tap("TeamBattleView/Team/Matching/btn_quitMatch");
+            guest.Expect<StringData>("cbQuitTeamMatch");
+            Assert.True(GameRun.Pump(() => !Shown("TeamBattleView/Team/Matching")));
+
+            Tap("TeamBattleView/Mask");
+            Tap("DialogPopView/BtnSure");
+            Assert.Equal(invitation.roomId, guest.Expect<StringData>("cbDissolveTeam").data);
+            Assert.True(GameRun.Pump(() => !Shown("TeamBattleView")));
+            CloseModes();
+        }
+    }
+
+    [Fact]
+    public void RankedMatchingStartsAndQuitsAndTheJoinAwardIsTakenOnce()
+    {
+        OpenMode("4");
+        Tap("RankBattleView/SeasonInfo/Start");
+        Assert.True(GameRun.Pump(() => Shown("RankBattleView/Matching")));
+        Tap("RankBattleView/Matching/btn_quitMatch");
+        Assert.True(GameRun.Pump(() => !Shown("RankBattleView/Matching")));
+        Tap("RankBattleView/SeasonInfo/Close");
+        CloseModes();
+
+        // Having queued for the season, the player may take its join award: 50 gold, 5 gems.
+        ServerChar c = GameRun.Server.ByCid[GamePlayer.Instance.Cid];
+        long money = c.Data.money;
+        int gold = c.Data.gold;
+        OpenMode("4");
+        Tap("RankBattleView/SeasonInfo/JoinAward");
+        Assert.True(GameRun.Pump(() => GamePlayer.Instance.Money == money + 50 && GamePlayer.Instance.Gold == gold + 5));
+        Assert.False(Player.Find("RankBattleView/SeasonInfo/JoinAward").GetComponent<BoxCollider>().enabled);
+        NetLogicManager.Instance.GetNetLogic<PlayerNetLogic>().ReqRankJoinAward();
+        Assert.True(GameRun.Pump(() => Player.Look().Contains("Something went wrong")));
+        Assert.Equal(money + 50, c.Data.money);
+        Tap("MaskPopView/BtnClose");
+        Tap("RankBattleView/SeasonInfo/Close");
+        CloseModes();
+    }
+}
