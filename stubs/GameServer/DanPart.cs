@@ -12,9 +12,10 @@ using netData;
 
 public class DanPart
 {
-    private const int Players = 20;
     private World m_World;
     private XElement m_Season;
+    /// <summary>How many a ranked battle takes: its battlefield's (BattlefieldConfig 4) mapPlayer.</summary>
+    private int m_Players;
     private Dictionary<string, CharDanData> m_Records = new Dictionary<string, CharDanData>();
     /// <summary>The players (by cid) matching, first come first.</summary>
     private List<string> m_Queue = new List<string>();
@@ -23,6 +24,7 @@ public class DanPart
     {
         m_World = world;
         m_Season = Table("RankedGameConfig").First();
+        m_Players = (int)Table("BattlefieldConfig").First(row => (int)row.Attribute("id") == 4).Attribute("mapPlayer");
         world.Game.On<StringData>("getCharDanInfo", (connection, request) => connection.Send("cbCharDanInfo", Record(connection.Char)));
         world.Game.On<StringData>("startDanBattle", Start);
         world.Game.On<StringData>("quitDanMatch", (connection, request) =>
@@ -79,7 +81,7 @@ public class DanPart
 
     /// <summary>
     /// Queues the player (its client repeats this every 5 seconds while matching): cbJoinDanSucc 0
-    /// while matching; once two are queued, each queued player (up to 20) gets the id of their
+    /// while matching; once two are queued, each queued player (up to m_Players) gets the id of their
     /// battle (World.Matched) and counts one ranked game joined.
     /// </summary>
     private void Start(Connection connection, StringData request)
@@ -102,7 +104,7 @@ public class DanPart
         MatchedBattle battle = new MatchedBattle(4);
         battle.Over = Placed;
         reply.data = battle.Id;
-        foreach (string cid in m_Queue.Take(Players).ToList())
+        foreach (string cid in m_Queue.Take(m_Players).ToList())
         {
             m_Queue.Remove(cid);
             battle.TeamOf[cid] = 0;

@@ -11,6 +11,8 @@ public class MatchedBattle
     public long Id = ++s_NextId;
     /// <summary>The BattlefieldConfig row: 1 a custom room, 3 a team battle, 4 a ranked one.</summary>
     public int TempId;
+    /// <summary>The custom room's id (which sureJoinBattleRoom names), or null.</summary>
+    public string Room;
     /// <summary>A custom room's chosen length in seconds, or 0 for the battlefield's own.</summary>
     public int Seconds;
     /// <summary>Each fighter's character id and team (1, 2, 3 in a team battle, else 0).</summary>

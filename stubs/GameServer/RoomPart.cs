@@ -24,7 +24,7 @@ public class RoomPart
         m_World = world;
         world.Game.On<IntData>("openBattleRoom", Open);
         world.Game.On<RoomInfo>("modifyRoomInfo", Modify);
-        world.Game.On<StringData>("getRoomInfo", (connection, request) => Send(connection, "cbModifyRoomInfo", m_Info, RoomOf(connection)));
+        world.Game.On<StringData>("getRoomInfo", (connection, request) => InRoom(connection, room => connection.Send("cbModifyRoomInfo", m_Info[room.roomId])));
         world.Game.On<IntData>("battleRoomList", List);
         world.Game.On<StringData>("joinBattleRoom", Join);
         world.Game.On<DoubleStringData>("verifyRoomPassword", Verify);
@@ -32,7 +32,7 @@ public class RoomPart
         world.Game.On<StringListData>("invitePlayers", Invite);
         world.Game.On<IntData>("getBattleChar", (connection, request) => Players(connection, false));
         world.Game.On<IntData>("getGeoChar", (connection, request) => Players(connection, true));
-        world.Game.On<StringData>("outRoom", (connection, request) => Owned(connection, room => Remove(room, connection.Char.Uid), false));
+        world.Game.On<StringData>("outRoom", (connection, request) => InRoom(connection, room => Remove(room, connection.Char.Uid)));
         world.Game.On<DoubleStringData>("roomRemovePlayer", Kick);
         world.Game.On<StringData>("transformRoomOwner", Transfer);
         world.Game.On<StringData>("dissolveBattleRoom", (connection, request) => Owned(connection, Dissolve));
@@ -81,33 +81,29 @@ public class RoomPart
         return data;
     }
 
-    /// <summary>Sends NAME with the room's entry of TABLE, or refuses when the room is gone.</summary>
-    private static void Send<T>(Connection connection, string name, Dictionary<string, T> table, string roomId)
+    private void InRoom(Connection connection, System.Action<IntoGameBattleRoome> act)
     {
-        if (roomId == null || !table.ContainsKey(roomId))
+        string roomId;
+        if (!m_RoomOf.TryGetValue(connection.Char.Uid, out roomId))
         {
             Refuse(connection, 5);
             return;
         }
-        connection.Send(name, table[roomId]);
-    }
-
-    private string RoomOf(Connection connection)
-    {
-        string roomId;
-        return m_RoomOf.TryGetValue(connection.Char.Uid, out roomId) ? roomId : null;
-    }
-
-    /// <summary>Runs ACT on the sender's room if the sender owns it (or, without OWNER, is in it).</summary>
-    private void Owned(Connection connection, System.Action<IntoGameBattleRoome> act, bool owner = true)
-    {
-        string roomId = RoomOf(connection);
-        if (roomId == null || owner && m_Rooms[roomId].cuid != connection.Char.Uid)
-        {
-            Refuse(connection, roomId == null ? 5 : 1);
-            return;
-        }
         act(m_Rooms[roomId]);
+    }
+
+    /// <summary>Runs ACT on the sender's room if the sender owns it.</summary>
+    private void Owned(Connection connection, System.Action<IntoGameBattleRoome> act)
+    {
+        InRoom(connection, room =>
+        {
+            if (room.cuid != connection.Char.Uid)
+            {
+                Refuse(connection, 1);
+                return;
+            }
+            act(room);
+        });
     }
 
     private void Broadcast(IntoGameBattleRoome room, string name, object body)
@@ -211,8 +207,8 @@ public class RoomPart
     }
 
     /// <summary>
-    /// Enters the room: the newcomer gets cbEnterRoom (which opens the room view) and then the
-    /// whole room in cbOpenBattleRoom; the members already there get cbEnterRoom.
+    /// Enters the room: the newcomer gets cbEnterRoom (which opens the room view), then the whole
+    /// room in cbOpenBattleRoom and its settings; the members already there get cbEnterRoom.
     /// </summary>
     private void Accept(Connection connection, StringData request)
     {
@@ -239,32 +235,30 @@ public class RoomPart
         }
         connection.Send("cbEnterRoom", member);
         connection.Send("cbOpenBattleRoom", room);
+        connection.Send("cbModifyRoomInfo", m_Info[room.roomId]);
     }
 
     /// <summary>Sends each online invitee (by uid) cbInviteInfo and lets them in.</summary>
     private void Invite(Connection connection, StringListData request)
     {
-        string roomId = RoomOf(connection);
-        if (roomId == null)
+        InRoom(connection, room =>
         {
-            Refuse(connection, 5);
-            return;
-        }
-        InviteInfo invitation = new InviteInfo();
-        invitation.name = connection.Char.Data.name;
-        invitation.roomId = roomId;
-        IntData sent = new IntData();
-        foreach (string uid in request.list)
-        {
-            ServerChar invitee;
-            if (m_World.ByUid.TryGetValue(uid, out invitee) && invitee.Online)
+            InviteInfo invitation = new InviteInfo();
+            invitation.name = connection.Char.Data.name;
+            invitation.roomId = room.roomId;
+            IntData sent = new IntData();
+            foreach (string uid in request.list)
             {
-                m_Admitted[roomId].Add(uid);
-                invitee.Push("cbInviteInfo", invitation);
-                sent.data++;
+                ServerChar invitee;
+                if (m_World.ByUid.TryGetValue(uid, out invitee) && invitee.Online)
+                {
+                    m_Admitted[room.roomId].Add(uid);
+                    invitee.Push("cbInviteInfo", invitation);
+                    sent.data++;
+                }
             }
-        }
-        connection.Send("cbInvitePlayers", sent);
+            connection.Send("cbInvitePlayers", sent);
+        });
     }
 
     /// <summary>The players online to invite, but the sender; NEARBY keeps those of its region.</summary>
@@ -352,12 +346,15 @@ public class RoomPart
 
     /// <summary>
     /// Starts the room's battle: each member is matched into it (World.Matched) and gets
-    /// cbOpenRoomSucc, upon which its client asks the battle connection's part to enter.
+    /// cbOpenRoomSucc, upon which its client asks the battle connection's part to enter. The room
+    /// lists as fighting until the battle is over.
     /// </summary>
     private void Start(IntoGameBattleRoome room)
     {
         MatchedBattle battle = new MatchedBattle(1);
+        battle.Room = room.roomId;
         battle.Seconds = m_Info[room.roomId].roomTime * 60;
+        battle.Over = (cid, place) => m_Started.Remove(room.roomId);
         foreach (BattleInviteChar member in room.charList)
         {
             ServerChar c = m_World.ByUid[member.uid];
