@@ -31,13 +31,6 @@ public class ModeTests
         Assert.True(GameRun.Pump(() => !Shown("SelectModeView")));
     }
 
-    static StringData Text(string text)
-    {
-        StringData data = new StringData();
-        data.data = text;
-        return data;
-    }
-
     [Fact]
     public void TappingAModeItemOpensWhatThatModeOpens()
     {
@@ -71,19 +64,19 @@ public class ModeTests
             Tap("SportsView/create/left/btn_sure");
             Assert.True(GameRun.Pump(() => room.RoomPwd == "1234"));
 
-            guest.Game.Send("joinBattleRoom", Text(room.RoomNum));
+            guest.Game.Send("joinBattleRoom", RoomPart.Text(room.RoomNum));
             Assert.Equal("password", guest.Expect<StringData>("cbJoinRoom").data);
             DoubleStringData password = new DoubleStringData();
             password.key = room.RoomNum;
             password.value = "4321";
             guest.Game.Send("verifyRoomPassword", password);
             Assert.Equal("1", guest.Expect<StringData>("cbError").data);
-            guest.Game.Send("acceptInvite", Text(room.RoomNum));
+            guest.Game.Send("acceptInvite", RoomPart.Text(room.RoomNum));
             Assert.Equal("1", guest.Expect<StringData>("cbError").data);
             password.value = "1234";
             guest.Game.Send("verifyRoomPassword", password);
             Assert.Equal("room", guest.Expect<StringData>("cbVerifyRoom").data);
-            guest.Game.Send("acceptInvite", Text(room.RoomNum));
+            guest.Game.Send("acceptInvite", RoomPart.Text(room.RoomNum));
             Assert.Equal(2, guest.Expect<IntoGameBattleRoome>("cbOpenBattleRoom").charList.Count);
             Assert.True(GameRun.Pump(() => Player.Look().Contains(guest.Char.name)));
 
@@ -109,7 +102,7 @@ public class ModeTests
             Tap("TeamBattleView/Team/invite/btn_sure");
             InviteInfo invitation = guest.Expect<InviteInfo>("cbInviteTeamInfo");
             Assert.Equal(GamePlayer.Instance.Name, invitation.name);
-            guest.Game.Send("acceptTeamInvite", Text(invitation.roomId));
+            guest.Game.Send("acceptTeamInvite", RoomPart.Text(invitation.roomId));
             Assert.Equal(2, guest.Expect<IntoGameBattleRoome>("cbOpenBattleTeam").charList.Count);
             Assert.True(GameRun.Pump(() => Player.Find("TeamBattleView/Team/center/Other01/name").GetComponent<UILabel>().text == guest.Char.name));
 
