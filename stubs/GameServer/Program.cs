@@ -78,6 +78,9 @@ public class Program
         new SignInPart(world);
         new StorePart(world);
         new ActivityPart(world, port);
+        new RoomPart(world);
+        new TeamPart(world);
+        new DanPart(world);
         new HttpSide(port, loginPort, psp, version, giftCode, maintenanceTip).Start();
         world.Login.Start();
         world.Game.Start();
