@@ -87,7 +87,8 @@ public class Player
         return 0;
     }
 
-    /// <summary>One line of input: tap PATH, type PATH TEXT, look, wait N, quit.</summary>
+    /// <summary>One line of input: tap PATH, type PATH TEXT, press PATH down [X Y], press PATH up,
+    /// drag PATH DX DY, look, wait N, quit.</summary>
     public void Run(string command)
     {
         string[] parts = command.Trim().Split(new char[] { ' ' }, 3);
@@ -98,6 +99,14 @@ public class Player
                 break;
             case "type":
                 Type(parts[1], parts.Length > 2 ? parts[2] : "");
+                break;
+            case "press":
+                string[] press = (parts.Length > 2 ? parts[2] : "").Split(' ');
+                Press(parts[1], press[0] == "down", press.Length > 2 ? new Vector2(Number(press[1]), Number(press[2])) : NGUITools.screenSize * 0.5f);
+                break;
+            case "drag":
+                string[] delta = (parts.Length > 2 ? parts[2] : "").Split(' ');
+                Drag(parts[1], new Vector2(Number(delta[0]), Number(delta.Length > 1 ? delta[1] : "0")));
                 break;
             case "look":
                 Console.Write(Look());
@@ -161,6 +170,43 @@ public class Player
             return false;
         }
         go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        return true;
+    }
+
+    private static float Number(string text)
+    {
+        return float.Parse(text, CultureInfo.InvariantCulture);
+    }
+
+    /// <summary>A finger put down on the object (at screen point AT) or lifted from it: NGUI's
+    /// OnPress, with UICamera.currentTouch where the finger is.</summary>
+    public static bool Press(string path, bool down, Vector2 at)
+    {
+        GameObject go = Find(path);
+        if (go == null)
+        {
+            Console.WriteLine("nothing to press at " + path);
+            return false;
+        }
+        if (down)
+        {
+            UICamera.currentTouch.pos = at;
+        }
+        go.SendMessage("OnPress", down, SendMessageOptions.DontRequireReceiver);
+        return true;
+    }
+
+    /// <summary>The pressed finger moved by DELTA screen pixels: NGUI's OnDrag.</summary>
+    public static bool Drag(string path, Vector2 delta)
+    {
+        GameObject go = Find(path);
+        if (go == null)
+        {
+            Console.WriteLine("nothing to drag at " + path);
+            return false;
+        }
+        UICamera.currentTouch.pos += delta;
+        go.SendMessage("OnDrag", delta, SendMessageOptions.DontRequireReceiver);
         return true;
     }
 
