@@ -213,9 +213,11 @@ namespace UnityEngine
         public static GameObject Find(string name)
         {
             string[] parts = name.TrimStart('/').Split(new char[] { '/' }, 2);
+            // A blank child of a missing prefab is not taken for a scene object of the same name
+            // (the joystick "Move/Bk" for the battle scene's "Bk").
             foreach (GameObject go in PlayerHost.s_objects)
             {
-                if (go.name == parts[0] && go.activeInHierarchy && (parts.Length == 1 || go.transform.parent == null))
+                if (go.name == parts[0] && go.activeInHierarchy && (go.transform.parent == null || (parts.Length == 1 && !go.m_placeholder)))
                 {
                     if (parts.Length == 1)
                     {
