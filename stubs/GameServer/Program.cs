@@ -81,6 +81,7 @@ public class Program
         new RoomPart(world);
         new TeamPart(world);
         new DanPart(world);
+        new SoloPart(world);
         new HttpSide(port, loginPort, psp, version, giftCode, maintenanceTip).Start();
         world.Login.Start();
         world.Game.Start();
