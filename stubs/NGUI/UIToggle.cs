@@ -19,6 +19,7 @@ public class UIToggle : MonoBehaviour
     public int group;
     public bool optionCanBeNone;
     public List<EventDelegate> onChange = new List<EventDelegate>();
+    private bool m_Started;
 
     [SerializeField]
     private bool m_Value;
@@ -53,11 +54,31 @@ public class UIToggle : MonoBehaviour
             return;
         }
         m_Value = state;
+        if (m_Started)
+        {
+            Notify();
+        }
+    }
+
+    private void Notify()
+    {
         if (current == null)
         {
             current = this;
             EventDelegate.Execute(onChange);
             current = null;
+        }
+    }
+
+    /// <summary>
+    /// As in NGUI, a value set before the toggle's first frame is announced then, not when set.
+    /// </summary>
+    private void Start()
+    {
+        m_Started = true;
+        if (m_Value)
+        {
+            Notify();
         }
     }
 
