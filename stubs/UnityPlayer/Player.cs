@@ -87,14 +87,14 @@ public class Player
         return 0;
     }
 
-    /// <summary>One line of input: tap PATH, type PATH TEXT, look, wait N, quit.</summary>
+    /// <summary>One line of input: tap PATH (the rest of the line), type PATH TEXT, look, wait N, quit.</summary>
     public void Run(string command)
     {
         string[] parts = command.Trim().Split(new char[] { ' ' }, 3);
         switch (parts[0])
         {
             case "tap":
-                Tap(parts[1]);
+                Tap(command.Trim().Substring(4));
                 break;
             case "type":
                 Type(parts[1], parts.Length > 2 ? parts[2] : "");

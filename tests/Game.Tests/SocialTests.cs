@@ -96,6 +96,43 @@ public class SocialTests
     }
 
     [Fact]
+    public void OwnProfileKeepsTheSignatureAndShowsAGiftInCharmAndFans()
+    {
+        GameRun.Lobby();
+        using (TestClient other = TestClient.LogIn())
+        {
+            int charm;
+            lock (GameRun.Server)
+            {
+                charm = GameRun.Server.ByCid[GamePlayer.Instance.Cid].Data.charm + 10;
+                GameRun.Server.ByCid[other.Char.cid].AddItem(800003, 2);
+            }
+            UseItemData gift = new UseItemData();
+            gift.tempId = 800003;
+            gift.num = 2;
+            gift.cid = GamePlayer.Instance.Cid;
+            other.Game.Send("useItem", gift);
+            Assert.Single(other.Expect<ItemsData>("cbUseItemUp").delList);
+
+            string home = "PersonalInformationView/Left/Panel/PanelHome/";
+            Assert.True(Touch("MainView/Top/PlayerIcon"));
+            Assert.True(GameRun.Pump(() => Text(home + "Lbl_Charm") == charm.ToString()));
+            Assert.True(Touch(home + "Btn_Signature"));
+            Assert.True(Player.Type(home + "Btn_Signature", "Hissss"));
+            Assert.True(Touch("PersonalInformationView/Btn_Submit"));
+            Assert.True(GameRun.Pump(() => GamePlayer.Instance.Sign == "Hissss"));
+            Assert.True(Touch(home + "Btn_Fans"));
+            Assert.True(GameRun.Pump(() => Player.Look().Contains(other.Char.name)));
+            Assert.True(Touch("FansRankView/Btn_Hide"));
+            Assert.True(Touch("PersonalInformationView/Btn_Hide"));
+
+            Assert.True(Touch("MainView/Top/PlayerIcon"));
+            Assert.True(GameRun.Pump(() => Text(home + "Btn_Signature/Lbl_Signature") == "Hissss"));
+            Assert.True(Touch("PersonalInformationView/Btn_Hide"));
+        }
+    }
+
+    [Fact]
     public void RankingTabListsCharactersInTheServersOrder()
     {
         GameRun.Lobby();
