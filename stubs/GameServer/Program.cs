@@ -82,6 +82,7 @@ public class Program
         new TeamPart(world);
         new DanPart(world);
         new SoloPart(world);
+        new ProfilePart(world, new FriendPart(world));
         new HttpSide(port, loginPort, psp, version, giftCode, maintenanceTip).Start();
         world.Login.Start();
         world.Game.Start();
