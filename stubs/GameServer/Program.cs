@@ -16,7 +16,8 @@ public class Program
     /// the server-info reply, 18081), --game-port (18082), --chat-port (18083), --battle-port (18084),
     /// --psp (the channel id the channel config lists, 1001), --version (the server version; above
     /// the client's LocalVersion it asks for an update, 1.0.0), --gift-code (the one valid gift code,
-    /// GIFT100) and --maintenance (a tip text: the server is in maintenance).
+    /// GIFT100), --maintenance (a tip text: the server is in maintenance) and --sdk-port (the 2144
+    /// sign-in service stand-in, an HTTP proxy for its URLs, 18085).
     /// </summary>
     public static World Start(string[] args)
     {
@@ -25,6 +26,7 @@ public class Program
         int gamePort = 18082;
         int chatPort = 18083;
         int battlePort = 18084;
+        int sdkPort = 18085;
         string psp = "1001";
         string version = "1.0.0";
         string giftCode = "GIFT100";
@@ -48,6 +50,9 @@ public class Program
                     break;
                 case "--battle-port":
                     battlePort = int.Parse(value);
+                    break;
+                case "--sdk-port":
+                    sdkPort = int.Parse(value);
                     break;
                 case "--psp":
                     psp = value;
@@ -74,12 +79,15 @@ public class Program
         world.Battle = new TcpSide(world, "battle", battlePort);
         new LoginSide(world);
         new GameSide(world);
+        SignInService signIn = new SignInService(world, sdkPort);
+        new AccountPart(world, signIn);
         new HttpSide(port, loginPort, psp, version, giftCode, maintenanceTip).Start();
         world.Login.Start();
         world.Game.Start();
         world.Chat.Start();
         world.Battle.Start();
-        Console.WriteLine("GameServer: http://127.0.0.1:" + port + "/ (login " + loginPort + ", game " + gamePort + ", chat " + chatPort + ", battle " + battlePort + ")");
+        signIn.Start();
+        Console.WriteLine("GameServer: http://127.0.0.1:" + port + "/ (login " + loginPort + ", game " + gamePort + ", chat " + chatPort + ", battle " + battlePort + ", sign-in service proxy " + sdkPort + ")");
         return world;
     }
 }
