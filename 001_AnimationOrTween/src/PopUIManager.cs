@@ -84,9 +84,13 @@ public class PopUIManager
         LogicEventDispatcher.Instance.SendLogicEventForce<FloatPopView>(LogicEventType.PopFloat, UIHelper.GetLanguageText(key, args));
     }
 
+    /// <summary>
+    /// The prompt of a refused log-in: log in with a phone or a 2144 account, on the login
+    /// connection (isLogin).
+    /// </summary>
     public void ShowInput(string content, string hint)
     {
-        ShowInput(content, hint, null, (int)InputType.None, false, null);
+        ShowInput(content, hint, null, (int)InputType.AddPlayer, true, null);
     }
 
     public void ShowInput(string content, string hint, CommonObjectDelegate callBack, int inputType)
