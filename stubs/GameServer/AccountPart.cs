@@ -13,6 +13,7 @@ public class AccountPart
     private const string WrongCode = "8";
     private const string NameTaken = "9";
     private const string PhoneTaken = "10";
+    private const string HasAccount = "11";
     private World m_World;
     private SignInService m_SignIn;
     // The key cbPhoneOne handed out, by cid: step two of a phone change must bring it.
@@ -104,8 +105,8 @@ public class AccountPart
         return c;
     }
 
-    /// <summary>A true result: C's uid now has the account. False: the name is taken and the
-    /// password fits it, here is that account to log in to.</summary>
+    /// <summary>A true result: the uid's character (one without an account) now has the account.
+    /// False: the name is taken and the password fits it, here is that account to log in to.</summary>
     private void AccRegister(Connection connection, AccRegisterData request)
     {
         ServerChar c;
@@ -123,9 +124,9 @@ public class AccountPart
             }
             return;
         }
-        if (c == null || c.Token != request.token)
+        if (c == null || c.Token != request.token || c.Account != null)
         {
-            Error(connection, Failed);
+            Error(connection, c != null && c.Account != null ? HasAccount : Failed);
             return;
         }
         connection.Send("cbAccRegister", Acc(true, Register(c, request.userName, request.password)));
