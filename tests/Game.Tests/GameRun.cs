@@ -23,6 +23,10 @@ public static class GameRun
             return;
         }
         m_Booted = true;
+        // The 2144 sign-in service is reached through the server stand-in as a proxy; the game's
+        // own HTTP side directly.
+        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:18085");
+        Environment.SetEnvironmentVariable("no_proxy", "127.0.0.1");
         Server = Program.Start(new string[0]);
         Player.Setup(Path.Combine(Path.GetTempPath(), "GameTests-" + Guid.NewGuid().ToString("N")));
         Player.Boot();
