@@ -141,7 +141,7 @@ public class AccountManager
 		List<string> list = new List<string>(text.Split(new char[]
 		{
 			'|'
-		}));
+		}, StringSplitOptions.RemoveEmptyEntries));
 		for (int i = list.Count - 1; i >= 0; i--)
 		{
 			if (XmlHelper.GetStrValue(list[i], 1) == XmlHelper.GetStrValue(data, 1))
