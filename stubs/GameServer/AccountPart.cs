@@ -88,7 +88,7 @@ public class AccountPart
 
     /// <summary>
     /// Gives the account NAME to C if it has none yet (a guest or phone character keeps its
-    /// progress), otherwise to a new character; null when the name is taken.
+    /// progress), otherwise to a new character; null when the name is empty or taken.
     /// </summary>
     private ServerChar Register(ServerChar c, string name, string password)
     {
@@ -159,7 +159,7 @@ public class AccountPart
         ServerChar c = Register(connection.Char, request.key, request.value);
         if (c == null)
         {
-            Error(connection, AccountTaken);
+            Error(connection, string.IsNullOrEmpty(request.key) ? Failed : AccountTaken);
             return;
         }
         connection.Send("cbFormalRegisterAcc", Acc(true, c));
@@ -181,7 +181,7 @@ public class AccountPart
         ServerChar c = Register(null, request.userName, request.password);
         if (c == null)
         {
-            Error(connection, AccountTaken);
+            Error(connection, string.IsNullOrEmpty(request.userName) ? Failed : AccountTaken);
             return;
         }
         connection.Send("cbLoginFormalAcc", Acc(true, c));
