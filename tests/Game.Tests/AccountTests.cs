@@ -3,7 +3,7 @@ using Xunit;
 /// <summary>Account jobs through InputPopView as a player drives it.</summary>
 public class AccountTests
 {
-    /// <summary>Settings, add account, 2144 account: the panel a player reaches for NAME.</summary>
+    /// <summary>Settings, add account, 2144 account: the log-in panel.</summary>
     private static void OpenAccountPanel()
     {
         Assert.True(Player.Tap("MainView/Btn_Set"));
