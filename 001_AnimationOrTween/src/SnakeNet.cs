@@ -71,7 +71,7 @@ public class SnakeNet : SnakeObj
                 if (i == m_kBodysTrans.Count - 1)
                 {
                     m_kBodysTrans[i].position = Vector2.Lerp(m_kBodysTrans[i].position, m_kBodyPos[m_kBodyPos.Count - 1], Time.deltaTime / smoothTime);
-                    if (m_kSpeedUpEffectTrans[i + 1].gameObject.activeInHierarchy != m_bIsSpeedUp)
+                    if (i + 1 < m_kSpeedUpEffectTrans.Count && m_kSpeedUpEffectTrans[i + 1].gameObject.activeInHierarchy != m_bIsSpeedUp)
                     {
                         m_kSpeedUpEffectTrans[i + 1].gameObject.SetActive(m_bIsSpeedUp);
                     }
@@ -107,7 +107,7 @@ public class SnakeNet : SnakeObj
                 m_kBodysTrans[i].right = m_kBodysTrans[i - 1].position - m_kBodysTrans[i].position;
             }
 
-            if (m_kSpeedUpEffectTrans[i + 1].gameObject.activeInHierarchy != m_bIsSpeedUp)
+            if (i + 1 < m_kSpeedUpEffectTrans.Count && m_kSpeedUpEffectTrans[i + 1].gameObject.activeInHierarchy != m_bIsSpeedUp)
             {
                 m_kSpeedUpEffectTrans[i + 1].gameObject.SetActive(m_bIsSpeedUp);
             }

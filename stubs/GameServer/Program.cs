@@ -16,7 +16,8 @@ public class Program
     /// the server-info reply, 18081), --game-port (18082), --chat-port (18083), --battle-port (18084),
     /// --psp (the channel id the channel config lists, 1001), --version (the server version; above
     /// the client's LocalVersion it asks for an update, 1.0.0), --gift-code (the one valid gift code,
-    /// GIFT100) and --maintenance (a tip text: the server is in maintenance).
+    /// GIFT100), --maintenance (a tip text: the server is in maintenance), --udp-port (the battle's
+    /// UDP port, 18085) and --battle-time (seconds a battle lasts; the battlefield's own by default).
     /// </summary>
     public static World Start(string[] args)
     {
@@ -29,6 +30,8 @@ public class Program
         string version = "1.0.0";
         string giftCode = "GIFT100";
         string maintenanceTip = string.Empty;
+        int udpPort = 18085;
+        int battleSeconds = 0;
         for (int i = 0; i + 1 < args.Length; i += 2)
         {
             string value = args[i + 1];
@@ -61,6 +64,12 @@ public class Program
                 case "--maintenance":
                     maintenanceTip = value;
                     break;
+                case "--udp-port":
+                    udpPort = int.Parse(value);
+                    break;
+                case "--battle-time":
+                    battleSeconds = int.Parse(value);
+                    break;
                 default:
                     Console.WriteLine("GameServer: unknown option " + args[i]);
                     break;
@@ -72,8 +81,10 @@ public class Program
         world.Game = new TcpSide(world, "game", gamePort);
         world.Chat = new TcpSide(world, "chat", chatPort);
         world.Battle = new TcpSide(world, "battle", battlePort);
+        world.BattleSeconds = battleSeconds;
         new LoginSide(world);
         new GameSide(world);
+        new BattlePart(world, udpPort);
         new HttpSide(port, loginPort, psp, version, giftCode, maintenanceTip).Start();
         world.Login.Start();
         world.Game.Start();

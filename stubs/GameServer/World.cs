@@ -17,6 +17,8 @@ public class World
     public TcpSide Game;
     public TcpSide Chat;
     public TcpSide Battle;
+    /// <summary>Seconds a battle lasts; 0 takes the battlefield's own time.</summary>
+    public int BattleSeconds;
     private Random m_Random = new Random();
     private int m_NextUid = 10000;
 
