@@ -34,6 +34,7 @@ public class OnlineBattleTests
         Assert.True(Player.Tap("ResultView/Back"));
         GameRun.Lobby();
         Assert.True(GameRun.Pump(() => GamePlayer.Instance.Exp == c.Data.exp));
+        GameRun.Server.BattleSeconds = 0;
     }
 
     [Fact]
@@ -53,9 +54,10 @@ public class OnlineBattleTests
             Assert.Contains(blueRoom.snakeList, snake => snake.id == redRoom.mySnake.id);
             OverInfoData over = blue.Expect<OverInfoData>("e");
             Assert.Equal(2, over.rankList.Count);
-            Assert.Equal(3, over.teamRank.Count);
+            Assert.Equal(over.rankList[0].teamId, over.teamRank[0]);
             Assert.Equal(blueRoom.teamId, over.myInfo.teamId);
         }
+        GameRun.Server.BattleSeconds = 0;
     }
 
     [Fact]
@@ -84,6 +86,7 @@ public class OnlineBattleTests
             player.Expect<IntData>("cbExitBattle");
             watching.Close();
         }
+        GameRun.Server.BattleSeconds = 0;
     }
 
     /// <summary>CLIENT enters team match ROOMID and starts its battle: the "s" it gets.</summary>
