@@ -16,8 +16,9 @@ public class Program
     /// the server-info reply, 18081), --game-port (18082), --chat-port (18083), --battle-port (18084),
     /// --psp (the channel id the channel config lists, 1001), --version (the server version; above
     /// the client's LocalVersion it asks for an update, 1.0.0), --gift-code (the one valid gift code,
-    /// GIFT100), --maintenance (a tip text: the server is in maintenance) and --sdk-port (the 2144
-    /// sign-in service stand-in, an HTTP proxy for its URLs, 18085).
+    /// GIFT100), --maintenance (a tip text: the server is in maintenance), --sdk-port (the 2144
+    /// sign-in service stand-in, an HTTP proxy for its URLs, 18085), --udp-port (the battle's UDP
+    /// port, 18086) and --battle-time (seconds a battle lasts; the battlefield's own by default).
     /// </summary>
     public static World Start(string[] args)
     {
@@ -31,6 +32,8 @@ public class Program
         string version = "1.0.0";
         string giftCode = "GIFT100";
         string maintenanceTip = string.Empty;
+        int udpPort = 18086;
+        int battleSeconds = 0;
         for (int i = 0; i + 1 < args.Length; i += 2)
         {
             string value = args[i + 1];
@@ -66,6 +69,12 @@ public class Program
                 case "--maintenance":
                     maintenanceTip = value;
                     break;
+                case "--udp-port":
+                    udpPort = int.Parse(value);
+                    break;
+                case "--battle-time":
+                    battleSeconds = int.Parse(value);
+                    break;
                 default:
                     Console.WriteLine("GameServer: unknown option " + args[i]);
                     break;
@@ -77,6 +86,7 @@ public class Program
         world.Game = new TcpSide(world, "game", gamePort);
         world.Chat = new TcpSide(world, "chat", chatPort);
         world.Battle = new TcpSide(world, "battle", battlePort);
+        world.BattleSeconds = battleSeconds;
         new LoginSide(world);
         new GameSide(world);
         new MailPart(world);
@@ -90,13 +100,14 @@ public class Program
         new ProfilePart(world, new FriendPart(world));
         SignInService signIn = new SignInService(world, sdkPort);
         new AccountPart(world, signIn);
+        new BattlePart(world, udpPort);
         new HttpSide(port, loginPort, psp, version, giftCode, maintenanceTip).Start();
         world.Login.Start();
         world.Game.Start();
         world.Chat.Start();
         world.Battle.Start();
         signIn.Start();
-        Console.WriteLine("GameServer: http://127.0.0.1:" + port + "/ (login " + loginPort + ", game " + gamePort + ", chat " + chatPort + ", battle " + battlePort + ", sign-in service proxy " + sdkPort + ")");
+        Console.WriteLine("GameServer: http://127.0.0.1:" + port + "/ (login " + loginPort + ", game " + gamePort + ", chat " + chatPort + ", battle " + battlePort + ", udp " + udpPort + ", sign-in service proxy " + sdkPort + ")");
         return world;
     }
 }
