@@ -74,6 +74,7 @@ public class Program
         world.Battle = new TcpSide(world, "battle", battlePort);
         new LoginSide(world);
         new GameSide(world);
+        new ChatPart(world);
         new HttpSide(port, loginPort, psp, version, giftCode, maintenanceTip).Start();
         world.Login.Start();
         world.Game.Start();

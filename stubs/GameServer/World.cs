@@ -26,7 +26,9 @@ public class World
         int number = ++m_NextUid;
         ServerChar c = new ServerChar();
         c.Data.uid = number.ToString();
-        c.Data.cid = (number + 90000).ToString();
+        // One id for both: the client's chat and team code pass a uid where a cid goes and back
+        // (ChatManager.OnPrivateChat, ChatMsgGroup's avatar, TeamBattleView).
+        c.Data.cid = c.Data.uid;
         c.Data.name = "Snake" + number;
         c.Data.sex = 1;
         c.Data.money = 1000;

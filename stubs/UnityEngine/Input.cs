@@ -1,4 +1,5 @@
-// Stand-in for Unity's Input: no mouse, keys or touches (the player stand-in taps through SendMessage).
+// Stand-in for Unity's Input: no mouse or touches (the player stand-in taps through SendMessage); one
+// key release a frame, the player stand-in's back key.
 namespace UnityEngine
 {
     public static class Input
@@ -18,9 +19,12 @@ namespace UnityEngine
             return false;
         }
 
+        /// <summary>The key released this frame (Escape for the player stand-in's back), or None.</summary>
+        public static KeyCode KeyReleased;
+
         public static bool GetKeyUp(KeyCode key)
         {
-            return false;
+            return key != KeyCode.None && key == KeyReleased;
         }
     }
 }

@@ -3,6 +3,7 @@ namespace UnityEngine
 {
     public enum KeyCode
     {
+        None = 0,
         Escape = 27,
         A = 97
     }

@@ -98,6 +98,7 @@ namespace UnityEngine
             }
             s_behaviours.RemoveAll(mb => mb.m_destroyed);
             s_objects.RemoveAll(go => go.m_destroyed);
+            Input.KeyReleased = KeyCode.None;
         }
 
         /// <summary>Sends a message (e.g. OnApplicationPause, OnApplicationQuit) to every live script.</summary>

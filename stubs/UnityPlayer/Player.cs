@@ -87,17 +87,20 @@ public class Player
         return 0;
     }
 
-    /// <summary>One line of input: tap PATH, type PATH TEXT, look, wait N, quit.</summary>
+    /// <summary>One line of input: tap PATH, type PATH TEXT, back, look, wait N, quit.</summary>
     public void Run(string command)
     {
         string[] parts = command.Trim().Split(new char[] { ' ' }, 3);
         switch (parts[0])
         {
             case "tap":
-                Tap(parts[1]);
+                Tap(command.Trim().Substring(4).Trim());
                 break;
             case "type":
                 Type(parts[1], parts.Length > 2 ? parts[2] : "");
+                break;
+            case "back":
+                Back();
                 break;
             case "look":
                 Console.Write(Look());
@@ -162,6 +165,12 @@ public class Player
         }
         go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
         return true;
+    }
+
+    /// <summary>The device's back key (Escape), released in the next frame.</summary>
+    public static void Back()
+    {
+        Input.KeyReleased = KeyCode.Escape;
     }
 
     /// <summary>Typing into the input at PATH and submitting it.</summary>
