@@ -123,14 +123,13 @@ public class ChatPart
     }
 
     /// <summary>The message as the server passes it on: sender, sex and time from the server.</summary>
-    private static ChatData Stamp(ChatData message, ServerChar from)
+    private static void Stamp(ChatData message, ServerChar from)
     {
         message.uid = from.Uid;
         message.name = from.Data.name;
         message.sex = from.Data.sex;
         message.lv = from.Data.lv;
         message.atTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-        return message;
     }
 
     private void Chat(Connection connection, ChatData message)
@@ -145,14 +144,10 @@ public class ChatPart
         ServerChar to = null;
         if (message.type == (int)ChatType.PrivateChatType)
         {
-            // The client names the partner by uid (from a message) or by cid (from a profile).
-            if (!m_World.ByUid.TryGetValue(message.toUid ?? string.Empty, out to))
-            {
-                m_World.ByCid.TryGetValue(message.toUid ?? string.Empty, out to);
-            }
+            m_World.ByUid.TryGetValue(message.toUid ?? string.Empty, out to);
             message.toName = to != null ? to.Data.name : null;
         }
-        foreach (KeyValuePair<Connection, string> member in new List<KeyValuePair<Connection, string>>(m_RoomOf))
+        foreach (KeyValuePair<Connection, string> member in m_RoomOf)
         {
             bool common = message.type == (int)ChatType.CommonalityType && member.Value == room;
             if (member.Key == connection || common || (to != null && member.Key.Char == to))

@@ -1,4 +1,3 @@
-using System;
 using System.Text;
 using netData;
 using UnityEngine;
@@ -24,6 +23,16 @@ public class ChatTests
         Assert.True(Player.Tap("MainView/Down/Btn_Chat"));
         Assert.True(GameRun.Pump(() => Player.Look().Contains("Channel ")));
         EnteredChat();
+    }
+
+    /// <summary>Waits until the game's chat connection is up and has sent intoChatServer (which
+    /// has no reply) a moment ago.</summary>
+    static void EnteredChat()
+    {
+        Assert.True(GameRun.Pump(() => NetworkManager.Instance.ChatNet.IsConnected()));
+        int frames = 0;
+        GameRun.Pump(() => ++frames > 10);
+        System.Threading.Thread.Sleep(200);
     }
 
     static void CloseChat()
@@ -191,16 +200,6 @@ public class ChatTests
             chat.Close();
         }
         CloseChat();
-    }
-
-    /// <summary>Waits until the game's chat connection is up and has sent intoChatServer (which
-    /// has no reply) a moment ago.</summary>
-    static void EnteredChat()
-    {
-        Assert.True(GameRun.Pump(() => NetworkManager.Instance.ChatNet.IsConnected()));
-        int frames = 0;
-        GameRun.Pump(() => ++frames > 10);
-        System.Threading.Thread.Sleep(200);
     }
 
     [Fact]
