@@ -101,6 +101,7 @@ public class Program
         SignInService signIn = new SignInService(world, sdkPort);
         new AccountPart(world, signIn);
         new BattlePart(world, udpPort);
+        new ChatPart(world);
         new HttpSide(port, loginPort, psp, version, giftCode, maintenanceTip).Start();
         world.Login.Start();
         world.Game.Start();

@@ -87,16 +87,15 @@ public class Player
         return 0;
     }
 
-    /// <summary>One line of input: tap PATH, type PATH TEXT, press PATH down [X Y], press PATH up,
-    /// drag PATH DX DY, look, wait N, quit.</summary>
-    /// <summary>One line of input: tap PATH (the rest of the line), type PATH TEXT, look, wait N, quit.</summary>
+    /// <summary>One line of input: tap PATH (the rest of the line), type PATH TEXT, press PATH
+    /// down [X Y], press PATH up, drag PATH DX DY, back, look, wait N, quit.</summary>
     public void Run(string command)
     {
         string[] parts = command.Trim().Split(new char[] { ' ' }, 3);
         switch (parts[0])
         {
             case "tap":
-                Tap(command.Trim().Substring(4));
+                Tap(command.Trim().Substring(4).Trim());
                 break;
             case "type":
                 Type(parts[1], parts.Length > 2 ? parts[2] : "");
@@ -108,6 +107,9 @@ public class Player
             case "drag":
                 string[] delta = (parts.Length > 2 ? parts[2] : "").Split(' ');
                 Drag(parts[1], new Vector2(Number(delta[0]), Number(delta.Length > 1 ? delta[1] : "0")));
+                break;
+            case "back":
+                Back();
                 break;
             case "look":
                 Console.Write(Look());
@@ -209,6 +211,12 @@ public class Player
         UICamera.currentTouch.pos += delta;
         go.SendMessage("OnDrag", delta, SendMessageOptions.DontRequireReceiver);
         return true;
+    }
+
+    /// <summary>The device's back key (Escape), released in the next frame.</summary>
+    public static void Back()
+    {
+        Input.KeyReleased = KeyCode.Escape;
     }
 
     /// <summary>Typing into the input at PATH and submitting it.</summary>
