@@ -216,6 +216,10 @@ public class BattleRoom
             killer.BestStreak = Math.Max(killer.BestStreak, killer.Streak);
             killer.KillsOf[s.Id] = killer.KillsOf.GetValueOrDefault(s.Id) + 1;
             s.KilledBy[killer.Id] = s.KilledBy.GetValueOrDefault(killer.Id) + 1;
+            foreach (Action<ServerChar, ServerChar> kill in m_Part.World.OnKill)
+            {
+                kill(s.Char, killer.Char);
+            }
             StringData victim = new StringData();
             victim.data = s.Char.Data.name;
             foreach (BattleSnake viewer in Viewers().Where(v => v.Self == killer))

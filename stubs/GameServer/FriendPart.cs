@@ -10,7 +10,7 @@ public class FriendPart
     /// <summary>By cid: the cids it follows, and those it has blocked, in the order added.</summary>
     private Dictionary<string, List<string>> m_Follows = new Dictionary<string, List<string>>();
     private Dictionary<string, List<string>> m_Blacks = new Dictionary<string, List<string>>();
-    /// <summary>By cid: who killed it, and how often. Nothing in the stand-in fills it yet.</summary>
+    /// <summary>By cid: who killed it in battle, and how often.</summary>
     public Dictionary<string, Dictionary<string, int>> Enemies = new Dictionary<string, Dictionary<string, int>>();
     /// <summary>"list|owner|other" for fans and enemies not yet seen in their list.</summary>
     private HashSet<string> m_New = new HashSet<string>();
@@ -25,6 +25,16 @@ public class FriendPart
         world.Game.On<IntData>("VisitEnemy", (connection, request) => Visit(connection, "e"));
         world.Game.On<IntData>("VisitBlacklist", (connection, request) => Visit(connection, "b"));
         world.Game.On<StringData>("findFriends", FindFriends);
+        world.OnKill.Add((victim, killer) =>
+        {
+            Dictionary<string, int> killers;
+            if (!Enemies.TryGetValue(victim.Cid, out killers))
+            {
+                Enemies[victim.Cid] = killers = new Dictionary<string, int>();
+            }
+            killers[killer.Cid] = killers.GetValueOrDefault(killer.Cid) + 1;
+            m_New.Add("e|" + victim.Cid + "|" + killer.Cid);
+        });
         world.Game.On<StringData>("addConcern", (connection, request) => Operate(connection, request.data, m_Follows, true));
         world.Game.On<StringData>("cancelConcern", (connection, request) => Operate(connection, request.data, m_Follows, false));
         world.Game.On<StringData>("addBlack", (connection, request) => Operate(connection, request.data, m_Blacks, true));

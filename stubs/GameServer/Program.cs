@@ -98,7 +98,7 @@ public class Program
         new DanPart(world);
         new SoloPart(world);
         new ProfilePart(world, new FriendPart(world));
-        SignInService signIn = new SignInService(world, sdkPort);
+        SignInService signIn = new SignInService(world, sdkPort, "http://127.0.0.1:" + port + "/ota/");
         new AccountPart(world, signIn);
         new BattlePart(world, udpPort);
         new ChatPart(world);

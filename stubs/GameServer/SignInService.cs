@@ -1,10 +1,12 @@
 // Stand-in for the 2144 sign-in service the game calls at fixed URLs (http://mapi.2144.cn/...): an
 // HTTP proxy on 127.0.0.1 that answers those URLs itself, so the player reaches it through the
 // standard http_proxy setting (with no_proxy=127.0.0.1 for the game's own HTTP side). It issues SMS
-// codes, printed in the server log in place of a text message; the game server accepts them.
+// codes, printed in the server log in place of a text message; the game server accepts them. It
+// takes photo uploads, deletes and reports into the game server's albums.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -19,13 +21,36 @@ public class SignInService
     // "smstoken code" last issued for each phone number.
     private Dictionary<string, string> m_Codes = new Dictionary<string, string>();
 
-    public SignInService(World world, int port)
+    /// <summary>PHOTOURL: where the HTTP side serves pictures; an uploaded photo is a blank one there.</summary>
+    public SignInService(World world, int port, string photoUrl)
     {
         m_World = world;
         m_Listener = new TcpListener(IPAddress.Loopback, port);
         On("/sms/register_send", form => SendCode(form, true));
         On("/sms/login_send", form => SendCode(form, false));
         On("/user/modify_phone_send", form => SendCode(form, true));
+        On("/photo/upload", form => Photo(form, false, c => PhotoPart.AddPhoto(c, photoUrl + "photo" + c.Data.photoList.Count + ".png") != null));
+        On("/photo/delete", form => Photo(form, false, c => PhotoPart.DeletePhoto(c, form.GetValueOrDefault("image_id"))));
+        On("/photo/report", form => Photo(form, true, c => PhotoPart.ReportPhoto(c, form.GetValueOrDefault("image_id"))));
+    }
+
+    /// <summary>A photo call: uid names the album's owner, usertoken the caller (the owner, or any
+    /// player for a REPORT); CHANGE changes the album.</summary>
+    private Dictionary<string, object> Photo(Dictionary<string, string> form, bool report, Func<ServerChar, bool> change)
+    {
+        ServerChar owner;
+        string token = form.GetValueOrDefault("usertoken");
+        if (!m_World.ByUid.TryGetValue(form.GetValueOrDefault("uid", ""), out owner) || !(report ? m_World.ByUid.Values.Any(c => c.Token == token) : owner.Token == token))
+        {
+            return Fail("Invalid user");
+        }
+        if (!change(owner))
+        {
+            return Fail("No such photo");
+        }
+        Dictionary<string, object> reply = new Dictionary<string, object>();
+        reply["status"] = "success";
+        return reply;
     }
 
     /// <summary>Answers requests for PATH (any host): the form fields in, the JSON object out.</summary>

@@ -13,6 +13,8 @@ public class World
     public List<Action<ServerChar>> OnNewChar = new List<Action<ServerChar>>();
     /// <summary>Runs after cbEnterGame, for pushes that need the client's player.</summary>
     public List<Action<ServerChar>> OnEnterGame = new List<Action<ServerChar>>();
+    /// <summary>Runs when a player's snake kills another's in battle: the victim, then the killer.</summary>
+    public List<Action<ServerChar, ServerChar>> OnKill = new List<Action<ServerChar, ServerChar>>();
     /// <summary>The battle each character (by cid) was last matched into by a room, team or ranked match.</summary>
     public Dictionary<string, MatchedBattle> Matched = new Dictionary<string, MatchedBattle>();
     public TcpSide Login;
