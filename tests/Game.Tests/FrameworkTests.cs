@@ -80,18 +80,16 @@ public class FrameworkTests
     [Fact]
     public void EnteringAStateExitsTheCurrentOneFirst()
     {
-        GameRun.Boot();
-        GameMain.Instance.ResetGame();
-        GameState start = GameMain.Instance.CurrentState;
-        Assert.IsType<GameStart>(start);
+        GameRun.Lobby();
+        GameState menu = GameMain.Instance.CurrentState;
 
         GameMain.Instance.EnterGameState<GameMenu>();
 
-        Assert.Same(start, GameMain.Instance.LastGameState);
-        Assert.IsType<GameMenu>(GameMain.Instance.CurrentState);
-        Assert.Null(GUIManager.Instance.GetView<InitView>());
+        Assert.Same(menu, GameMain.Instance.LastGameState);
+        Assert.Same(menu, GameMain.Instance.CurrentState);
+        Assert.False(menu.IsLoadFinished);
         Assert.True(GUIManager.Instance.IsViewEnabled<LoadingView>());
-        Assert.True(GameRun.Pump(() => GameMain.Instance.CurrentState.IsLoadFinished));
-        GameMain.Instance.ResetGame();
+        Assert.True(GameRun.Pump(() => menu.IsLoadFinished));
+        Assert.False(GUIManager.Instance.IsViewEnabled<LoadingView>());
     }
 }
