@@ -33,11 +33,14 @@ public static class GameRun
         Assert.True(Pump(() => NetworkManager.Instance.IsInit && (NetworkManager.Instance.LoginNet.IsConnected() || NetworkManager.Instance.GameNet.IsConnected())));
     }
 
-    /// <summary>Boots if need be and waits until the game is logged in and in the lobby.</summary>
+    /// <summary>Boots if need be and waits until the game is logged in and in the lobby, its notice
+    /// dismissed.</summary>
     public static void Lobby()
     {
         Boot();
         Assert.True(Pump(() => GamePlayer.Instance != null && GameMain.Instance.IsGameState<GameMenu>() && GUIManager.Instance.GetView<MainView>() != null));
+        // The notice a log-in shows covers the lobby until the player dismisses it.
+        Assert.True(Pump(() => !GUIManager.Instance.IsViewEnabled<NoticeView>() || !Player.Tap("NoticeView/Notice/Btn_Know")));
     }
 
     /// <summary>Runs frames until DONE holds, for at most 20 seconds of real time.</summary>
