@@ -4,7 +4,6 @@
 // tick at a time; "p" goes over UDP to the port the client names by its uid.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -16,7 +15,6 @@ using netData;
 public class BattlePart
 {
     public World World;
-    private static Dictionary<string, List<XElement>> s_Tables = new Dictionary<string, List<XElement>>();
     private UdpClient m_Udp;
     private int m_UdpPort;
     // The client's UDP address by account uid, from its registration datagram.
@@ -58,29 +56,11 @@ public class BattlePart
         new Thread(Run) { IsBackground = true }.Start();
     }
 
-    /// <summary>The rows of a shipped config table (001_AnimationOrTween/Resources/Config).</summary>
-    public static List<XElement> Rows(string table)
-    {
-        lock (s_Tables)
-        {
-            if (!s_Tables.ContainsKey(table))
-            {
-                string dir = Directory.GetCurrentDirectory();
-                while (!Directory.Exists(Path.Combine(dir, "001_AnimationOrTween")))
-                {
-                    dir = Path.GetDirectoryName(dir);
-                }
-                s_Tables[table] = XDocument.Load(Path.Combine(dir, "001_AnimationOrTween", "Resources", "Config", table + ".xml")).Root.Elements().ToList();
-            }
-            return s_Tables[table];
-        }
-    }
-
     /// <summary>Road points for ENERGY, as the client's GrowUpConfig lookup counts them.</summary>
     public int GrowUp(int energy)
     {
         int length = 0;
-        foreach (XElement row in Rows("GrowUpConfig"))
+        foreach (XElement row in ConfigTable.Elements("GrowUpConfig"))
         {
             if (energy < (int)row.Attribute("energy"))
             {
@@ -98,7 +78,7 @@ public class BattlePart
         int[] skins = new int[] { 101, 201, 301, 0, 0, 0 };
         foreach (ItemData item in snake.Char.Data.itemList.Where(item => item.isEquip))
         {
-            XElement row = Rows("ItemConfig").FirstOrDefault(desc => (int)desc.Attribute("id") == item.tempId);
+            XElement row = ConfigTable.Elements("ItemConfig").FirstOrDefault(desc => (int)desc.Attribute("id") == item.tempId);
             int subType = row == null ? -1 : (int)row.Attribute("subType");
             if (subType == 0 || subType == 1)
             {

@@ -35,7 +35,7 @@ public class BattleRoom
         Id = id;
         Key = key;
         TempId = tempId;
-        m_Row = BattlePart.Rows("BattlefieldConfig").First(row => (int)row.Attribute("id") == tempId);
+        m_Row = ConfigTable.Elements("BattlefieldConfig").First(row => (int)row.Attribute("id") == tempId);
         m_Width = Value("mapWidth");
         m_Height = Value("mapLength");
         MaxPlayers = (int)Value("mapPlayer");

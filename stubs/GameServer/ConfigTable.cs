@@ -2,20 +2,36 @@
 // (001_AnimationOrTween/Resources/Config/NAME.xml) for prices, rewards and costs.
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml.Linq;
 
 public static class ConfigTable
 {
+    private static Dictionary<string, List<XElement>> s_Tables = new Dictionary<string, List<XElement>>();
+
+    /// <summary>The rows of table NAME, in file order, read once.</summary>
+    public static List<XElement> Elements(string name)
+    {
+        lock (s_Tables)
+        {
+            if (!s_Tables.ContainsKey(name))
+            {
+                string dir = Directory.GetCurrentDirectory();
+                while (!Directory.Exists(Path.Combine(dir, "001_AnimationOrTween")))
+                {
+                    dir = Path.GetDirectoryName(dir);
+                }
+                s_Tables[name] = XDocument.Load(Path.Combine(dir, "001_AnimationOrTween", "Resources", "Config", name + ".xml")).Root.Elements().ToList();
+            }
+            return s_Tables[name];
+        }
+    }
+
     /// <summary>The attributes of each row of table NAME, in file order.</summary>
     public static List<Dictionary<string, string>> Rows(string name)
     {
-        string dir = Directory.GetCurrentDirectory();
-        while (!Directory.Exists(Path.Combine(dir, "001_AnimationOrTween")))
-        {
-            dir = Path.GetDirectoryName(dir);
-        }
         List<Dictionary<string, string>> rows = new List<Dictionary<string, string>>();
-        foreach (XElement row in XDocument.Load(Path.Combine(dir, "001_AnimationOrTween", "Resources", "Config", name + ".xml")).Root.Elements())
+        foreach (XElement row in Elements(name))
         {
             Dictionary<string, string> fields = new Dictionary<string, string>();
             foreach (XAttribute field in row.Attributes())

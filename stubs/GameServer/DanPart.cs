@@ -5,7 +5,6 @@
 // the champion award (RankedAwardConfig's first place) once.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using netData;
@@ -23,8 +22,8 @@ public class DanPart
     public DanPart(World world)
     {
         m_World = world;
-        m_Season = Table("RankedGameConfig").First();
-        m_Players = (int)Table("BattlefieldConfig").First(row => (int)row.Attribute("id") == 4).Attribute("mapPlayer");
+        m_Season = ConfigTable.Elements("RankedGameConfig").First();
+        m_Players = (int)ConfigTable.Elements("BattlefieldConfig").First(row => (int)row.Attribute("id") == 4).Attribute("mapPlayer");
         world.Game.On<StringData>("getCharDanInfo", (connection, request) => connection.Send("cbCharDanInfo", Record(connection.Char)));
         world.Game.On<StringData>("startDanBattle", Start);
         world.Game.On<StringData>("quitDanMatch", (connection, request) =>
@@ -46,17 +45,6 @@ public class DanPart
                 m_Queue.Remove(connection.Char.Cid);
             }
         };
-    }
-
-    /// <summary>The rows of the game's config table NAME.</summary>
-    private static IEnumerable<XElement> Table(string name)
-    {
-        string dir = AppContext.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(dir, "001_AnimationOrTween")))
-        {
-            dir = Path.GetDirectoryName(dir);
-        }
-        return XElement.Load(Path.Combine(dir, "001_AnimationOrTween", "Resources", "Config", name + ".xml")).Elements();
     }
 
     private int Value(string key)
@@ -137,13 +125,13 @@ public class DanPart
     {
         string[] tiers = { "qingtong", "baiyin", "huangjin", "baijin", "zuanshi" };
         string tier = tiers[Math.Min(Math.Max(connection.Char.Data.dan - 1, 0) / 5, 4)];
-        XElement award = Table("RankedJoinAwardConfig").First(row => (int)row.Attribute("id") == Value(tier));
+        XElement award = ConfigTable.Elements("RankedJoinAwardConfig").First(row => (int)row.Attribute("id") == Value(tier));
         Claim(connection, "cbJoinAward", record => record.joinAward, record => record.joinAward = 2, award);
     }
 
     private void ChampionAward(Connection connection, StringData request)
     {
-        XElement award = Table("RankedAwardConfig").First(row => (int)row.Attribute("season") == Value("seasonReward") && (int)row.Attribute("id2") == 1);
+        XElement award = ConfigTable.Elements("RankedAwardConfig").First(row => (int)row.Attribute("season") == Value("seasonReward") && (int)row.Attribute("id2") == 1);
         Claim(connection, "cbChampionAward", record => record.winAward, record => record.winAward = 2, award);
     }
 

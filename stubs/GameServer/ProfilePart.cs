@@ -20,7 +20,7 @@ public class ProfilePart
         m_Friends = friends;
         m_Ranks = new RankPart(world, friends);
         new PhotoPart(world);
-        foreach (XElement face in RankPart.Config("FaceConfig").Elements())
+        foreach (XElement face in ConfigTable.Elements("FaceConfig"))
         {
             m_Faces.Add((string)face.Attribute("id"));
         }

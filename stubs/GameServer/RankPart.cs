@@ -3,7 +3,6 @@
 // week, day) lists the characters seen on line within it, with their all-time values.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Xml.Linq;
 using netData;
 
@@ -22,22 +21,11 @@ public class RankPart
     {
         m_World = world;
         m_Friends = friends;
-        foreach (XElement item in Config("ItemConfig").Elements())
+        foreach (XElement item in ConfigTable.Elements("ItemConfig"))
         {
             Items[(int)item.Attribute("id")] = new int[] { (int)item.Attribute("mainType"), (int)item.Attribute("value") };
         }
         world.Game.On<RankParams>("getRank", GetRank);
-    }
-
-    /// <summary>One of the game's shipped config tables.</summary>
-    public static XElement Config(string name)
-    {
-        string dir = Directory.GetCurrentDirectory();
-        while (!Directory.Exists(Path.Combine(dir, "001_AnimationOrTween")))
-        {
-            dir = Path.GetDirectoryName(dir);
-        }
-        return XElement.Load(Path.Combine(dir, "001_AnimationOrTween", "Resources", "Config", name + ".xml"));
     }
 
     /// <summary>C's value on board TAB (1 level ... 9 fans, as BillboardConfig numbers them).</summary>

@@ -3,7 +3,6 @@
 // they wear), topped up to the Endless battlefield's player count with robots wearing the shipped
 // snake suits. The battle itself runs on the client.
 using System.Collections.Generic;
-using System.IO;
 using System.Xml.Linq;
 using netData;
 
@@ -21,13 +20,7 @@ public class SoloPart
     public SoloPart(World world)
     {
         m_World = world;
-        string dir = Directory.GetCurrentDirectory();
-        while (!Directory.Exists(Path.Combine(dir, "001_AnimationOrTween")))
-        {
-            dir = Path.GetDirectoryName(dir);
-        }
-        string config = Path.Combine(dir, "001_AnimationOrTween", "Resources", "Config");
-        foreach (XElement item in XDocument.Load(Path.Combine(config, "ItemConfig.xml")).Root.Elements())
+        foreach (XElement item in ConfigTable.Elements("ItemConfig"))
         {
             int id = (int)item.Attribute("id");
             m_Items[id] = item;
@@ -36,7 +29,7 @@ public class SoloPart
                 m_Suits.Add(id);
             }
         }
-        foreach (XElement field in XDocument.Load(Path.Combine(config, "BattlefieldConfig.xml")).Root.Elements())
+        foreach (XElement field in ConfigTable.Elements("BattlefieldConfig"))
         {
             if ((int)field.Attribute("id") == ENDLESS)
             {
