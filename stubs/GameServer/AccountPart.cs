@@ -59,13 +59,6 @@ public class AccountPart
         return null;
     }
 
-    private static void Error(Connection connection, string code)
-    {
-        StringData error = new StringData();
-        error.data = code;
-        connection.Send("cbError", error);
-    }
-
     private static BindAccData Acc(bool result, ServerChar c)
     {
         BindAccData reply = new BindAccData();
@@ -120,13 +113,13 @@ public class AccountPart
             }
             else
             {
-                Error(connection, WrongPassword);
+                connection.Refuse(WrongPassword);
             }
             return;
         }
         if (c == null || c.Token != request.token || c.Account != null)
         {
-            Error(connection, c != null && c.Account != null ? HasAccount : Failed);
+            connection.Refuse(c != null && c.Account != null ? HasAccount : Failed);
             return;
         }
         connection.Send("cbAccRegister", Acc(true, Register(c, request.userName, request.password)));
@@ -146,7 +139,7 @@ public class AccountPart
         }
         else if (c.Password != request.value)
         {
-            Error(connection, WrongPassword);
+            connection.Refuse(WrongPassword);
         }
         else
         {
@@ -159,7 +152,7 @@ public class AccountPart
         ServerChar c = Register(connection.Char, request.key, request.value);
         if (c == null)
         {
-            Error(connection, string.IsNullOrEmpty(request.key) ? Failed : AccountTaken);
+            connection.Refuse(string.IsNullOrEmpty(request.key) ? Failed : AccountTaken);
             return;
         }
         connection.Send("cbFormalRegisterAcc", Acc(true, c));
@@ -170,7 +163,7 @@ public class AccountPart
         ServerChar c = FindAccount(request.userName);
         if (c == null || c.Password != request.password)
         {
-            Error(connection, WrongPassword);
+            connection.Refuse(WrongPassword);
             return;
         }
         connection.Send("cbLoginAccLoginVerify", Acc(false, c));
@@ -181,7 +174,7 @@ public class AccountPart
         ServerChar c = Register(null, request.userName, request.password);
         if (c == null)
         {
-            Error(connection, string.IsNullOrEmpty(request.userName) ? Failed : AccountTaken);
+            connection.Refuse(string.IsNullOrEmpty(request.userName) ? Failed : AccountTaken);
             return;
         }
         connection.Send("cbLoginFormalAcc", Acc(true, c));
@@ -196,7 +189,7 @@ public class AccountPart
         ServerChar c = connection.Char;
         if (!m_SignIn.Check(request.mobile, request.smstoken, request.smsCode))
         {
-            Error(connection, WrongCode);
+            connection.Refuse(WrongCode);
             return;
         }
         ServerChar owner = FindPhone(request.mobile);
@@ -217,7 +210,7 @@ public class AccountPart
     {
         if (!m_SignIn.Check(request.mobile, request.smstoken, request.vcode))
         {
-            Error(connection, WrongCode);
+            connection.Refuse(WrongCode);
             return;
         }
         ServerChar c = FindPhone(request.mobile);
@@ -241,7 +234,7 @@ public class AccountPart
         ServerChar c = connection.Char;
         if (!m_SignIn.Check(request.mobile, request.smstoken, request.smsCode))
         {
-            Error(connection, WrongCode);
+            connection.Refuse(WrongCode);
         }
         else if (request.mobile == c.Data.mobile)
         {
@@ -252,11 +245,11 @@ public class AccountPart
         }
         else if (!m_PhoneKeys.ContainsKey(c.Cid) || request.key != m_PhoneKeys[c.Cid])
         {
-            Error(connection, Failed);
+            connection.Refuse(Failed);
         }
         else if (FindPhone(request.mobile) != null)
         {
-            Error(connection, PhoneTaken);
+            connection.Refuse(PhoneTaken);
         }
         else
         {
@@ -275,7 +268,7 @@ public class AccountPart
         ServerChar other = m_World.FindByName(request.data);
         if (string.IsNullOrEmpty(request.data) || (other != null && other != c))
         {
-            Error(connection, NameTaken);
+            connection.Refuse(NameTaken);
             return;
         }
         c.Data.name = request.data;

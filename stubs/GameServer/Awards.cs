@@ -68,11 +68,4 @@ public static class Awards
         c.Push("cbGameMoney", money);
     }
 
-    /// <summary>A refusal: cbError with an ErrorCodeConfig id (1 failed, 2 gems, 3 money).</summary>
-    public static void Refuse(Connection connection, string code)
-    {
-        StringData error = new StringData();
-        error.data = code;
-        connection.Send("cbError", error);
-    }
 }

@@ -104,7 +104,7 @@ public class BattlePart
         BattleRoom room = m_Rooms.FirstOrDefault(r => r.Snakes.Any(s => s.Char.Cid == request.data) && r.Snakes.Count < r.MaxPlayers);
         if (room == null)
         {
-            Error(connection, "5");
+            connection.Refuse("5");
             return;
         }
         Seat(connection, "cbEnterBattle", room, null);
@@ -142,7 +142,7 @@ public class BattlePart
                 return;
             }
         }
-        Error(connection, "5");
+        connection.Refuse("5");
     }
 
     /// <summary>Answers REPLY with the battle connection's address, the UDP port and a new sign
@@ -168,13 +168,6 @@ public class BattlePart
         ServerIpData address = World.Address(World.Battle, seat.Sign);
         address.udp = m_UdpPort;
         connection.Send(reply, address);
-    }
-
-    private static void Error(Connection connection, string code)
-    {
-        StringData error = new StringData();
-        error.data = code;
-        connection.Send("cbError", error);
     }
 
     /// <summary>startBattle ("s") and onlookersBattle ("o"): the seat of SIGN takes its place,

@@ -108,18 +108,11 @@ public class ChatPart
         if (!m_RoomOf.TryGetValue(connection, out room) || Array.IndexOf(Rooms, request.value) < 0
             || (room != request.value && Count(request.value) >= RoomSize))
         {
-            Error(connection, "1");
+            connection.Refuse("1");
             return;
         }
         m_RoomOf[connection] = request.value;
         connection.Send("cbSwitchChatRoom", new IntData());
-    }
-
-    private static void Error(Connection connection, string code)
-    {
-        StringData error = new StringData();
-        error.data = code;
-        connection.Send("cbError", error);
     }
 
     /// <summary>The message as the server passes it on: sender, sex and time from the server.</summary>
@@ -137,7 +130,7 @@ public class ChatPart
         string room;
         if (!m_RoomOf.TryGetValue(connection, out room))
         {
-            Error(connection, "1");
+            connection.Refuse("1");
             return;
         }
         Stamp(message, connection.Char);
@@ -164,7 +157,7 @@ public class ChatPart
         ItemData horn = c == null ? null : c.FindItem(HornId);
         if (horn == null || horn.itemNum <= 0)
         {
-            Error(connection, "1");
+            connection.Refuse("1");
             return;
         }
         horn.itemNum--;

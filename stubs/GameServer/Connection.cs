@@ -50,6 +50,15 @@ public class Connection
         }
     }
 
+    /// <summary>cbError with an ErrorCodeConfig id, whose text the client shows; it also ends the
+    /// client's wait for a reply.</summary>
+    public void Refuse(string code)
+    {
+        StringData error = new StringData();
+        error.data = code;
+        Send("cbError", error);
+    }
+
     /// <summary>The next frame's envelope, or null when the peer has closed.</summary>
     public ApcData Read()
     {

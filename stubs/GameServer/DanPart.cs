@@ -145,7 +145,7 @@ public class DanPart
         CharDanData record = Record(c);
         if (state(record) != 1)
         {
-            RoomPart.Refuse(connection, 1);
+            connection.Refuse("1");
             return;
         }
         take(record);
@@ -166,12 +166,7 @@ public class DanPart
                 items.updateList.Add(c.AddItem(int.Parse(part[0]), num));
             }
         }
-        IntData gold = new IntData();
-        gold.data = c.Data.gold;
-        c.Push("cbGameGold", gold);
-        LongData money = new LongData();
-        money.data = c.Data.money;
-        c.Push("cbGameMoney", money);
+        Awards.PushPurse(c);
         if (items.updateList.Count > 0)
         {
             c.Push("cbItemUp", items);

@@ -154,9 +154,7 @@ public class FriendPart
         ServerChar found = m_World.FindByName(request.data);
         if (found == null)
         {
-            StringData error = new StringData();
-            error.data = "1";
-            connection.Send("cbError", error);
+            connection.Refuse("1");
             return;
         }
         connection.Send("cbFindFriends", User(connection.Char, found, "s"));
@@ -169,9 +167,7 @@ public class FriendPart
         List<string> list = List(lists, me.Cid);
         if (!m_World.ByCid.ContainsKey(cid) || cid == me.Cid)
         {
-            StringData error = new StringData();
-            error.data = "1";
-            connection.Send("cbError", error);
+            connection.Refuse("1");
             return;
         }
         if (add && !list.Contains(cid))

@@ -61,7 +61,7 @@ public class MailPart
         MailData mail = Box(connection.Char).Find(m => m.id == request.data);
         if (mail == null)
         {
-            Awards.Refuse(connection, "1");
+            connection.Refuse("1");
             return;
         }
         mail.mailRead = true;

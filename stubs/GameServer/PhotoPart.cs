@@ -79,9 +79,7 @@ public class PhotoPart
         ServerChar owner = Find(request.data);
         if (owner == null)
         {
-            StringData error = new StringData();
-            error.data = "1";
-            connection.Send("cbError", error);
+            connection.Refuse("1");
             return;
         }
         string viewer = connection.Char.Cid;
@@ -108,9 +106,7 @@ public class PhotoPart
         PhotoData photo = owner == null ? null : owner.Data.photoList.Find(p => p.id == request.value && p.state == 3);
         if (photo == null)
         {
-            StringData error = new StringData();
-            error.data = "1";
-            connection.Send("cbError", error);
+            connection.Refuse("1");
             return;
         }
         string mark = owner.Cid + "|" + photo.id + "|" + connection.Char.Cid;

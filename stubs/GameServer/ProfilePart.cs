@@ -52,13 +52,6 @@ public class ProfilePart
         world.Game.On<UseItemData>("useItem", UseItem);
     }
 
-    private static void Error(Connection connection)
-    {
-        StringData error = new StringData();
-        error.data = "1";
-        connection.Send("cbError", error);
-    }
-
     /// <summary>The givers to C, most charm first.</summary>
     private List<KeyValuePair<string, int>> Givers(ServerChar c)
     {
@@ -91,7 +84,7 @@ public class ProfilePart
         ServerChar c;
         if (!m_World.ByCid.TryGetValue(request.data, out c))
         {
-            Error(connection);
+            connection.Refuse("1");
             return;
         }
         CharInitData d = c.Data;
@@ -133,7 +126,7 @@ public class ProfilePart
         PhotoData photo = d.photoList.Find(p => p.id == request.data && p.state == 3);
         if (photo == null && !m_Faces.Contains(request.data))
         {
-            Error(connection);
+            connection.Refuse("1");
             return;
         }
         d.iconUrl = photo != null ? photo.url : request.data;
@@ -149,7 +142,7 @@ public class ProfilePart
         int page;
         if (!m_World.ByCid.TryGetValue(request.key, out c) || !int.TryParse(request.value, out page))
         {
-            Error(connection);
+            connection.Refuse("1");
             return;
         }
         List<KeyValuePair<string, int>> givers = Givers(c);
@@ -180,7 +173,7 @@ public class ProfilePart
         if (!m_World.ByCid.TryGetValue(request.cid ?? "", out to) || to == me || item == null || request.num < 1
             || item.itemNum < request.num || !RankPart.Items.TryGetValue(request.tempId, out desc))
         {
-            Error(connection);
+            connection.Refuse("1");
             return;
         }
         ItemsData items = new ItemsData();

@@ -66,14 +66,6 @@ public class RoomPart
         return member;
     }
 
-    /// <summary>Refuses a request with an ErrorCodeConfig id (5: the room does not exist).</summary>
-    public static void Refuse(Connection connection, int code)
-    {
-        StringData error = new StringData();
-        error.data = code.ToString();
-        connection.Send("cbError", error);
-    }
-
     public static StringData Text(string text)
     {
         StringData data = new StringData();
@@ -86,7 +78,7 @@ public class RoomPart
         string roomId;
         if (!m_RoomOf.TryGetValue(connection.Char.Uid, out roomId))
         {
-            Refuse(connection, 5);
+            connection.Refuse("5");
             return;
         }
         act(m_Rooms[roomId]);
@@ -99,7 +91,7 @@ public class RoomPart
         {
             if (room.cuid != connection.Char.Uid)
             {
-                Refuse(connection, 1);
+                connection.Refuse("1");
                 return;
             }
             act(room);
@@ -181,7 +173,7 @@ public class RoomPart
         RoomInfo info;
         if (request.data == null || !m_Info.TryGetValue(request.data, out info))
         {
-            Refuse(connection, 5);
+            connection.Refuse("5");
             return;
         }
         bool locked = !string.IsNullOrEmpty(info.password) && !m_Admitted[request.data].Contains(connection.Char.Uid);
@@ -194,12 +186,12 @@ public class RoomPart
         RoomInfo info;
         if (request.key == null || !m_Info.TryGetValue(request.key, out info))
         {
-            Refuse(connection, 5);
+            connection.Refuse("5");
             return;
         }
         if (info.password != request.value)
         {
-            Refuse(connection, 1);
+            connection.Refuse("1");
             return;
         }
         m_Admitted[request.key].Add(connection.Char.Uid);
@@ -216,12 +208,12 @@ public class RoomPart
         IntoGameBattleRoome room;
         if (request.data == null || !m_Rooms.TryGetValue(request.data, out room))
         {
-            Refuse(connection, 5);
+            connection.Refuse("5");
             return;
         }
         if (!string.IsNullOrEmpty(m_Info[room.roomId].password) && !m_Admitted[room.roomId].Contains(c.Uid))
         {
-            Refuse(connection, 1);
+            connection.Refuse("1");
             return;
         }
         BattleInviteChar member = room.charList.Find(m => m.uid == c.Uid);
@@ -312,7 +304,7 @@ public class RoomPart
         {
             if (!room.charList.Exists(m => m.uid == request.value))
             {
-                Refuse(connection, 1);
+                connection.Refuse("1");
                 return;
             }
             Remove(room, request.value);

@@ -94,19 +94,19 @@ public class SignInPart
         Dictionary<string, string> row = ConfigTable.Find("SignInConfig", "month", request.key.ToString(), "day", request.value.ToString());
         if (month == null || row == null || request.value > DateTime.DaysInMonth(month.Value.Year, month.Value.Month))
         {
-            Awards.Refuse(connection, "1");
+            connection.Refuse("1");
             return;
         }
         DateTime day = month.Value.AddDays(request.value - 1);
         DateTime made = DateTimeOffset.FromUnixTimeSeconds(m_RegTime.GetValueOrDefault(c.Cid)).LocalDateTime.Date;
         if ((today ? day != Today : day >= Today || day < made) || Of(m_Days, c).Contains(Key(month.Value, request.value)))
         {
-            Awards.Refuse(connection, "1");
+            connection.Refuse("1");
             return;
         }
         if (c.Data.gold < cost)
         {
-            Awards.Refuse(connection, "2");
+            connection.Refuse("2");
             return;
         }
         c.Data.gold -= cost;
@@ -123,7 +123,7 @@ public class SignInPart
         Dictionary<string, string> row = ConfigTable.Find("GetSignInConfig", "month", request.key.ToString(), "needDay", request.value.ToString());
         if (month == null || row == null || In(Of(m_Days, c), month.Value).Count < request.value || !Of(m_Boxes, c).Add(Key(month.Value, request.value)))
         {
-            Awards.Refuse(connection, "1");
+            connection.Refuse("1");
             return;
         }
         connection.Send("cbSignBox", request);

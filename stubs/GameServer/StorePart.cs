@@ -61,12 +61,12 @@ public class StorePart
         StoreData good = m_Goods.Find(g => g.id == request.data);
         if (good == null || (good.currType == 2 && c.FindItem(good.itemId) != null))
         {
-            Awards.Refuse(connection, "1");
+            connection.Refuse("1");
             return;
         }
         if ((good.currType == 1 ? c.Data.gold : c.Data.money) < good.price)
         {
-            Awards.Refuse(connection, good.currType == 1 ? "2" : "3");
+            connection.Refuse(good.currType == 1 ? "2" : "3");
             return;
         }
         if (good.currType == 1)
@@ -91,7 +91,7 @@ public class StorePart
         int subType;
         if (item == null || !m_SubType.TryGetValue(tempId, out subType))
         {
-            Awards.Refuse(connection, "1");
+            connection.Refuse("1");
             return;
         }
         SkinsData skins = new SkinsData();

@@ -46,7 +46,7 @@ public class TeamPart
         string teamId;
         if (!m_TeamOf.TryGetValue(connection.Char.Uid, out teamId))
         {
-            RoomPart.Refuse(connection, 5);
+            connection.Refuse("5");
             return;
         }
         act(m_Teams[teamId]);
@@ -58,7 +58,7 @@ public class TeamPart
         {
             if (team.cuid != connection.Char.Uid)
             {
-                RoomPart.Refuse(connection, 1);
+                connection.Refuse("1");
                 return;
             }
             act(team);
@@ -122,7 +122,7 @@ public class TeamPart
         IntoGameBattleRoome team;
         if (request.data == null || !m_Teams.TryGetValue(request.data, out team))
         {
-            RoomPart.Refuse(connection, 5);
+            connection.Refuse("5");
             return;
         }
         if (team.charList.Exists(m => m.uid == c.Uid))
@@ -132,7 +132,7 @@ public class TeamPart
         }
         if (team.charList.Count >= Size || m_Queue.Contains(team.roomId))
         {
-            RoomPart.Refuse(connection, 1);
+            connection.Refuse("1");
             return;
         }
         string old;
