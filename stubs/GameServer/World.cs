@@ -40,7 +40,7 @@ public class World
         c.Data.money = 1000;
         c.Data.gold = 100;
         c.Data.lv = 1;
-        c.Data.region = 11;
+        c.Data.region = 1;
         c.Data.isFirstEnter = true;
         c.Token = NewToken();
         c.AddItem(1001, 1).isEquip = true;

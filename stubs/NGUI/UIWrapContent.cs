@@ -12,9 +12,9 @@ public class UIWrapContent : MonoBehaviour
     public OnInitializeItem onInitializeItem;
 
     /// <summary>
-    /// Orders the rows top to bottom by their y and hands row i the real index -i (rows run down
-    /// from 0). With minIndex differing from maxIndex only rows inside [minIndex, maxIndex] are
-    /// handed out.
+    /// Orders the rows top to bottom by their y and hands every row, as NGUI does, to
+    /// onInitializeItem: row i gets the real index -i (rows run down from 0), inside
+    /// [minIndex, maxIndex] or not.
     /// </summary>
     public void SortBasedOnScrollMovement()
     {
@@ -27,7 +27,7 @@ public class UIWrapContent : MonoBehaviour
         for (int i = 0; i < rows.Count; i++)
         {
             int realIndex = -i;
-            if (onInitializeItem != null && (minIndex == maxIndex || (minIndex <= realIndex && realIndex <= maxIndex)))
+            if (onInitializeItem != null)
             {
                 onInitializeItem(rows[i].gameObject, i, realIndex);
             }

@@ -35,6 +35,17 @@ public class SocialTests
         return GameRun.Pump(() => Player.Find(path) != null) && (!On(path) || Touch(path)) && Touch(path);
     }
 
+    /// <summary>The ranking rows shown.</summary>
+    static int Rows()
+    {
+        int shown = 0;
+        foreach (Transform row in Player.Find("RankView/bottom/group/UIScrollView/UIGrid").transform)
+        {
+            shown += row.gameObject.activeInHierarchy ? 1 : 0;
+        }
+        return shown;
+    }
+
     /// <summary>Opens the ranking tab TAB and waits until its first row shows NAME. (Looking a row
     /// up before it exists would grow it on the stand-in's blank prefab.)</summary>
     static void OpenRank(string tab, string name)
@@ -147,6 +158,23 @@ public class SocialTests
             OpenRank("5", first.Char.name);
             Assert.Equal(second.Char.name, Text("RankView/bottom/group/UIScrollView/UIGrid/1/name"));
             Assert.Equal("100001", Text("RankView/bottom/group/UIScrollView/UIGrid/0/lbl_lv"));
+
+            // The area filter lists the shipped provinces: one nobody shows leaves no rows, then
+            // one the second shows lists only them.
+            string area = "RankView/bottom/top/Title/selectArea/";
+            Assert.True(Touch(area + "btn_Select"));
+            Assert.Equal("Shanghai", Text(area + "Sprite/grid/2/Label"));
+            Assert.True(Touch(area + "Sprite/grid/2"));
+            Assert.True(GameRun.Pump(() => Rows() == 0));
+            lock (GameRun.Server)
+            {
+                GameRun.Server.ByCid[second.Char.cid].Data.region = 2;
+            }
+            Assert.True(Touch(area + "btn_Select"));
+            Assert.True(Touch(area + "Sprite/grid/2"));
+            Assert.True(GameRun.Pump(() => Rows() == 1 && Text("RankView/bottom/group/UIScrollView/UIGrid/0/name") == second.Char.name));
+            Assert.True(Touch(area + "btn_Select"));
+            Assert.True(Touch(area + "Sprite/grid/0"));
             Assert.True(Touch("RankView/BtnClose"));
         }
     }
