@@ -21,6 +21,11 @@ public class UIToggle : MonoBehaviour
     public List<EventDelegate> onChange = new List<EventDelegate>();
     private bool m_Started;
 
+    /// <summary>
+    /// True while a toggle announces its start value (a tab group's first tab, say).
+    /// </summary>
+    private static bool s_Starting;
+
     [SerializeField]
     private bool m_Value;
 
@@ -54,7 +59,13 @@ public class UIToggle : MonoBehaviour
             return;
         }
         m_Value = state;
-        if (m_Started)
+        if (m_Started && s_Starting && current != this)
+        {
+            // Set by a tab's first handler: in a prefab this toggle sits on the tab's panel, which
+            // starts inactive and is shown by that handler, so it starts (and announces) next frame.
+            m_Started = false;
+        }
+        else if (m_Started)
         {
             Notify();
         }
@@ -78,7 +89,17 @@ public class UIToggle : MonoBehaviour
         m_Started = true;
         if (m_Value)
         {
+            s_Starting = true;
             Notify();
+            s_Starting = false;
+        }
+    }
+
+    private void Update()
+    {
+        if (!m_Started)
+        {
+            Start();
         }
     }
 

@@ -187,16 +187,8 @@ public class SocialTests
         Assert.True(Touch("MainView/Btn_Set"));
         string toggle = "SettingView/informa/bottom/informa/selectSex/" + (sex == 1 ? "men" : "woman");
         Assert.True(GameRun.Pump(() => Player.Find(toggle) != null));
-        // The view takes the first choice after it opens for the one it makes itself
-        // (SettingPlayerView.m_IsSexFirst), and the stand-in's tabs are plain checkboxes: a player
-        // may have to tap the choice on, off and on again.
-        for (int i = 0; i < 3 && GamePlayer.Instance.Sex != sex; i++)
-        {
-            Assert.True(Touch(toggle));
-            int frames = 60;
-            GameRun.Pump(() => GamePlayer.Instance.Sex == sex || frames-- <= 0);
-        }
-        Assert.Equal(sex, GamePlayer.Instance.Sex);
+        Assert.True(Touch(toggle));
+        Assert.True(GameRun.Pump(() => GamePlayer.Instance.Sex == sex));
         Assert.True(Touch("SettingView/BtnClose"));
 
         GameMain.Instance.ResetGame();
