@@ -174,9 +174,16 @@ namespace UnityEngine
             }
             catch (Exception ex)
             {
-                Debug.LogError(ex is TargetInvocationException ? ex.InnerException : ex);
+                LogException(ex);
                 return null;
             }
+        }
+
+        /// <summary>Logs an exception from the game's code (a reflected call's own one), as Unity does,
+        /// so that the caller goes on.</summary>
+        public static void LogException(Exception ex)
+        {
+            Debug.LogError(ex is TargetInvocationException ? ex.InnerException : ex);
         }
 
         internal static void Activate(MonoBehaviour mb)

@@ -74,7 +74,15 @@ public class Player
             }
             else if (input.TryTake(out command))
             {
-                player.Run(command);
+                try
+                {
+                    player.Run(command);
+                }
+                catch (Exception ex)
+                {
+                    // Logged as the engine logs its own callbacks', and the player goes on.
+                    PlayerHost.LogException(ex);
+                }
             }
             else if (input.IsCompleted)
             {
@@ -88,10 +96,13 @@ public class Player
     }
 
     /// <summary>One line of input: tap PATH (the rest of the line), type PATH TEXT, press PATH
-    /// down [X Y], press PATH up, drag PATH DX DY, back, look, wait N, quit.</summary>
+    /// down [X Y], press PATH up, drag PATH DX DY (press and drag read from the end of the line,
+    /// so their PATH may hold spaces), back, look, wait N, quit.</summary>
     public void Run(string command)
     {
         string[] parts = command.Trim().Split(new char[] { ' ' }, 3);
+        string[] words = command.Trim().Split(' ');
+        int n = words.Length;
         switch (parts[0])
         {
             case "tap":
@@ -101,12 +112,12 @@ public class Player
                 Type(parts[1], parts.Length > 2 ? parts[2] : "");
                 break;
             case "press":
-                string[] press = (parts.Length > 2 ? parts[2] : "").Split(' ');
-                Press(parts[1], press[0] == "down", press.Length > 2 ? new Vector2(Number(press[1]), Number(press[2])) : NGUITools.screenSize * 0.5f);
+                bool at = n > 4 && words[n - 3] == "down";
+                int down = at ? n - 3 : n - 1;
+                Press(string.Join(" ", words, 1, down - 1), words[down] == "down", at ? new Vector2(Number(words[n - 2]), Number(words[n - 1])) : NGUITools.screenSize * 0.5f);
                 break;
             case "drag":
-                string[] delta = (parts.Length > 2 ? parts[2] : "").Split(' ');
-                Drag(parts[1], new Vector2(Number(delta[0]), Number(delta.Length > 1 ? delta[1] : "0")));
+                Drag(string.Join(" ", words, 1, n - 3), new Vector2(Number(words[n - 2]), Number(words[n - 1])));
                 break;
             case "back":
                 Back();
@@ -163,13 +174,26 @@ public class Player
         return views;
     }
 
+    /// <summary>The active object at PATH if a touch reaches it, as NGUI's does: not when the game
+    /// has turned its collider off (a blank prefab's object has none, and counts as having one).</summary>
+    private static GameObject Touched(string path, string verb)
+    {
+        GameObject go = Find(path);
+        Collider[] colliders = go != null ? go.GetComponents<Collider>() : new Collider[0];
+        if (go == null || colliders.Length > 0 && !Array.Exists(colliders, c => c.enabled))
+        {
+            Console.WriteLine("nothing to " + verb + " at " + path);
+            return null;
+        }
+        return go;
+    }
+
     /// <summary>A touch on the object: what NGUI sends to it.</summary>
     public static bool Tap(string path)
     {
-        GameObject go = Find(path);
+        GameObject go = Touched(path, "tap");
         if (go == null)
         {
-            Console.WriteLine("nothing to tap at " + path);
             return false;
         }
         go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
@@ -185,10 +209,9 @@ public class Player
     /// OnPress, with UICamera.currentTouch where the finger is.</summary>
     public static bool Press(string path, bool down, Vector2 at)
     {
-        GameObject go = Find(path);
+        GameObject go = Touched(path, "press");
         if (go == null)
         {
-            Console.WriteLine("nothing to press at " + path);
             return false;
         }
         if (down)
@@ -202,10 +225,9 @@ public class Player
     /// <summary>The pressed finger moved by DELTA screen pixels: NGUI's OnDrag.</summary>
     public static bool Drag(string path, Vector2 delta)
     {
-        GameObject go = Find(path);
+        GameObject go = Touched(path, "drag");
         if (go == null)
         {
-            Console.WriteLine("nothing to drag at " + path);
             return false;
         }
         UICamera.currentTouch.pos += delta;

@@ -127,6 +127,10 @@ public class ModeTests
     public void RankedMatchingStartsAndQuitsAndTheJoinAwardIsTakenOnce()
     {
         OpenMode("4");
+        // Before queuing the join award's collider is off, and a tap does not reach it.
+        string join = "RankBattleView/SeasonInfo/JoinAward";
+        Assert.True(GameRun.Pump(() => Shown(join) && !Player.Find(join).GetComponent<BoxCollider>().enabled));
+        Assert.False(Player.Tap(join));
         Tap("RankBattleView/SeasonInfo/Start");
         Assert.True(GameRun.Pump(() => Shown("RankBattleView/Matching")));
         Tap("RankBattleView/Matching/btn_quitMatch");
@@ -139,9 +143,9 @@ public class ModeTests
         long money = c.Data.money;
         int gold = c.Data.gold;
         OpenMode("4");
-        Tap("RankBattleView/SeasonInfo/JoinAward");
+        Assert.True(GameRun.Pump(() => Player.Tap(join)));
         Assert.True(GameRun.Pump(() => GamePlayer.Instance.Money == money + 50 && GamePlayer.Instance.Gold == gold + 5));
-        Assert.False(Player.Find("RankBattleView/SeasonInfo/JoinAward").GetComponent<BoxCollider>().enabled);
+        Assert.False(Player.Find(join).GetComponent<BoxCollider>().enabled);
         NetLogicManager.Instance.GetNetLogic<PlayerNetLogic>().ReqRankJoinAward();
         Assert.True(GameRun.Pump(() => Player.Look().Contains("Something went wrong")));
         Assert.Equal(money + 50, c.Data.money);
