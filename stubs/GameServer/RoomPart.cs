@@ -267,25 +267,31 @@ public class RoomPart
         connection.Send("cbBattleChar", players);
     }
 
-    /// <summary>Takes UID out of its room, if any, telling it and those left (cbOutRoom).</summary>
+    /// <summary>Takes UID out of its room, if any, telling those left (cbOutRoom), not UID: its
+    /// client, which is making or joining another room, would take that for a kick.</summary>
     private void Leave(string uid)
     {
         string roomId;
         if (m_RoomOf.TryGetValue(uid, out roomId))
         {
-            Remove(m_Rooms[roomId], uid);
+            Remove(m_Rooms[roomId], uid, false);
         }
     }
 
-    private void Remove(IntoGameBattleRoome room, string uid)
+    /// <summary>Takes UID out of ROOM, telling those left (cbOutRoom) and UID itself if TELL.</summary>
+    private void Remove(IntoGameBattleRoome room, string uid, bool tell = true)
     {
         BattleInviteChar member = room.charList.Find(m => m.uid == uid);
         if (member == null)
         {
             return;
         }
-        Broadcast(room, "cbOutRoom", Text(uid));
         room.charList.Remove(member);
+        Broadcast(room, "cbOutRoom", Text(uid));
+        if (tell)
+        {
+            m_World.ByUid[uid].Push("cbOutRoom", Text(uid));
+        }
         m_RoomOf.Remove(uid);
         if (room.charList.Count == 0)
         {

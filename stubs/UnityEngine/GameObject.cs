@@ -12,6 +12,8 @@ namespace UnityEngine
         internal bool m_placeholder;
         internal bool m_keep;
         internal bool m_asset;
+        /// <summary>A placeholder's text from its prefab's texts file, for a component with a text field.</summary>
+        internal string m_text;
         private Transform m_transform;
 
         public GameObject() : this("New Game Object")
@@ -80,6 +82,11 @@ namespace UnityEngine
         {
             Component c = (Component)Activator.CreateInstance(type);
             Attach(c);
+            FieldInfo text = m_text == null ? null : type.GetField("text");
+            if (text != null)
+            {
+                text.SetValue(c, m_text);
+            }
             if (activeInHierarchy && c is MonoBehaviour)
             {
                 PlayerHost.Activate((MonoBehaviour)c);

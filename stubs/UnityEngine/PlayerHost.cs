@@ -321,6 +321,7 @@ namespace UnityEngine
             GameObject clone = new GameObject(original.name);
             clone.m_activeSelf = original.m_activeSelf;
             clone.m_placeholder = original.m_placeholder;
+            clone.m_text = original.m_text;
             clone.tag = original.tag;
             Transform from = original.transform, to = clone.transform;
             to.localPosition = from.localPosition;

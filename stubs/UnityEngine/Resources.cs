@@ -1,4 +1,5 @@
-// Stand-in for Unity's Resources: text assets and images from files under PlayerHost.ResourcesPath; prefabs and other art come back blank.
+// Stand-in for Unity's Resources: text assets and images from files under PlayerHost.ResourcesPath; prefabs and other art come back blank,
+// but for the texts that a file beside a prefab (its path plus ".txt", "child/path text" a line) gives its children.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -36,6 +37,14 @@ namespace UnityEngine
                     prefab.m_placeholder = true;
                     prefab.m_asset = true;
                     PlayerHost.s_objects.Remove(prefab);
+                    if (File.Exists(file + ".txt"))
+                    {
+                        foreach (string line in File.ReadAllLines(file + ".txt"))
+                        {
+                            string[] pair = line.Split(new char[] { ' ' }, 2);
+                            prefab.transform.Find(pair[0]).gameObject.m_text = pair[1];
+                        }
+                    }
                     s_prefabs[path] = prefab;
                 }
                 return prefab;

@@ -42,18 +42,13 @@ public class ModeTests
     }
 
     [Fact]
-    public void RoomWithAPasswordLetsInWhoGivesItAndRefusesAWrongOne()
+    public void RoomWithAPasswordLetsInWhoGivesItAndRefusesAWrongOneAndItsOwnerKicksAndHandsOver()
     {
         GameRun.Lobby();
         using (TestClient guest = TestClient.LogIn())
         {
             OpenMode("2");
             Assert.True(GameRun.Pump(() => Shown("SportsView")));
-            // The time options' texts, which the room view parses, are the prefab's (blank here).
-            for (int i = 0; i < 3; i++)
-            {
-                Player.Find("SportsView/create/left/UIScrollView/UIGrid/selectTime/select/grid/" + i + "/Label").GetComponent<UILabel>().text = (5 * i + 5).ToString();
-            }
             GameRoom room = GamePlayer.Instance.GetGameRoom();
             string before = room.RoomNum;
             Tap("SportsView/Select/btn_create");
@@ -61,8 +56,9 @@ public class ModeTests
             Tap("SportsView/create/right/btn_set");
             Tap("SportsView/create/left/UIScrollView/UIGrid/selectPwd/select/grid/1");
             Player.Type("SportsView/create/left/UIScrollView/UIGrid/inputPwd", "1234");
+            Tap("SportsView/create/left/UIScrollView/UIGrid/selectTime/select/grid/2");
             Tap("SportsView/create/left/btn_sure");
-            Assert.True(GameRun.Pump(() => room.RoomPwd == "1234"));
+            Assert.True(GameRun.Pump(() => room.RoomPwd == "1234" && room.GameTime == 15));
 
             guest.Game.Send("joinBattleRoom", RoomPart.Text(room.RoomNum));
             Assert.Equal("password", guest.Expect<StringData>("cbJoinRoom").data);
@@ -80,9 +76,24 @@ public class ModeTests
             Assert.Equal(2, guest.Expect<IntoGameBattleRoome>("cbOpenBattleRoom").charList.Count);
             Assert.True(GameRun.Pump(() => Player.Look().Contains(guest.Char.name)));
 
+            // The guest's row in the member list: a tap on it offers the owner a kick or a handover.
+            string row = "SportsView/create/right/UIScrollView/UIGrid/b" + guest.Uid + "/";
+            Tap(row + guest.Char.name);
+            Tap(row + "operation/play");
+            Assert.Equal(guest.Uid, guest.Expect<StringData>("cbOutRoom").data);
+            Assert.True(GameRun.Pump(() => !Player.Look().Contains(guest.Char.name)));
+            guest.Game.Send("acceptInvite", RoomPart.Text(room.RoomNum));
+            Assert.Equal(2, guest.Expect<IntoGameBattleRoome>("cbOpenBattleRoom").charList.Count);
+            Assert.True(GameRun.Pump(() => Player.Look().Contains(guest.Char.name)));
+            Tap(row + guest.Char.name);
+            Tap(row + "operation/transfer");
+            Tap("DialogPopView/BtnSure");
+            Assert.Equal(guest.Uid, guest.Expect<StringData>("cbRoomOwner").data);
+            Assert.True(GameRun.Pump(() => room.RoomOwenId == guest.Uid));
+
             Tap("SportsView/create/Sprite");
             Tap("DialogPopView/BtnSure");
-            Assert.Equal(room.RoomNum, guest.Expect<StringData>("cbDissolveRoom").data);
+            Assert.Equal(GamePlayer.Instance.Uid, guest.Expect<StringData>("cbOutRoom").data);
             Tap("SportsView/Select/btn_close");
             Assert.True(GameRun.Pump(() => !Shown("SportsView")));
             CloseModes();
@@ -149,4 +160,5 @@ public class ModeTests
         Tap("RankBattleView/SeasonInfo/Close");
         CloseModes();
     }
+
 }
