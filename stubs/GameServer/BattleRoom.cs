@@ -289,7 +289,7 @@ public class BattleRoom
             int rank = ranked.IndexOf(s) + 1;
             if (Matched != null && Matched.Over != null)
             {
-                Matched.Over(s.Char.Cid, rank);
+                Matched.Over(s, rank);
             }
             OverInfoData over = new OverInfoData();
             over.myInfo = s.Info(rank);

@@ -103,10 +103,14 @@ public class DanPart
         }
     }
 
-    /// <summary>A ranked battle's end for one player: a win, else a loss; first place is a crown.</summary>
-    private void Placed(string cid, int place)
+    /// <summary>A ranked battle's end for one player: a win, else a loss; first place is a crown.
+    /// The season's kills add up, its best streak and longest length are the best of its battles.</summary>
+    private void Placed(BattleSnake seat, int place)
     {
-        CharDanData record = Record(m_World.ByCid[cid]);
+        CharDanData record = Record(seat.Char);
+        record.killNum += seat.Kills;
+        record.comboNum = Math.Max(record.comboNum, seat.BestStreak);
+        record.maxLen = Math.Max(record.maxLen, seat.MaxEnergy);
         if (place != 1)
         {
             record.failNum++;
@@ -137,7 +141,8 @@ public class DanPart
 
     /// <summary>
     /// Gives AWARD ("id#type#num|...": type 1 gems, 2 gold, else items) if STATE is 1 (claimable),
-    /// marks it taken and pushes the new gems, gold and items; refuses otherwise.
+    /// marks it taken and pushes the new gems, gold and items (cbUpStore, as the store and mail
+    /// give them); refuses otherwise.
     /// </summary>
     private void Claim(Connection connection, string reply, Func<CharDanData, int> state, Action<CharDanData> take, XElement award)
     {
@@ -149,7 +154,7 @@ public class DanPart
             return;
         }
         take(record);
-        SkinsData items = new SkinsData();
+        ItemsData items = new ItemsData();
         foreach (string[] part in ((string)award.Attribute("award")).Split('|').Select(a => a.Split('#')))
         {
             int num = int.Parse(part[2]);
@@ -163,13 +168,13 @@ public class DanPart
             }
             else
             {
-                items.updateList.Add(c.AddItem(int.Parse(part[0]), num));
+                Awards.AddItem(c, int.Parse(part[0]), num, items);
             }
         }
         Awards.PushPurse(c);
-        if (items.updateList.Count > 0)
+        if (items.addList.Count + items.updateList.Count > 0)
         {
-            c.Push("cbItemUp", items);
+            c.Push("cbUpStore", items);
         }
         IntData done = new IntData();
         done.data = 1;

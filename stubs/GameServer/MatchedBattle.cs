@@ -17,9 +17,9 @@ public class MatchedBattle
     public int Seconds;
     /// <summary>Each fighter's character id and team (1, 2, 3 in a team battle, else 0).</summary>
     public Dictionary<string, int> TeamOf = new Dictionary<string, int>();
-    /// <summary>For the battle's part to call at its end with each fighter's cid and place (1 the
+    /// <summary>For the battle's part to call at its end with each fighter's seat and place (1 the
     /// winner); null where nothing follows from it.</summary>
-    public Action<string, int> Over;
+    public Action<BattleSnake, int> Over;
 
     public MatchedBattle(int tempId)
     {

@@ -352,7 +352,7 @@ public class RoomPart
         MatchedBattle battle = new MatchedBattle(1);
         battle.Room = room.roomId;
         battle.Seconds = m_Info[room.roomId].roomTime * 60;
-        battle.Over = (cid, place) => m_Started.Remove(room.roomId);
+        battle.Over = (seat, place) => m_Started.Remove(room.roomId);
         foreach (BattleInviteChar member in room.charList)
         {
             ServerChar c = m_World.ByUid[member.uid];
