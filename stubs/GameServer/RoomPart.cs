@@ -106,6 +106,8 @@ public class RoomPart
         }
     }
 
+    /// <summary>Makes a room with the default settings and its maker as owner, who gets the room
+    /// in cbOpenBattleRoom and its settings, as a joiner does.</summary>
     private void Open(Connection connection, IntData request)
     {
         ServerChar c = connection.Char;
@@ -122,6 +124,7 @@ public class RoomPart
         m_Admitted[room.roomId] = new HashSet<string>();
         m_RoomOf[c.Uid] = room.roomId;
         connection.Send("cbOpenBattleRoom", room);
+        connection.Send("cbModifyRoomInfo", info);
     }
 
     private void Modify(Connection connection, RoomInfo request)

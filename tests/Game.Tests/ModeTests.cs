@@ -94,6 +94,12 @@ public class ModeTests
             Tap("SportsView/create/Sprite");
             Tap("DialogPopView/BtnSure");
             Assert.Equal(GamePlayer.Instance.Uid, guest.Expect<StringData>("cbOutRoom").data);
+            // A new room has the default settings, not those of the room before.
+            Assert.True(GameRun.Pump(() => !room.PlayerList.Exists(m => m.uid == GamePlayer.Instance.Uid)));
+            Tap("SportsView/Select/btn_create");
+            Assert.True(GameRun.Pump(() => room.RoomOwenId == GamePlayer.Instance.Uid && room.GameTime == 10 && string.IsNullOrEmpty(room.RoomPwd)));
+            Tap("SportsView/create/Sprite");
+            Tap("DialogPopView/BtnSure");
             Tap("SportsView/Select/btn_close");
             Assert.True(GameRun.Pump(() => !Shown("SportsView")));
             CloseModes();
