@@ -88,6 +88,7 @@ public class AccountManager
 
 	public static void Add2144MobileAccount(string mobile, bool modify)
 	{
+		string oldMobile = AccountManager.MobilephoneNum;
 		AccountManager.MobilephoneNum = mobile;
 		if (modify)
 		{
@@ -103,12 +104,12 @@ public class AccountManager
 				{
 					'#'
 				});
-				if (array3.Length == 1)
+				if (array3.Length == 2)
 				{
 					string strValue = XmlHelper.GetStrValue(node, 1);
-					if (strValue == mobile)
+					if (strValue == oldMobile)
 					{
-						node = node.Replace(XmlHelper.GetStrValue(node, 1), mobile);
+						array[i] = node.Replace(XmlHelper.GetStrValue(node, 1), mobile);
 					}
 				}
 			}

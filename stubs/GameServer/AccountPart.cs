@@ -125,26 +125,17 @@ public class AccountPart
         connection.Send("cbAccRegister", Acc(true, Register(c, request.userName, request.password)));
     }
 
-    /// <summary>The handlers read the result inverted: false is a fitting name and password,
-    /// true an unknown name.</summary>
+    /// <summary>The handlers read the result inverted: false is a fitting name and password. An
+    /// unknown name or a wrong password is refused, as on the login connection.</summary>
     private void AccLoginVerify(Connection connection, DoubleStringData request)
     {
         ServerChar c = FindAccount(request.key);
-        if (c == null)
-        {
-            BindAccData unknown = new BindAccData();
-            unknown.result = true;
-            unknown.username = request.key;
-            connection.Send("cbAccLoginVerify", unknown);
-        }
-        else if (c.Password != request.value)
+        if (c == null || c.Password != request.value)
         {
             connection.Refuse(WrongPassword);
+            return;
         }
-        else
-        {
-            connection.Send("cbAccLoginVerify", Acc(false, c));
-        }
+        connection.Send("cbAccLoginVerify", Acc(false, c));
     }
 
     private void FormalRegisterAcc(Connection connection, DoubleStringData request)
