@@ -79,6 +79,7 @@ public class ActivityView : IView
 
     public override EscapeState OnEscape()
     {
+        Hide();
         return EscapeState.Hide;
     }
 

@@ -156,6 +156,7 @@ public class DrawView : IView
 
     public override EscapeState OnEscape()
     {
+        Hide();
         return EscapeState.Hide;
     }
 
