@@ -1,6 +1,8 @@
 // Stand-in for the game's servers: the events list (its pictures on the HTTP side under /ota/),
-// the share link and the prize-draw code. Every new character may draw (openAward); its code is
-// made on its first createAwardCode and kept.
+// the share link, the shares counted when that link is opened, and the prize-draw code. Every new
+// character has its link and may draw (openAward); its code is made on its first createAwardCode
+// and kept. Link and code go out at log-in with the character.
+using System;
 using System.Collections.Generic;
 using netData;
 
@@ -8,13 +10,26 @@ public class ActivityPart
 {
     private World m_World;
     private string m_BaseUrl;
-    private Dictionary<string, string> m_Codes = new Dictionary<string, string>();
+    // The day (local calendar) of each character's last share, by cid: shareBayNum counts that day's.
+    private Dictionary<string, DateTime> m_ShareDays = new Dictionary<string, DateTime>();
 
     public ActivityPart(World world, int httpPort)
     {
         m_World = world;
         m_BaseUrl = "http://" + World.Host + ":" + httpPort + "/";
-        world.OnNewChar.Add(c => c.Data.openAward = true);
+        world.OnNewChar.Add(c =>
+        {
+            c.Data.openAward = true;
+            c.Data.shareUrl = m_BaseUrl + "share?c=" + c.Cid + "||" + m_BaseUrl + "share?cid=" + c.Cid + "&from=game";
+        });
+        world.OnEnterGame.Add(c =>
+        {
+            if (c.Data.shareBayNum > 0 && m_ShareDays.GetValueOrDefault(c.Cid) != DateTime.Now.Date)
+            {
+                c.Data.shareBayNum = 0;
+                PushShares(c);
+            }
+        });
         world.Game.On<IntData>("getActivity", GetActivities);
         world.Game.On<IntData>("getShareUrl", GetShareUrl);
         world.Game.On<IntData>("createAwardCode", CreateAwardCode);
@@ -47,20 +62,50 @@ public class ActivityPart
     private void GetShareUrl(Connection connection, IntData request)
     {
         StringData url = new StringData();
-        url.data = m_BaseUrl + "share?c=" + connection.Char.Cid + "||" + m_BaseUrl + "share?cid=" + connection.Char.Cid + "&from=game";
+        url.data = connection.Char.Data.shareUrl;
         connection.Send("cbShareUrl", url);
     }
 
     private void CreateAwardCode(Connection connection, IntData request)
     {
-        string code;
-        if (!m_Codes.TryGetValue(connection.Char.Cid, out code))
+        CharInitData data = connection.Char.Data;
+        if (string.IsNullOrEmpty(data.awardCode))
         {
-            code = "SNK" + connection.Char.Cid + m_World.Next(10000).ToString("0000");
-            m_Codes[connection.Char.Cid] = code;
+            data.awardCode = "SNK" + connection.Char.Cid + m_World.Next(10000).ToString("0000");
         }
         StringData reply = new StringData();
-        reply.data = code;
+        reply.data = data.awardCode;
         connection.Send("cbAwardCode", reply);
+    }
+
+    /// <summary>The character CID's link was opened (on the HTTP side): one more share, pushed to
+    /// its game connection.</summary>
+    public void Share(string cid)
+    {
+        lock (m_World)
+        {
+            ServerChar c;
+            if (cid == null || !m_World.ByCid.TryGetValue(cid, out c))
+            {
+                return;
+            }
+            if (m_ShareDays.GetValueOrDefault(cid) != DateTime.Now.Date)
+            {
+                c.Data.shareBayNum = 0;
+            }
+            m_ShareDays[cid] = DateTime.Now.Date;
+            c.Data.shareTotNum++;
+            c.Data.shareBayNum++;
+            PushShares(c);
+        }
+    }
+
+    /// <summary>cbShare: the total shares as key, today's as value.</summary>
+    private static void PushShares(ServerChar c)
+    {
+        DoubleIntData shares = new DoubleIntData();
+        shares.key = c.Data.shareTotNum;
+        shares.value = c.Data.shareBayNum;
+        c.Push("cbShare", shares);
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the game's servers: the HTTP side (channel and version config, notice, version log, resource list and files, login-server info, gift codes, bug reports, event pictures, the share page).
+// Stand-in for the game's servers: the HTTP side (channel and version config, notice, version log, resource list and files, login-server info, gift codes, bug reports, event pictures, the share page, whose visit counts a share for the character it names).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,7 +11,7 @@ using System.Threading;
 
 /// <summary>
 /// Answers one request at a time on http://127.0.0.1:port/. Every URL it hands out points back at
-/// itself; query strings (?p=...) are ignored.
+/// itself; query strings (?p=...) are ignored, but for the character a share link names.
 /// </summary>
 public class HttpSide
 {
@@ -27,9 +27,12 @@ public class HttpSide
     private SortedDictionary<string, byte[]> m_ResFiles = new SortedDictionary<string, byte[]>(StringComparer.Ordinal);
     // "userId|code" of every gift already handed out.
     private HashSet<string> m_GiftTaken = new HashSet<string>();
+    // Counts a share for the character (by cid) whose link was opened.
+    private Action<string> m_Share;
 
-    public HttpSide(int port, int loginPort, string psp, string version, string giftCode, string maintenanceTip)
+    public HttpSide(int port, int loginPort, string psp, string version, string giftCode, string maintenanceTip, Action<string> share)
     {
+        m_Share = share;
         m_BaseUrl = "http://127.0.0.1:" + port + "/";
         m_LoginPort = loginPort;
         m_Psp = psp;
@@ -141,6 +144,7 @@ public class HttpSide
         }
         else if (path == "/share")
         {
+            m_Share(request.QueryString["c"] ?? request.QueryString["cid"]);
             text = "Snake: come and play with me!";
         }
 

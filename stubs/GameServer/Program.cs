@@ -92,7 +92,7 @@ public class Program
         new MailPart(world);
         new SignInPart(world);
         new StorePart(world);
-        new ActivityPart(world, port);
+        ActivityPart activity = new ActivityPart(world, port);
         new RoomPart(world);
         new TeamPart(world);
         new DanPart(world);
@@ -102,7 +102,7 @@ public class Program
         new AccountPart(world, signIn);
         new BattlePart(world, udpPort);
         new ChatPart(world);
-        new HttpSide(port, loginPort, psp, version, giftCode, maintenanceTip).Start();
+        new HttpSide(port, loginPort, psp, version, giftCode, maintenanceTip, activity.Share).Start();
         world.Login.Start();
         world.Game.Start();
         world.Chat.Start();

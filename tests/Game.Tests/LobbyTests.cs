@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net.Http;
 using netData;
 using UnityEngine;
 using Xunit;
@@ -100,8 +101,17 @@ public class LobbyTests
             Assert.True(Player.Tap("SignView/left/Panel/grid/1"));
             TapFor("SignView/resign", "Sign in for a missed day?");
             TapFor("DialogPopView/BtnSure", "Not enough gems");
-            Assert.True(Player.Tap("DialogPopView/BtnCancel"));
             Assert.DoesNotContain(1, signs.m_SignData.daylist);
+            // The free-gem offer opens ShareView with the character's link; opening the link
+            // counts a share.
+            string link = me.Data.shareUrl.Split("||")[0];
+            TapFor("DialogPopView/BtnSure", link);
+            int total = me.Data.shareTotNum;
+            new HttpClient().Send(new HttpRequestMessage(HttpMethod.Get, link)).EnsureSuccessStatusCode();
+            UILabel all = Player.Find("ShareView/Notice/prompt/All/Sprite/AllNum").GetComponent<UILabel>();
+            Assert.True(GameRun.Pump(() => all.text == (total + 1).ToString()));
+            Assert.Equal(me.Data.shareBayNum.ToString(), Player.Find("ShareView/Notice/prompt/Day/Sprite/DayNum").GetComponent<UILabel>().text);
+            Assert.True(Player.Tap("ShareView/Notice/close"));
             lock (GameRun.Server)
             {
                 me.Data.gold = gold;
