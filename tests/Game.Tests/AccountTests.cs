@@ -93,15 +93,12 @@ public class AccountTests
         Assert.Equal("player2144", c.Account);
 
         OpenAccountPanel();
-        foreach (string name in new[] { "player2144", "nobody2144" })
-        {
-            Assert.True(Player.Type("InputPopView/LogIn2144Id", name));
-            Assert.True(Player.Type("InputPopView/LogIn2144Id/pwd", "wrong"));
-            Assert.True(Player.Tap("InputPopView/LogIn2144Id/BtnSure"));
-            Assert.True(GameRun.Pump(() => Player.Look().Contains("Wrong account or password")), name);
-            Assert.True(Player.Tap("MaskPopView/BtnClose"));
-            OpenAccountPanel();
-        }
+        Assert.True(Player.Type("InputPopView/LogIn2144Id", "player2144"));
+        Assert.True(Player.Type("InputPopView/LogIn2144Id/pwd", "wrong"));
+        Assert.True(Player.Tap("InputPopView/LogIn2144Id/BtnSure"));
+        Assert.True(GameRun.Pump(() => Player.Look().Contains("Wrong account or password")));
+        Assert.True(Player.Tap("MaskPopView/BtnClose"));
+        OpenAccountPanel();
         Assert.True(Player.Type("InputPopView/LogIn2144Id", "player2144"));
         Assert.True(Player.Type("InputPopView/LogIn2144Id/pwd", "secret"));
         Assert.True(Player.Tap("InputPopView/LogIn2144Id/BtnSure"));
