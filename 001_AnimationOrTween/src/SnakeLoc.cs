@@ -13,6 +13,10 @@ public class SnakeLoc : SnakeObj
     /// Milliseconds before a dead robot comes back (BattleMainLoc counts deadTime down).
     /// </summary>
     const int ROBOT_REVIVE_TIME = 3000;
+    /// <summary>
+    /// Seconds a snake that has just spawned or revived is protected; no table gives it.
+    /// </summary>
+    const float INVINCIBLE_TIME = 3f;
 
     SnakeDataLoc m_kData;
     Vector2 m_kTargetDir;
@@ -22,6 +26,10 @@ public class SnakeLoc : SnakeObj
     TextMesh m_kText;
     float m_fStep;
     float m_fMaxTurn;
+    float m_fInvincibleEnd;
+    BattlefieldDesc m_kFieldDesc;
+    float m_fSpeedExpense;
+    float m_fSpeedMakeTime;
 
     public SnakeLoc(SnakeDataLoc data, Vector2 headPos, float angle, int bodyCount)
         : base(data.name, headPos.x, headPos.y, angle, InitPath(headPos, angle, bodyCount), bodyCount + 1, data.headRes, data.eyeRes, data.tipRes, data.bodyRes, data.ghostRes, data.lightRes)
@@ -34,6 +42,8 @@ public class SnakeLoc : SnakeObj
         m_kData.kill = 0;
         m_fStep = GetStep();
         m_fMaxTurn = DataManager.Instance.GlobalDescContainer.GetSnakeAngleSpeed() * BattleConstant.clientFrameInterval;
+        m_fInvincibleEnd = Time.time + INVINCIBLE_TIME;
+        m_kFieldDesc = DataManager.Instance.BattlefieldDescContainer.GetData(BattleDataLoc.Instance().battleTempId);
 
         // A pooled head keeps its old rotation, so the heading is set from the angle itself.
         m_kCurrentDir = Quaternion.AngleAxis(angle, Vector3.forward) * Vector2.right;
@@ -116,6 +126,10 @@ public class SnakeLoc : SnakeObj
             Vector2 dir = m_kEyeBalls[j].InverseTransformVector(m_kTargetDir);
             m_kEyeBalls[j].localPosition = Vector2.Lerp(m_kEyeBalls[j].localPosition, dir.normalized * 0.23f, 0.3f);
         }
+        if (m_kWudi != null && m_kWudi.activeInHierarchy != IsInvincible())
+        {
+            m_kWudi.SetActive(IsInvincible());
+        }
         m_kText.transform.position = m_kHeadTrans.position - Vector3.up * m_fScale;
         m_kText.transform.rotation = Quaternion.identity;
         if (m_kTrailTrans != null)
@@ -127,8 +141,10 @@ public class SnakeLoc : SnakeObj
 
     /// <summary>
     /// One fixed step: turn toward the target direction, then move the head along the heading. A
-    /// boosting snake takes two steps, so its path points keep their spacing and the snake its
-    /// length.
+    /// boosting snake takes two steps, so its path points keep their spacing; it pays the
+    /// battlefield's speedExpense a metre from its energy (its length follows) and drops a food of
+    /// SpeedMakeEnergy at its tail every SpeedMakeEnergyTime ms, until it is down to the boost's
+    /// starting cost.
     /// </summary>
     public void LogicUpdate()
     {
@@ -145,6 +161,22 @@ public class SnakeLoc : SnakeObj
         {
             m_kHeadPath.Insert(0, m_kHeadPath[0] + (Vector2)m_kCurrentDir * m_fStep);
             m_kHeadPath.RemoveAt(m_kHeadPath.Count - 1);
+        }
+        if (m_bIsSpeedUp)
+        {
+            m_fSpeedMakeTime -= BattleConstant.clientFrameInterval * 1000;
+            if (m_fSpeedMakeTime <= 0)
+            {
+                m_fSpeedMakeTime += DataManager.Instance.GlobalDescContainer.GetFoodGenTime();
+                BattleDataLoc.Instance().kFoods.Add(BattleFactory.CreateFoodLoc(BattleMainLoc.foodIndex++, DataManager.Instance.GlobalDescContainer.GetSpeedGenEnery(), UnityEngine.Random.Range(BattleDataLoc.Instance().foodIndexMin, BattleDataLoc.Instance().foodIndexMax), m_kHeadPath[m_kHeadPath.Count - 1]));
+            }
+            m_fSpeedExpense += steps * m_fStep * m_kFieldDesc.m_speedExpense;
+            SetEnergy(m_nEnergy - (int)m_fSpeedExpense);
+            m_fSpeedExpense -= (int)m_fSpeedExpense;
+            if (m_nEnergy <= m_kFieldDesc.m_speedExpenseMin)
+            {
+                SetSpeedUp(false);
+            }
         }
     }
 
@@ -190,11 +222,11 @@ public class SnakeLoc : SnakeObj
 
     /// <summary>
     /// True when this snake's head touches other's path (its head or body); this snake then dies
-    /// and other is credited with the kill.
+    /// and other is credited with the kill. A protected snake does not die of it.
     /// </summary>
     public bool CheckSnakeHit(SnakeLoc other)
     {
-        if (m_bIsDead || other.m_bIsDead)
+        if (m_bIsDead || other.m_bIsDead || IsInvincible())
         {
             return false;
         }
@@ -298,22 +330,23 @@ public class SnakeLoc : SnakeObj
     }
 
     /// <summary>
-    /// Sets the boost, the head's effect and the open mouth; Update switches the body effects.
+    /// Sets the boost, the head's effect and the open mouth; Update switches the body effects. A
+    /// snake with no more energy than the boost's starting cost (speedExpenseMin) can't boost.
     /// </summary>
     public void SetSpeedUp(bool speedUp)
     {
-        m_bIsSpeedUp = speedUp;
+        m_bIsSpeedUp = speedUp && m_nEnergy > m_kFieldDesc.m_speedExpenseMin;
         if (m_bIsDead)
         {
             return;
         }
         if (m_kSpeedUpEffectTrans.Count > 0)
         {
-            m_kSpeedUpEffectTrans[0].gameObject.SetActive(speedUp);
+            m_kSpeedUpEffectTrans[0].gameObject.SetActive(m_bIsSpeedUp);
         }
         if (m_kMouthSp1 != null)
         {
-            m_kMouthRenderer.sprite = speedUp ? m_kMouthSp2 : m_kMouthSp1;
+            m_kMouthRenderer.sprite = m_bIsSpeedUp ? m_kMouthSp2 : m_kMouthSp1;
         }
     }
 
@@ -333,11 +366,12 @@ public class SnakeLoc : SnakeObj
     }
 
     /// <summary>
-    /// The single-player battle has no spawn protection.
+    /// A snake that has just spawned or revived is protected for INVINCIBLE_TIME: it shows
+    /// m_kWudi, does not die of another snake and does not eat (FoodLoc).
     /// </summary>
     public bool IsInvincible()
     {
-        return false;
+        return Time.time < m_fInvincibleEnd;
     }
 
     public int GetID()

@@ -45,6 +45,7 @@ public class BattleTests
         Field(self, robot);
         SnakeLoc me = BattleFactory.CreateSnakeLoc(self, new Vector2(40, 50), 0, 9);
         SnakeLoc bot = BattleFactory.CreateSnakeLoc(robot, new Vector2(50, 45), 270, 20);
+        Assert.True(GameRun.Pump(() => !bot.IsInvincible()));
         string killer = null;
         LogicEventHandler killed = package => killer = (string)package.EventObject[0];
         LogicEventDispatcher.Instance.AddListener(LogicEventType.Battle_Killed, killed);
@@ -76,6 +77,7 @@ public class BattleTests
         BattleDataLoc battle = Field(self, Snake(7, "bot"));
         SnakeLoc me = BattleFactory.CreateSnakeLoc(self, new Vector2(50, 50), 0, 9);
         battle.kAllSnakeLoc.Add(me);
+        Assert.True(GameRun.Pump(() => !me.IsInvincible()));
         FoodLoc food = BattleFactory.CreateFoodLoc(1, 5, 1, me.GetPos());
         battle.kFoods = new List<FoodLoc> { food };
         int before = me.GetEnergy();
