@@ -57,17 +57,24 @@ public class BattleRoom
         return (float)m_Row.Attribute(name);
     }
 
+    /// <summary>GlobalConfig's value of KEY.</summary>
+    private static float Global(string key)
+    {
+        return (float)ConfigTable.Elements("GlobalConfig").First(row => (string)row.Attribute("key") == key).Attribute("value");
+    }
+
     private float Rand(float min, float max)
     {
         return min + (max - min) * m_Part.World.Next(10000) / 10000f;
     }
 
-    private void AddFood(float x, float y)
+    /// <summary>A food at (x, y): of LENGTH, or of a random one.</summary>
+    private void AddFood(float x, float y, int length = 0)
     {
         FoodData food = new FoodData();
         food.id = ++m_NextId;
         food.color = (int)Rand(Value("foodMin"), Value("foodMax"));
-        food.length = (int)Rand(Value("minEnergy"), Value("maxEnergy"));
+        food.length = length > 0 ? length : (int)Rand(Value("minEnergy"), Value("maxEnergy"));
         food.point = BattleSnake.Point(Math.Clamp(x, 0, m_Width), Math.Clamp(y, 0, m_Height));
         m_Foods[food.id] = food;
         m_View.addFoods.Add(food);
@@ -147,13 +154,21 @@ public class BattleRoom
         foreach (BattleSnake s in alive)
         {
             s.Eaten.Clear();
-            // A boost costs a unit of energy every 200 ms, while the snake is long enough to pay.
-            bool boost = s.Accel && s.Energy > Value("speedExpenseMin");
-            if (boost && m_Serial % 4 == 0)
+            // As the client's SnakeLoc: a boost costs speedExpense a metre and drops a food of
+            // SpeedMakeEnergy at the tail every SpeedMakeEnergyTime ms; it stops at speedExpenseMin.
+            s.Accel = s.Accel && s.Energy > Value("speedExpenseMin");
+            float step = Value(s.Accel ? "accelerate" : "speed") * Tick;
+            if (s.Accel)
             {
-                s.Energy -= (int)Value("speedExpense");
+                if (m_Serial % (int)Math.Round(Global("SpeedMakeEnergyTime") / 1000 / Tick) == 0)
+                {
+                    AddFood(s.Path[s.Path.Count - 1][0], s.Path[s.Path.Count - 1][1], (int)Global("SpeedMakeEnergy"));
+                }
+                s.Expense += step * Value("speedExpense");
+                s.Energy -= (int)s.Expense;
+                s.Expense -= (int)s.Expense;
             }
-            s.Move(Value(boost ? "accelerate" : "speed") * Tick, Value("angleSpeed") * Tick, m_Part.GrowUp(s.Energy));
+            s.Move(step, Value("angleSpeed") * Tick, m_Part.GrowUp(s.Energy));
             float reach = s.Scale + 1;
             foreach (FoodData food in m_Foods.Values.ToList())
             {
@@ -172,7 +187,7 @@ public class BattleRoom
         foreach (BattleSnake s in alive)
         {
             bool wall = s.X < 0 || s.Y < 0 || s.X > m_Width || s.Y > m_Height;
-            BattleSnake killer = alive.FirstOrDefault(other => other != s && !other.Dead && s.Hits(other));
+            BattleSnake killer = s.Invincible ? null : alive.FirstOrDefault(other => other != s && !other.Dead && s.Hits(other));
             if (wall || killer != null)
             {
                 Die(s, killer);
@@ -324,7 +339,15 @@ public class BattleRoom
             c.maxKill = Math.Max(c.maxKill, s.Kills);
             c.maxCombo = Math.Max(c.maxCombo, s.BestStreak);
             c.winNum += rank == 1 ? 1 : 0;
+            // ExpConfig's rows are levels 1 to n in order, each with the total exp that takes it to
+            // the next; the last row's level is the highest.
+            List<XElement> levels = ConfigTable.Elements("ExpConfig");
+            while (c.lv < levels.Count && c.exp >= (int)levels[c.lv - 1].Attribute("exp"))
+            {
+                c.lv++;
+            }
             UpCharData up = new UpCharData();
+            up.lv = c.lv;
             up.exp = c.exp;
             up.money = c.money;
             up.score = c.score;

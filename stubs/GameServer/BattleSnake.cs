@@ -23,6 +23,11 @@ public class BattleSnake
     public float ToAngle;
     public bool Accel;
     public int Energy;
+    /// <summary>The part of a unit of energy a boost has used and not yet taken.</summary>
+    public float Expense;
+    /// <summary>Until when a snake that has just spawned or revived is protected (no table gives
+    /// it: 3 s).</summary>
+    public DateTime InvincibleUntil;
     public bool Dead;
     public List<int> Eaten = new List<int>();
     public int Kills;
@@ -52,6 +57,12 @@ public class BattleSnake
         get { return Path[0][1]; }
     }
 
+    /// <summary>A protected snake does not die of a collision; the client shows it.</summary>
+    public bool Invincible
+    {
+        get { return DateTime.UtcNow < InvincibleUntil; }
+    }
+
     /// <summary>Body width, as the client grows it from energy.</summary>
     public float Scale
     {
@@ -65,6 +76,7 @@ public class BattleSnake
         Energy = energy;
         MaxEnergy = Math.Max(MaxEnergy, energy);
         Dead = false;
+        InvincibleUntil = DateTime.UtcNow.AddSeconds(3);
         Path.Clear();
         double rad = angle * Math.PI / 180;
         for (int i = 0; i <= length; i++)
@@ -148,6 +160,7 @@ public class BattleSnake
         move.angle = Hundredths(Angle);
         move.toAngle = Hundredths(ToAngle);
         move.acceleration = Accel;
+        move.invincible = Invincible;
         move.foodLength = Energy;
         move.eatFoods.AddRange(Eaten);
         return move;

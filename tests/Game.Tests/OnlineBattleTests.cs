@@ -11,6 +11,9 @@ public class OnlineBattleTests
         GameRun.Lobby();
         GameRun.Server.BattleSeconds = 4;
         ServerChar c = GameRun.Server.ByCid[GamePlayer.Instance.Cid];
+        // One exp short of level 1's total: the battle's exp takes the character to level 2.
+        c.Data.lv = 1;
+        c.Data.exp = DataManager.Instance.ExpDescContianer.GetExp(1) - 1;
         long exp = c.Data.exp;
 
         Assert.True(Player.Tap("MainView/Btn_Recreation"));
@@ -34,6 +37,7 @@ public class OnlineBattleTests
         Assert.True(Player.Tap("ResultView/Back"));
         GameRun.Lobby();
         Assert.True(GameRun.Pump(() => GamePlayer.Instance.Exp == c.Data.exp));
+        Assert.Equal("2", Player.Find("MainView/Top/PlayerIcon/Lbl_Grade").GetComponent<UILabel>().text);
         GameRun.Server.BattleSeconds = 0;
     }
 
