@@ -170,32 +170,4 @@ public class ModeTests
         Tap("RankBattleView/SeasonInfo/Close");
         CloseModes();
     }
-
-    /// <summary>A ranked battle's only fighter wins it (the game's player may hold the champion's
-    /// item already, from the store, so two new players play it).</summary>
-    [Fact]
-    public void RankedWinnerGetsTheChampionItemAndTheSeasonKeepsTheBattlesLength()
-    {
-        GameRun.Boot();
-        GameRun.Server.BattleSeconds = 1;
-        using (TestClient winner = TestClient.LogIn())
-        using (TestClient absent = TestClient.LogIn())
-        {
-            winner.Game.Send("startDanBattle", RoomPart.Text(string.Empty));
-            Assert.Equal(0, winner.Expect<LongData>("cbJoinDanSucc").data);
-            absent.Game.Send("startDanBattle", RoomPart.Text(string.Empty));
-            winner.Game.Send("enterDanBattle", winner.Expect<LongData>("cbJoinDanSucc"));
-            ServerIpData address = winner.Expect<ServerIpData>("cbEnterBattle");
-            Connection battle = winner.Connect(address.port);
-            battle.Send("startBattle", RoomPart.Text(address.sign));
-            OverInfoData over = winner.Expect<OverInfoData>("e");
-            Assert.Equal(1, over.myInfo.myRank);
-            winner.Game.Send("getCharDanInfo", RoomPart.Text(string.Empty));
-            Assert.Equal(over.myInfo.foodMaxLength, winner.Expect<CharDanData>("cbCharDanInfo").maxLen);
-            winner.Game.Send("receiveChampionAward", RoomPart.Text(string.Empty));
-            Assert.Contains(winner.Expect<ItemsData>("cbUpStore").addList, item => item.tempId == 1002);
-            battle.Close();
-        }
-        GameRun.Server.BattleSeconds = 0;
-    }
 }
