@@ -16,6 +16,8 @@ namespace UnityEngine
         internal static List<Coroutine> s_coroutines = new List<Coroutine>();
         internal static List<KeyValuePair<Object, float>> s_destroyQueue = new List<KeyValuePair<Object, float>>();
         internal static List<AsyncOperation> s_sceneLoads = new List<AsyncOperation>();
+        // Messages from a device plug-in (object name, method, argument), delivered the next frame.
+        internal static List<string[]> s_pluginMessages = new List<string[]>();
         private static float s_fixedTime;
         private static Dictionary<Type, Dictionary<string, MethodInfo>> s_methods = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 
@@ -50,6 +52,15 @@ namespace UnityEngine
                 op.isDone = true;
             }
             s_sceneLoads.Clear();
+            foreach (string[] message in s_pluginMessages.ToArray())
+            {
+                s_pluginMessages.Remove(message);
+                GameObject receiver = s_objects.Find(go => go.name == message[0] && !go.m_destroyed);
+                if (receiver != null)
+                {
+                    receiver.SendMessage(message[1], message[2]);
+                }
+            }
             foreach (MonoBehaviour mb in s_behaviours.ToArray())
             {
                 if (!mb.m_started && mb.m_awoken && !mb.m_destroyed && mb.isActiveAndEnabled)

@@ -139,6 +139,12 @@ public class SocialTests
 
             Assert.True(Touch("MainView/Top/PlayerIcon"));
             Assert.True(GameRun.Pump(() => Text(home + "Btn_Signature/Lbl_Signature") == "Hissss"));
+            // The take-photo button's picture, from the device, is uploaded and joins the album.
+            int photos = GamePlayer.Instance.GetPlayerPhotosManger().PhotoList.Count;
+            Assert.True(Choose("PersonalInformationView/Left/Grid/Photo"));
+            Assert.True(Touch("PersonalInformationView/Left/Panel/PanelPhoto/Scroll View/Grid/" + photos + "/Bg"));
+            Assert.True(Touch("PersonalInformationView/AddPhoto/Btn_FromCamera"));
+            Assert.True(GameRun.Pump(() => GamePlayer.Instance.GetPlayerPhotosManger().PhotoList.Count == photos + 1));
             Assert.True(Touch("PersonalInformationView/Btn_Hide"));
         }
     }
@@ -159,20 +165,23 @@ public class SocialTests
             Assert.Equal(second.Char.name, Text("RankView/bottom/group/UIScrollView/UIGrid/1/name"));
             Assert.Equal("100001", Text("RankView/bottom/group/UIScrollView/UIGrid/0/lbl_lv"));
 
-            // The area filter lists the shipped provinces: one nobody shows leaves no rows, then
-            // one the second shows lists only them.
+            // The area filter lists the shipped provinces: one nobody shows leaves no rows, then,
+            // once the device's location has put the game's player in it, lists only them.
             string area = "RankView/bottom/top/Title/selectArea/";
             Assert.True(Touch(area + "btn_Select"));
             Assert.Equal("Shanghai", Text(area + "Sprite/grid/2/Label"));
             Assert.True(Touch(area + "Sprite/grid/2"));
             Assert.True(GameRun.Pump(() => Rows() == 0));
-            lock (GameRun.Server)
-            {
-                GameRun.Server.ByCid[second.Char.cid].Data.region = 2;
-            }
+            Assert.True(Touch("RankView/BtnClose"));
+            string location = Path.Combine(Application.persistentDataPath, "location.json");
+            File.WriteAllText(location, "{\"province\":\"Shanghai\",\"locType\":161,\"latitude\":31.2,\"lontitude\":121.5}");
+            GameMain.Instance.ResetGame();
+            GameRun.Lobby();
+            File.Delete(location);
+            OpenRank("5", first.Char.name);
             Assert.True(Touch(area + "btn_Select"));
             Assert.True(Touch(area + "Sprite/grid/2"));
-            Assert.True(GameRun.Pump(() => Rows() == 1 && Text("RankView/bottom/group/UIScrollView/UIGrid/0/name") == second.Char.name));
+            Assert.True(GameRun.Pump(() => Rows() == 1 && Text("RankView/bottom/group/UIScrollView/UIGrid/0/name") == GamePlayer.Instance.Name));
             Assert.True(Touch(area + "btn_Select"));
             Assert.True(Touch(area + "Sprite/grid/0"));
             Assert.True(Touch("RankView/BtnClose"));
