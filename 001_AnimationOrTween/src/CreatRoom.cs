@@ -496,6 +496,7 @@ public class CreatRoom : IGroup
             m_InputPwd.gameObject.SetActive(false);
         }
         m_InputName.value = GamePlayer.Instance.GetGameRoom().Name;
+        m_GameTime = GamePlayer.Instance.GetGameRoom().GameTime;
         m_TimeSelect.m_LblTimeSelect.text = GamePlayer.Instance.GetGameRoom().GameTime.ToString();
         if (string.IsNullOrEmpty(GamePlayer.Instance.GetGameRoom().Name))
         {
@@ -690,8 +691,8 @@ public class CreatRoom : IGroup
             return;
         }    
         // Sends the static m_RoomType and m_GameTime. m_GameTime is last set by
-        // TimeSelect.ChangeTime.
-        NetLogicManager.Instance.GetNetLogic<PlayerNetLogic>().ReqChangeRoomData(m_InputName.value,m_RoomType,m_GameTime, m_InputPwd.value);        
+        // TimeSelect.ChangeTime or UpdateRoomData. The password goes only while its input is shown.
+        NetLogicManager.Instance.GetNetLogic<PlayerNetLogic>().ReqChangeRoomData(m_InputName.value,m_RoomType,m_GameTime, m_InputPwd.gameObject.activeSelf ? m_InputPwd.value : string.Empty);        
     }
 
     /// <summary>

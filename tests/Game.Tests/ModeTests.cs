@@ -46,6 +46,7 @@ public class ModeTests
     {
         GameRun.Lobby();
         using (TestClient guest = TestClient.LogIn())
+        using (TestClient other = TestClient.LogIn())
         {
             OpenMode("2");
             Assert.True(GameRun.Pump(() => Shown("SportsView")));
@@ -85,6 +86,15 @@ public class ModeTests
             guest.Game.Send("acceptInvite", RoomPart.Text(room.RoomNum));
             Assert.Equal(2, guest.Expect<IntoGameBattleRoome>("cbOpenBattleRoom").charList.Count);
             Assert.True(GameRun.Pump(() => Player.Look().Contains(guest.Char.name)));
+            // The password switched off and saved: another player gets in without one.
+            Tap("SportsView/create/right/btn_set");
+            Tap("SportsView/create/left/UIScrollView/UIGrid/selectPwd/select/grid/0");
+            Tap("SportsView/create/left/btn_sure");
+            Assert.True(GameRun.Pump(() => string.IsNullOrEmpty(room.RoomPwd)));
+            other.Game.Send("joinBattleRoom", RoomPart.Text(room.RoomNum));
+            Assert.Equal("room", other.Expect<StringData>("cbJoinRoom").data);
+            other.Game.Send("acceptInvite", RoomPart.Text(room.RoomNum));
+            Assert.Equal(3, other.Expect<IntoGameBattleRoome>("cbOpenBattleRoom").charList.Count);
             Tap(row + guest.Char.name);
             Tap(row + "operation/transfer");
             Tap("DialogPopView/BtnSure");
@@ -98,6 +108,11 @@ public class ModeTests
             Assert.True(GameRun.Pump(() => !room.PlayerList.Exists(m => m.uid == GamePlayer.Instance.Uid)));
             Tap("SportsView/Select/btn_create");
             Assert.True(GameRun.Pump(() => room.RoomOwenId == GamePlayer.Instance.Uid && room.GameTime == 10 && string.IsNullOrEmpty(room.RoomPwd)));
+            // A new name alone keeps the time shown, and takes no password from the room before.
+            Tap("SportsView/create/right/btn_set");
+            Player.Type("SportsView/create/left/UIScrollView/UIGrid/inputName", "Mine");
+            Tap("SportsView/create/left/btn_sure");
+            Assert.True(GameRun.Pump(() => room.Name == "Mine" && room.GameTime == 10 && string.IsNullOrEmpty(room.RoomPwd)));
             Tap("SportsView/create/Sprite");
             Tap("DialogPopView/BtnSure");
             Tap("SportsView/Select/btn_close");
