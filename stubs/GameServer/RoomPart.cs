@@ -4,27 +4,21 @@
 using System.Collections.Generic;
 using netData;
 
-public class RoomPart
+public class RoomPart : GroupPart
 {
     private const int PageSize = 8;
-    private World m_World;
     private int m_NextId = 100000;
-    /// <summary>Each room by id: owner uid (cuid), id and members.</summary>
-    private Dictionary<string, IntoGameBattleRoome> m_Rooms = new Dictionary<string, IntoGameBattleRoome>();
     private Dictionary<string, RoomInfo> m_Info = new Dictionary<string, RoomInfo>();
     /// <summary>The uids a room with a password lets in: those invited or who gave the password.</summary>
     private Dictionary<string, HashSet<string>> m_Admitted = new Dictionary<string, HashSet<string>>();
     /// <summary>The battle of each started room.</summary>
     private Dictionary<string, MatchedBattle> m_Started = new Dictionary<string, MatchedBattle>();
-    /// <summary>The room each player (by uid) is in.</summary>
-    private Dictionary<string, string> m_RoomOf = new Dictionary<string, string>();
 
-    public RoomPart(World world)
+    public RoomPart(World world) : base(world)
     {
-        m_World = world;
         world.Game.On<IntData>("openBattleRoom", Open);
         world.Game.On<RoomInfo>("modifyRoomInfo", Modify);
-        world.Game.On<StringData>("getRoomInfo", (connection, request) => InRoom(connection, room => connection.Send("cbModifyRoomInfo", m_Info[room.roomId])));
+        world.Game.On<StringData>("getRoomInfo", (connection, request) => InGroup(connection, room => connection.Send("cbModifyRoomInfo", m_Info[room.roomId])));
         world.Game.On<IntData>("battleRoomList", List);
         world.Game.On<StringData>("joinBattleRoom", Join);
         world.Game.On<DoubleStringData>("verifyRoomPassword", Verify);
@@ -32,7 +26,7 @@ public class RoomPart
         world.Game.On<StringListData>("invitePlayers", Invite);
         world.Game.On<IntData>("getBattleChar", (connection, request) => Players(connection, false));
         world.Game.On<IntData>("getGeoChar", (connection, request) => Players(connection, true));
-        world.Game.On<StringData>("outRoom", (connection, request) => InRoom(connection, room => Remove(room, connection.Char.Uid)));
+        world.Game.On<StringData>("outRoom", (connection, request) => InGroup(connection, room => Remove(room, connection.Char.Uid)));
         world.Game.On<DoubleStringData>("roomRemovePlayer", Kick);
         world.Game.On<StringData>("transformRoomOwner", Transfer);
         world.Game.On<StringData>("dissolveBattleRoom", (connection, request) => Owned(connection, Dissolve));
@@ -73,39 +67,6 @@ public class RoomPart
         return data;
     }
 
-    private void InRoom(Connection connection, System.Action<IntoGameBattleRoome> act)
-    {
-        string roomId;
-        if (!m_RoomOf.TryGetValue(connection.Char.Uid, out roomId))
-        {
-            connection.Refuse("5");
-            return;
-        }
-        act(m_Rooms[roomId]);
-    }
-
-    /// <summary>Runs ACT on the sender's room if the sender owns it.</summary>
-    private void Owned(Connection connection, System.Action<IntoGameBattleRoome> act)
-    {
-        InRoom(connection, room =>
-        {
-            if (room.cuid != connection.Char.Uid)
-            {
-                connection.Refuse("1");
-                return;
-            }
-            act(room);
-        });
-    }
-
-    private void Broadcast(IntoGameBattleRoome room, string name, object body)
-    {
-        foreach (BattleInviteChar member in room.charList)
-        {
-            m_World.ByUid[member.uid].Push(name, body);
-        }
-    }
-
     /// <summary>Makes a room with the default settings and its maker as owner, who gets the room
     /// in cbOpenBattleRoom and its settings, as a joiner does.</summary>
     private void Open(Connection connection, IntData request)
@@ -119,10 +80,10 @@ public class RoomPart
         RoomInfo info = new RoomInfo();
         info.roomType = 1;
         info.roomTime = 10;
-        m_Rooms[room.roomId] = room;
+        m_Groups[room.roomId] = room;
         m_Info[room.roomId] = info;
         m_Admitted[room.roomId] = new HashSet<string>();
-        m_RoomOf[c.Uid] = room.roomId;
+        m_GroupOf[c.Uid] = room.roomId;
         connection.Send("cbOpenBattleRoom", room);
         connection.Send("cbModifyRoomInfo", info);
     }
@@ -139,9 +100,9 @@ public class RoomPart
     private void List(Connection connection, IntData request)
     {
         BattleRoomsData page = new BattleRoomsData();
-        page.total = m_Rooms.Count;
+        page.total = m_Groups.Count;
         int index = 0;
-        foreach (IntoGameBattleRoome room in m_Rooms.Values)
+        foreach (IntoGameBattleRoome room in m_Groups.Values)
         {
             if (index++ / PageSize != request.data)
             {
@@ -209,7 +170,7 @@ public class RoomPart
     {
         ServerChar c = connection.Char;
         IntoGameBattleRoome room;
-        if (request.data == null || !m_Rooms.TryGetValue(request.data, out room))
+        if (request.data == null || !m_Groups.TryGetValue(request.data, out room))
         {
             connection.Refuse("5");
             return;
@@ -226,7 +187,7 @@ public class RoomPart
             member = Member(c, room.charList.Count + 1);
             Broadcast(room, "cbEnterRoom", member);
             room.charList.Add(member);
-            m_RoomOf[c.Uid] = room.roomId;
+            m_GroupOf[c.Uid] = room.roomId;
         }
         connection.Send("cbEnterRoom", member);
         connection.Send("cbOpenBattleRoom", room);
@@ -236,7 +197,7 @@ public class RoomPart
     /// <summary>Sends each online invitee (by uid) cbInviteInfo and lets them in.</summary>
     private void Invite(Connection connection, StringListData request)
     {
-        InRoom(connection, room =>
+        InGroup(connection, room =>
         {
             InviteInfo invitation = new InviteInfo();
             invitation.name = connection.Char.Data.name;
@@ -275,9 +236,9 @@ public class RoomPart
     private void Leave(string uid)
     {
         string roomId;
-        if (m_RoomOf.TryGetValue(uid, out roomId))
+        if (m_GroupOf.TryGetValue(uid, out roomId))
         {
-            Remove(m_Rooms[roomId], uid, false);
+            Remove(m_Groups[roomId], uid, false);
         }
     }
 
@@ -295,7 +256,7 @@ public class RoomPart
         {
             m_World.ByUid[uid].Push("cbOutRoom", Text(uid));
         }
-        m_RoomOf.Remove(uid);
+        m_GroupOf.Remove(uid);
         if (room.charList.Count == 0)
         {
             Dissolve(room);
@@ -337,9 +298,9 @@ public class RoomPart
         Broadcast(room, "cbDissolveRoom", Text(room.roomId));
         foreach (BattleInviteChar member in room.charList)
         {
-            m_RoomOf.Remove(member.uid);
+            m_GroupOf.Remove(member.uid);
         }
-        m_Rooms.Remove(room.roomId);
+        m_Groups.Remove(room.roomId);
         m_Info.Remove(room.roomId);
         m_Admitted.Remove(room.roomId);
         m_Started.Remove(room.roomId);

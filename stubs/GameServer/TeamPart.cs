@@ -4,25 +4,21 @@
 using System.Collections.Generic;
 using netData;
 
-public class TeamPart
+public class TeamPart : GroupPart
 {
+    /// <summary>The members a team holds, at pos 1 to 5.</summary>
     private const int Size = 5;
-    private World m_World;
     private int m_NextId = 300000;
-    /// <summary>Each team by id: owner uid (cuid), id and members, whose pos is 1 to 5.</summary>
-    private Dictionary<string, IntoGameBattleRoome> m_Teams = new Dictionary<string, IntoGameBattleRoome>();
-    private Dictionary<string, string> m_TeamOf = new Dictionary<string, string>();
     /// <summary>The teams matching, first come first.</summary>
     private List<string> m_Queue = new List<string>();
 
-    public TeamPart(World world)
+    public TeamPart(World world) : base(world)
     {
-        m_World = world;
         world.Game.On<StringData>("openBattleTeam", Open);
         world.Game.On<StringListData>("inviteTeamPlayers", Invite);
         world.Game.On<StringData>("acceptTeamInvite", Accept);
         world.Game.On<StringData>("teamRemovePlayer", (connection, request) => Owned(connection, team => Remove(team, request.data)));
-        world.Game.On<StringData>("outTeam", (connection, request) => InTeam(connection, team => Remove(team, connection.Char.Uid)));
+        world.Game.On<StringData>("outTeam", (connection, request) => InGroup(connection, team => Remove(team, connection.Char.Uid)));
         world.Game.On<StringData>("dissolveTeam", (connection, request) => Owned(connection, Dissolve));
         world.Game.On<StringData>("startTeamBattle", (connection, request) => Owned(connection, Start));
         world.Game.On<StringData>("quitTeamMatch", (connection, request) => Owned(connection, Quit));
@@ -34,66 +30,34 @@ public class TeamPart
                 closed(connection);
             }
             string teamId;
-            if (connection.Char != null && m_TeamOf.TryGetValue(connection.Char.Uid, out teamId))
+            if (connection.Char != null && m_GroupOf.TryGetValue(connection.Char.Uid, out teamId))
             {
-                Remove(m_Teams[teamId], connection.Char.Uid);
+                Remove(m_Groups[teamId], connection.Char.Uid);
             }
         };
-    }
-
-    private void InTeam(Connection connection, System.Action<IntoGameBattleRoome> act)
-    {
-        string teamId;
-        if (!m_TeamOf.TryGetValue(connection.Char.Uid, out teamId))
-        {
-            connection.Refuse("5");
-            return;
-        }
-        act(m_Teams[teamId]);
-    }
-
-    private void Owned(Connection connection, System.Action<IntoGameBattleRoome> act)
-    {
-        InTeam(connection, team =>
-        {
-            if (team.cuid != connection.Char.Uid)
-            {
-                connection.Refuse("1");
-                return;
-            }
-            act(team);
-        });
-    }
-
-    private void Broadcast(IntoGameBattleRoome team, string name, object body)
-    {
-        foreach (BattleInviteChar member in team.charList)
-        {
-            m_World.ByUid[member.uid].Push(name, body);
-        }
     }
 
     private void Open(Connection connection, StringData request)
     {
         ServerChar c = connection.Char;
         string old;
-        if (m_TeamOf.TryGetValue(c.Uid, out old))
+        if (m_GroupOf.TryGetValue(c.Uid, out old))
         {
-            Remove(m_Teams[old], c.Uid);
+            Remove(m_Groups[old], c.Uid);
         }
         IntoGameBattleRoome team = new IntoGameBattleRoome();
         team.roomId = (++m_NextId).ToString();
         team.cuid = c.Uid;
         team.charList.Add(RoomPart.Member(c, 1));
-        m_Teams[team.roomId] = team;
-        m_TeamOf[c.Uid] = team.roomId;
+        m_Groups[team.roomId] = team;
+        m_GroupOf[c.Uid] = team.roomId;
         connection.Send("cbOpenBattleTeam", team);
     }
 
     /// <summary>Sends each online invitee (by uid) cbInviteTeamInfo.</summary>
     private void Invite(Connection connection, StringListData request)
     {
-        InTeam(connection, team =>
+        InGroup(connection, team =>
         {
             InviteInfo invitation = new InviteInfo();
             invitation.name = connection.Char.Data.name;
@@ -120,7 +84,7 @@ public class TeamPart
     {
         ServerChar c = connection.Char;
         IntoGameBattleRoome team;
-        if (request.data == null || !m_Teams.TryGetValue(request.data, out team))
+        if (request.data == null || !m_Groups.TryGetValue(request.data, out team))
         {
             connection.Refuse("5");
             return;
@@ -136,9 +100,9 @@ public class TeamPart
             return;
         }
         string old;
-        if (m_TeamOf.TryGetValue(c.Uid, out old))
+        if (m_GroupOf.TryGetValue(c.Uid, out old))
         {
-            Remove(m_Teams[old], c.Uid);
+            Remove(m_Groups[old], c.Uid);
         }
         int pos = 2;
         while (team.charList.Exists(m => m.pos == pos))
@@ -148,7 +112,7 @@ public class TeamPart
         BattleInviteChar member = RoomPart.Member(c, pos);
         Broadcast(team, "cbEnterTeam", member);
         team.charList.Add(member);
-        m_TeamOf[c.Uid] = team.roomId;
+        m_GroupOf[c.Uid] = team.roomId;
         connection.Send("cbOpenBattleTeam", team);
     }
 
@@ -170,7 +134,7 @@ public class TeamPart
         }
         Broadcast(team, "cbOutTeam", RoomPart.Text(uid));
         team.charList.RemoveAll(m => m.uid == uid);
-        m_TeamOf.Remove(uid);
+        m_GroupOf.Remove(uid);
     }
 
     private void Dissolve(IntoGameBattleRoome team)
@@ -178,9 +142,9 @@ public class TeamPart
         Broadcast(team, "cbDissolveTeam", RoomPart.Text(team.roomId));
         foreach (BattleInviteChar member in team.charList)
         {
-            m_TeamOf.Remove(member.uid);
+            m_GroupOf.Remove(member.uid);
         }
-        m_Teams.Remove(team.roomId);
+        m_Groups.Remove(team.roomId);
         m_Queue.Remove(team.roomId);
     }
 
@@ -205,7 +169,7 @@ public class TeamPart
         reply.data = battle.Id;
         for (int i = 0; i < 3 && m_Queue.Count > 0; i++)
         {
-            IntoGameBattleRoome matched = m_Teams[m_Queue[0]];
+            IntoGameBattleRoome matched = m_Groups[m_Queue[0]];
             m_Queue.RemoveAt(0);
             foreach (BattleInviteChar member in matched.charList)
             {
