@@ -46,9 +46,9 @@ public class AudioManager
             return;
         }
 
-        // Every AudioListener in the scene is destroyed first, because Unity expects only one
+        // Every other AudioListener in the scene is destroyed first, because Unity expects only one
         // active listener.
-        DestroyAudioListener();
+        DestroyAudioListener(obj.GetComponent<AudioListener>());
 
         if (m_2DAudioHandler == null)
         {
@@ -104,6 +104,11 @@ public class AudioManager
     /// </summary>
     private void DestroyAudioListener()
     {
+        DestroyAudioListener(null);
+    }
+
+    private void DestroyAudioListener(AudioListener keep)
+    {
         // Destroy is deferred until the end of the frame, so the removed listeners still exist
         // during this frame.
         AudioListener[] obj = MonoBehaviour.FindObjectsOfType(typeof(AudioListener)) as AudioListener[];
@@ -111,7 +116,10 @@ public class AudioManager
         {
             for (int i = 0; i < obj.Length; i++)
             {
-                MonoBehaviour.Destroy(obj[i]);
+                if (obj[i] != keep)
+                {
+                    MonoBehaviour.Destroy(obj[i]);
+                }
             }
         }
     }
