@@ -18,8 +18,8 @@ public class BattleCameraLoc : MonoBehaviour
             cam.orthographicSize = BattleDataLoc.Instance().kCurrentSnake.GetScale() + 7;
         }
         camTrans = cam.transform;
-        // Integer pixel sizes divide as integers, so a 1920x1080 screen gives 1, not 1.78.
-        wToh = cam.pixelWidth / cam.pixelHeight;
+        // Width-to-height ratio, so a 1920x1080 screen gives 1.78.
+        wToh = (float)cam.pixelWidth / cam.pixelHeight;
     }
 
     public void _Update()
