@@ -553,6 +553,8 @@ public class CreatRoom : IGroup
     /// <param name="list"></param>
     private void GetFriendList(List<BattleInviteChar> list)
     {
+        m_ObjDic.Clear();
+        NGUITools.DestroyChildren(m_PlayerGrid.transform);
         List<string> uidList = new List<string>();
         if(m_roomPlayerList.Count > 0)
         {
@@ -565,9 +567,8 @@ public class CreatRoom : IGroup
         {
             if(!uidList.Contains(list[i].uid))
             {
-                // A row is only cloned when the list index is at or beyond the number of rows
-                // built so far. Entries whose index is already covered by an existing row add
-                // nothing.
+                // Rows from any earlier list are removed first, so a row is cloned for every
+                // player who is not already in the room.
                 if (i >= m_ObjDic.Count)
                 {
                     GameRoomPlayer roomplay = CloneGroup<GameRoomPlayer>(m_ObjInvitePlayer);
@@ -827,8 +828,9 @@ public class CreatRoom : IGroup
     /// <param name="list"></param>
     private void ShowPlayerInRoom(List<BattleInviteChar> list)
     {
-        m_PwdSelect.ChangePwd(0);
-        m_TimeSelect.ChangeTime(0);
+        m_PwdSelect.ChangePwd(string.IsNullOrEmpty(GamePlayer.Instance.GetGameRoom().RoomPwd) ? 0 : 1);
+        m_TimeSelect.m_LblTimeSelect.text = GamePlayer.Instance.GetGameRoom().GameTime.ToString();
+        m_GameTime = GamePlayer.Instance.GetGameRoom().GameTime;
         m_ModeSelect.ChangeSelect();         
         if (list.Count <= 8)
         {
