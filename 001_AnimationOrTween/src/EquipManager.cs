@@ -38,13 +38,13 @@ public class EquipManager
         int tempSize = equipList.Count;
         for (int i = 0; i < tempSize; i++)
         {
-            // Each update builds a throwaway Equip and checks the key by pos, while the dictionary
-            // is keyed by id. Stored entries are not changed here; only the Equip_Update event
-            // goes out.
+            // Each update builds a temporary Equip to read its id, then updates the stored entry
+            // with that id.
             Equip equip = new Equip(equipList[i]);
-            if (m_EquipDic.ContainsKey(equipList[i].pos))
+            Equip stored;
+            if (m_EquipDic.TryGetValue(equip.Id, out stored))
             {
-                equip.UpDataEquip(equipList[i]);
+                stored.UpDataEquip(equipList[i]);
             }
         }
 
