@@ -282,6 +282,7 @@ public class FansRankView:IView
             if (m_Cid != GamePlayer.Instance.Cid)
             {
                 NetLogicManager.Instance.GetNetLogic<PlayerNetLogic>().SendRequestUserInformation(m_Cid);
+                m_Parent.m_Page = 0;
                 m_Parent.Hide();
             }
         }
