@@ -17,7 +17,7 @@ public class FilterWordDescContianer : DescContianer
 		for (int i = 0; i < m_FilterWordList.Length; i++) {
 			// Substring test: any banned word anywhere in the text matches, even inside a longer
 			// word.
-			if (text.Contains (m_FilterWordList [i])) {
+			if (!string.IsNullOrEmpty (m_FilterWordList [i]) && text.Contains (m_FilterWordList [i])) {
 				return true;
 			}
 		}
@@ -35,7 +35,7 @@ public class FilterWordDescContianer : DescContianer
 			return;
 		}
 		for (int i = 0; i < m_FilterWordList.Length; i++) {
-			if (text.Contains (m_FilterWordList [i])) {
+			if (!string.IsNullOrEmpty (m_FilterWordList [i]) && text.Contains (m_FilterWordList [i])) {
 				string newValue = string.Empty;
 				// The mask has one star per character of the banned word, so text length stays the
 				// same. For example, a three-character word becomes three stars.
