@@ -405,6 +405,11 @@ public class FriendView : IView {
     //更新搜索界面
     public void UpdateSearch(Transform transform)
     {
+        for (int i = 0; i < m_SearchList.Count; i++)
+        {
+            m_SearchList[i].Hide();
+        }
+
         for (int i = 0; i < m_UserList.Count; i++)
         {
             if (m_SearchList.Count < m_UserList.Count)
