@@ -354,8 +354,7 @@ public class GameStart : GameState
         {
             Hashtable hashtable = MiniJSON.MiniJsonExtensions.hashtableFromJson(response);
 
-            // If the JSON fails to parse into a table, nothing happens and no retry prompt is
-            // shown.
+            // If the JSON fails to parse into a table, an error is shown with a retry prompt.
             if (hashtable != null)
             {
                 if (!hashtable.ContainsKey("result"))
@@ -392,6 +391,10 @@ public class GameStart : GameState
                         PopUIManager.Instance.ShowMode("LoginServerError", GetLoginServerInfo);
                     }
                 }
+            }
+            else
+            {
+                PopUIManager.Instance.ShowMode("ReqLoginServerInfoError", GetLoginServerInfo);
             }
         }
     }
