@@ -173,16 +173,16 @@ public abstract class INetwork
     {
         lock (m_Lock)
         {
-            // If the chunk would overflow, it is dropped whole. Later frames then misalign.
+            // If the chunk would overflow, the handle buffer is grown so no bytes are lost.
             if (readBuffer.m_PosIndex + m_HandleBuffer.m_PosIndex > m_HandleBuffer.m_Buffer.Length)
             {
                 Debuger.Log(m_Name + " Receive buffer is full...");
+                byte[] grownBuffer = new byte[Math.Max(m_HandleBuffer.m_Buffer.Length * 2, readBuffer.m_PosIndex + m_HandleBuffer.m_PosIndex)];
+                Array.Copy(m_HandleBuffer.m_Buffer, 0, grownBuffer, 0, m_HandleBuffer.m_PosIndex);
+                m_HandleBuffer.m_Buffer = grownBuffer;
             }
-            else
-            {
-                Array.Copy(readBuffer.m_Buffer, 0, m_HandleBuffer.m_Buffer, m_HandleBuffer.m_PosIndex, readBuffer.m_PosIndex);
-                m_HandleBuffer.m_PosIndex += readBuffer.m_PosIndex;
-            }
+            Array.Copy(readBuffer.m_Buffer, 0, m_HandleBuffer.m_Buffer, m_HandleBuffer.m_PosIndex, readBuffer.m_PosIndex);
+            m_HandleBuffer.m_PosIndex += readBuffer.m_PosIndex;
         }
     }
 
