@@ -201,7 +201,7 @@ public class InputPopView : IView
                 m_LblChangePhomeNewTime.text = string.Empty;
                 // Starts a repeating real-time timer at 0.1 s under this name. It is added again
                 // every time the ChangePhone panel is shown.
-                TimerManager.Instance.AddRealTimerRepeat("UpdateChangePhoneCoolTime", 0.1f, UpdateCoolTime);
+                TimerManager.Instance.AddRealTimerRepeat("UpdateChangePhoneCoolTime", 0.1f, UpdateChangePhoneCoolTime);
                 // Change-phone steps: 1 sends a code to the current number, 2 enters the new
                 // number, 3 sends a code to the new number and confirms it.
                 if (flow == 1)
