@@ -167,7 +167,7 @@ public class MailView : IView
         int num = dataList.Count;
         if (m_MailList.Count <= num)
         {
-            for (int i = 0; i < num; i++)
+            for (int i = m_MailList.Count; i < num; i++)
             {
                 Mail m = CloneGroup<Mail>(m_Template);
                 m_MailList.Add(m);
@@ -258,8 +258,7 @@ public class MailView : IView
         // null check.
         MailData data = GamePlayer.Instance.GetMailManager().GetMailDataById(mailId);
          
-        // When awardList is null, the award rows keep whatever the previously shown mail left in
-        // them.
+        // When awardList is null, every award row is hidden.
         if (data.awardList != null)
         {
             // 合并奖励
@@ -283,6 +282,13 @@ public class MailView : IView
                 }
             }
             for (int i = awardList.Count; i < m_AwardList.Count; i++)
+            {
+                m_AwardList[i].Hide();
+            }
+        }
+        else
+        {
+            for (int i = 0; i < m_AwardList.Count; i++)
             {
                 m_AwardList[i].Hide();
             }
