@@ -194,7 +194,7 @@ public class NetworkConnect : INetwork
                 // write position.
                 m_ReadBuffer.m_PosIndex = readCount;
                 // 数据粘包，一次读取的
-                while (client.GetStream().DataAvailable)
+                while (m_ReadBuffer.m_PosIndex < NetworkDefine.BufferSize && client.GetStream().DataAvailable)
                 {
                     int read_count = client.GetStream().Read(m_ReadBuffer.m_Buffer, m_ReadBuffer.m_PosIndex,
                         NetworkDefine.BufferSize - m_ReadBuffer.m_PosIndex);
