@@ -281,6 +281,7 @@ public class PersonalInformationView : IView
         // cleared. Anything left from an earlier visit would otherwise still show.
         NeedUpdate = true;
         m_TogHome.value = true;
+        UpdateHome();
         m_PhotoId = null;
         m_PhotoTexture.mainTexture = null;
         m_PhotoTexture.material = null;
@@ -953,6 +954,7 @@ public class PersonalInformationView : IView
                 }
                 else
                 {
+                    m_LblState.text = string.Empty;
                     m_Pass = true;
                 }
             }
