@@ -79,7 +79,7 @@ public class PrizePopView : IView
     /// </summary>
     private void UpdateUI(List<AwardData> awardList, string title)
     {
-        // When the flag is set, the claim button is left as it was unless the day is unclaimed;
+        // When the flag is set, the claim button is shown only if the day is unclaimed;
         // see ShowAwardGet.
         if (m_CanGet)
         {
@@ -129,6 +129,7 @@ public class PrizePopView : IView
         List<int> getBeforeList = GamePlayer.Instance.GetActivityManager().m_SignData.getBeforeList;
         if (m_CanGet)
         {
+            m_ObjGetAward.SetActive(false);
             // The current month is checked against this month's claimed days, any other month
             // against the earlier-months list.
             if (m_Month == month)
