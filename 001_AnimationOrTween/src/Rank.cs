@@ -87,5 +87,6 @@ public class Rank
         m_Name = data.name;
         m_PlayerRank = data.rank;
         m_iconUrl = data.iconUrl;
+        m_BaseData = DataManager.Instance.RankDescContainer.GetData(data.dan);
     }
 }
