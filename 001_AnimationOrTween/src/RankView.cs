@@ -262,10 +262,11 @@ public class RankView : IView
             {
                 // Walking numm from its end means a removal never shifts the child index of a slot
                 // still waiting to be removed. Rows are only destroyed when the list has at least
-                // one entry, and the loop stops once j reaches listRank.Count.
-                for (int j = numm.Count - 1; j >= listRank.Count; j--)
+                // one entry, and only slots that already have a child row are removed.
+                for (int j = numm.Count - 1; j >= 0; j--)
                 {
-                    RemoveChild(numm[j]);
+                    if (numm[j] < m_RankGroup.transform.childCount)
+                        RemoveChild(numm[j]);
 
                 }
             }
