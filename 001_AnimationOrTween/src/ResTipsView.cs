@@ -145,6 +145,8 @@ public class ResTipsView : IView
                         m_MoneyIcon.spriteName = "icon_gold";
                     }
                     m_LblItemMoney.text = string.Format("{0}", m_MoneyNeedNum);
+                    m_MoneyType = m_Money;
+                    m_MoneyNum = m_MoneyNeedNum;
                 }
                 else
                 {
@@ -336,8 +338,8 @@ public class ResTipsView : IView
         }
         m_Snake = BattleFactory.CreateStoreSnake(head, bodySkin, necklaceId, faceId, trailId, speedId, true);
         m_IconTexture.gameObject.SetActive(true);
-        // Makes a new 290x292 render texture on each call, and only the snake is disposed in
-        // OnHide, not the texture.
+        // Makes a new 290x292 render texture on each call; OnHide releases it along with the
+        // snake.
         RenderTexture texter = new RenderTexture(290, 292, 0, RenderTextureFormat.ARGB32);
         texter.isPowerOfTwo = true;
         texter.hideFlags = HideFlags.DontSave;
@@ -381,14 +383,14 @@ public class ResTipsView : IView
                     int remainTime =  attimes - usettime;
                     if (remainTime < 0)
                         Debuger.LogWarning( "The UseTime is :" + remainTime);
-                    // time1 is total hours, not hours left after whole days. For example 90000
-                    // seconds gives 1 day, 25 hours and 0 minutes.
+                    // time1 is total hours; the day layout shows only the hours left after whole
+                    // days. For example 90000 seconds gives 1 day, 1 hour and 0 minutes.
                     int time = remainTime / 86400;
                     int time1 = remainTime / 3600;
                     int time2 = (remainTime % 3600) / 60;
                     if (tmpItem.m_attrValue > 24)
                     {                        
-                        m_LblTime.text = UIHelper.GetLanguageText("UseTime1", time, time1, time2);
+                        m_LblTime.text = UIHelper.GetLanguageText("UseTime1", time, time1 % 24, time2);
                     }
                     else if (tmpItem.m_attrValue <= 24 && tmpItem.m_attrValue > 0)
                     {
@@ -474,6 +476,14 @@ public class ResTipsView : IView
         if (m_Snake != null)
         {
             m_Snake.Dispose();
+            m_Snake = null;
+            RenderTexture texter = m_IconTexture.mainTexture as RenderTexture;
+            if (texter != null)
+            {
+                m_IconTexture.mainTexture = null;
+                texter.Release();
+                Object.Destroy(texter);
+            }
         }
     }
 

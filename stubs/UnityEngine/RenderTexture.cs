@@ -10,5 +10,9 @@ namespace UnityEngine
         }
 
         public bool isPowerOfTwo { get; set; }
+
+        public void Release()
+        {
+        }
     }
 }
