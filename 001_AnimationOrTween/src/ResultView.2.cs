@@ -145,8 +145,8 @@ public class ResultView : IView
         }
 
         /// <summary>
-        /// The title and info labels are only written when kill or beKill is positive; with both
-        /// zero the row keeps whatever text the prefab or an earlier use left.
+        /// The title and info labels are cleared first and only written when kill or beKill is
+        /// positive; with both zero the row shows no title or info text.
         /// </summary>
         public void SetInfo( string headURL, string name, int sex, int kill, int beKill)
         {
@@ -168,10 +168,13 @@ public class ResultView : IView
                 m_kSex.gameObject.SetActive(false);
             }
 
+            m_kTitle.text = string.Empty;
+            m_kInfo1.text = string.Empty;
+            m_kInfo2.text = string.Empty;
             if (kill > 0)
             {
                 // With both counts positive the combined title is used and both info lines are
-                // filled; with kills only, Info2 is not touched.
+                // filled; with kills only, Info2 stays empty.
                 if (beKill > 0)
                 {
                     m_kTitle.text = UIHelper.GetLanguageText("KillAndBeKillTitle");
@@ -456,10 +459,10 @@ public class ResultView : IView
                     temp.SetInfo(tempData.resCode, tempData.name, tempData.sex, tempData.killCnt, tempData.killedCnt);
                     temp.Show();
                 }
-                for (int i = kOverData.enemyList.Count; i < m_kOtherInfos.Count; i++)
-                {
-                    m_kOtherInfos[i].Hide();
-                }
+            }
+            for (int i = kOverData.enemyList.Count; i < m_kOtherInfos.Count; i++)
+            {
+                m_kOtherInfos[i].Hide();
             }
 
             m_kOtherGrid2.Reposition();
