@@ -99,6 +99,8 @@ public class RankResultView : IView
 	
 	protected override void OnShow ()
 	{
+		m_kObj1.SetActive(true);
+		m_kObj2.SetActive(false);
 		m_kRank.text = ResultView.kOverData.myInfo.myRank.ToString();
 		m_kTotalKill.text = ResultView.kOverData.myInfo.killTotal.ToString();
 		m_kSKill.text = ResultView.kOverData.myInfo.serialKill.ToString();
@@ -462,6 +464,9 @@ public class ResultTeamView : IView
 			nRTRank = 3;
 			nBTRank = 3;
 			nYTRank = 3;
+			nRTSc = 0;
+			nBTSc = 0;
+			nYTSc = 0;
 			//团队排名
 			for(int i = 0; i < kOverData.teamRank.Count; i++)
 			{
@@ -514,9 +519,8 @@ public class ResultTeamView : IView
 				netData.RoomCharInfoData data = kOverData.rankList[i];
 				if(data.teamId == (int)ETeamId.Red)
 				{
-					// These totals are instance fields that are never reset here, so each later
-					// OnShow on the same view adds this match's lengths on top of the previous
-					// totals.
+					// These totals are instance fields that are reset to zero above, so each
+					// OnShow sums only this match's lengths.
 					nRTSc += data.foodLength;					
 					rtPlayer.Add(data);
 				}
