@@ -137,7 +137,7 @@ public class SignInObj : IGroup
         }
         else if (month == 1)
         {
-            if (yearLogin >= SignYear)
+            if (yearLogin >= SignYear && (month < monthLogin || (month == monthLogin && desc.m_day < dayLogin)))
             {
                 m_ObjMask.SetActive(true);
             }
