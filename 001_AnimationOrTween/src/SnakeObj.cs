@@ -78,7 +78,7 @@ public class SnakeObj
         head_obj.SetActive(true);
         m_kHeadTrans = head_obj.transform;
         m_kHeadTrans.position = new Vector2(posX, posY);
-        m_kHeadTrans.Rotate(Vector3.forward, angle);
+        m_kHeadTrans.rotation = Quaternion.AngleAxis(angle, Vector3.forward);
         m_kHeadTrans.localScale = Vector3.one * m_fScale;
         m_kCurrentDir = m_kHeadTrans.right;
         m_kSpeedUpDesc = DataManager.Instance.SkinDescContainer.GetSkinData(speedUp);
