@@ -527,11 +527,11 @@ public class StoreView : IView
         }
         else if (m_SelectTab == StoreToggle.Suit)
         {
-            m_SelectToggle[5].value = true;
+            m_SelectToggle[1].value = true;
         }
         else if (m_SelectTab == StoreToggle.Energy)
         {
-            m_SelectToggle[4].value = true;
+            m_SelectToggle[5].value = true;
         }
         else if (m_SelectTab == StoreToggle.Pendant)
         {
