@@ -149,11 +149,12 @@ public class TeamBattleView : IView
         {
             BattleInviteChars charList = (BattleInviteChars)package.EventObject[0];
             List<BattleInviteChar> chars = charList.charList;
+            m_ObjDic.Clear();
+            NGUITools.DestroyChildren(m_PlayerGrid.transform);
             for (int i = 0; i < chars.Count; i++)
             {
-                // A row is cloned only for indices past the rows already built. A second reply
-                // with the same or fewer players adds nothing, and rows left from an earlier,
-                // longer list stay in the grid.
+                // Rows from any earlier reply are removed first, so a row is cloned for every
+                // player in this list.
                 if (i >= m_ObjDic.Count)
                 {
                     InvitePlayer player = CloneGroup<InvitePlayer>(m_ObjInvitePlayer);
@@ -552,6 +553,7 @@ public class TeamBattleView : IView
             m_ObjIconNoBody.SetActive(true);
             m_ObjInvite.SetActive(true);
             m_ObjPlayerSet.SetActive(false);
+            m_ObjPlayerOperation.SetActive(false);
         }
 
         private void OperationPlayer(GameObject obj)
