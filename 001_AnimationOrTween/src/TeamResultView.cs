@@ -48,8 +48,8 @@ public class TeamResultView : IView
             }
         }
         m_kLabel.text = rank.ToString();
-        // Badges exist only for places 1 to 3; any other rank keeps the sprite that was there
-        // before.
+        // Badges exist only for places 1 to 3; any other rank hides the badge sprite.
+        m_kTitle.enabled = rank >= 1 && rank <= 3;
         if (rank == 1)
         {
             m_kTitle.spriteName = "individual_tb_7";
