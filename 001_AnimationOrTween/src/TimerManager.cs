@@ -101,7 +101,7 @@ public class TimerManager : MonoBehaviour
         {
             for (int i = 0; i < m_DestroyFixedTimerList.Count; i++)
             {
-                Timer timer = GetTimer(m_DestroyFixedTimerList[i]);
+                Timer timer = m_FixedTimerList.Find(t => t.Name == m_DestroyFixedTimerList[i]);
                 if (timer != null)
                 {
                     m_FixedTimerList.Remove(timer);
@@ -115,7 +115,7 @@ public class TimerManager : MonoBehaviour
         {
             for (int i = 0; i < m_AddFixedTimerList.Count; i++)
             {
-                Timer timer = GetTimer(m_AddFixedTimerList[i].Name);
+                Timer timer = m_FixedTimerList.Find(t => t.Name == m_AddFixedTimerList[i].Name);
                 if (timer != null)
                 {
                     m_FixedTimerList.Remove(timer);
@@ -260,13 +260,13 @@ public class TimerManager : MonoBehaviour
     {
         if (m_AddRealTimerList.Count > 0)
         {
-            for (int i = 0; i < m_AddRealTimerList.Count; i++)
+            // Destroy removes from m_AddRealTimerList, so this loop walks a copy of it.
+            Timer[] pendingReal = m_AddRealTimerList.ToArray();
+            for (int i = 0; i < pendingReal.Length; i++)
             {
-                // Destroy removes from m_AddRealTimerList while this loop walks it forward, so the
-                // following entry can be skipped.
-                if (m_AddRealTimerList[i].GetHandlerTarget() == handlerTarget)
+                if (pendingReal[i].GetHandlerTarget() == handlerTarget)
                 {
-                    Destroy(m_AddRealTimerList[i].Name);
+                    Destroy(pendingReal[i].Name);
                 }
             }
         }
@@ -284,11 +284,12 @@ public class TimerManager : MonoBehaviour
 
         if (m_AddFixedTimerList.Count > 0)
         {
-            for (int i = 0; i < m_AddFixedTimerList.Count; i++)
+            Timer[] pendingFixed = m_AddFixedTimerList.ToArray();
+            for (int i = 0; i < pendingFixed.Length; i++)
             {
-                if (m_AddFixedTimerList[i].GetHandlerTarget() == handlerTarget)
+                if (pendingFixed[i].GetHandlerTarget() == handlerTarget)
                 {
-                    Destroy(m_AddFixedTimerList[i].Name);
+                    Destroy(pendingFixed[i].Name);
                 }
             }
         }
@@ -459,6 +460,10 @@ public class TimerManager : MonoBehaviour
 
         public void Paused(bool isPause)
         {
+            if (m_IsPaused && !isPause)
+            {
+                m_LastFrameRealTime = Time.realtimeSinceStartup;
+            }
             m_IsPaused = isPause;
         }
 
@@ -494,8 +499,8 @@ public class TimerManager : MonoBehaviour
             // 0.02 s at scale 1.5 takes 30 from the remainder.
             m_TimeLeft -= Mathf.RoundToInt( 1000 * (m_IgnoreTimeScale ? Time.realtimeSinceStartup - m_LastFrameRealTime : Time.fixedDeltaTime) * m_Scale);
             
-            // This is refreshed only while unpaused, so the first Run after an unpause counts the
-            // whole paused span as elapsed for real-time timers.
+            // This is refreshed here and again on unpause, so a paused span is not counted as
+            // elapsed for real-time timers.
             m_LastFrameRealTime = Time.realtimeSinceStartup;
 
             if (m_TimeLeft <= 0)
