@@ -65,6 +65,17 @@ public class UDPSocket
         catch (Exception e)
         {
             Debuger.Log(e);
+            try
+            {
+                if (udpClient != null)
+                {
+                    udpClient.BeginReceive(EndReceive, hostPoint);
+                }
+            }
+            catch (Exception ex)
+            {
+                Debuger.Log(ex);
+            }
         }
     }
 
@@ -89,6 +100,7 @@ public class UDPSocket
             if (receiveBytes != null && receiveBytes.Length > 0)
             {
                 MemoryStream ms = new MemoryStream(receiveBytes, 0, receiveBytes.Length);
+                receiveBytes = null;
                 ApcData apcData =
                     NetworkManager.Instance.GetSeralizer().Deserialize(ms, null, typeof (ApcData)) as ApcData;
                 if (apcData != null && apcData.isSucc)
