@@ -87,6 +87,10 @@ public class UniShareSdkHandler : IMonoSingleton<UniShareSdkHandler>
     IEnumerator CaputrePic(WXScene scene)
     {
         string imgPath = Application.persistentDataPath + "/shareCapture.png";
+        if (File.Exists(imgPath))
+        {
+            File.Delete(imgPath);
+        }
         Application.CaptureScreenshot("shareCapture.png");
         while (!File.Exists(imgPath))
         {
