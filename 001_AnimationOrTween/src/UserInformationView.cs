@@ -334,8 +334,7 @@ public class UserInformationView : IView
     protected override void OnShow()
     {
         // Resets the collection-value total that GetSkinListBySubType accumulates. UpdateSkin
-        // never clears it, so this reset is the only thing that stops totals carrying over from
-        // the previous profile.
+        // also clears it before each pass.
         m_Value = 0;
         m_TogHome.value = true;
         base.NeedUpdate = true;
@@ -488,6 +487,10 @@ public class UserInformationView : IView
             UpdatePhoto(GamePlayer.Instance.GetPlayerPhotosManger().OthersPhotoList);
             if (GamePlayer.Instance.GetPlayerPhotosManger().OthersPhotoList.Count != 0)
             {
+                if (m_NowIndex >= GamePlayer.Instance.GetPlayerPhotosManger().OthersPhotoList.Count)
+                {
+                    m_NowIndex = 0;
+                }
                 m_PhotoList[m_NowIndex].ClickPhoto();
             }
         }
@@ -1095,6 +1098,7 @@ public class UserInformationView : IView
 
     private void UpdateSkin()
     {
+        m_Value = 0;
 
 
         // Item sub-types are not visited in numeric order: body (1), pendant (3), speed-up (4),
@@ -1128,8 +1132,7 @@ public class UserInformationView : IView
             }
         }
 
-        // m_Value holds whatever GetSkinListBySubType has summed since OnShow, including earlier
-        // passes. It is not recomputed from scratch here.
+        // m_Value holds what GetSkinListBySubType has summed during this pass.
         m_LblValue.text = UIHelper.GetLanguageText("SkinValue") + m_Value.ToString();
         m_LblLocalRank.text = UIHelper.GetLanguageText("LocalRank") + m_CharBaseData.regionRank.ToString();
         m_LblGlobalRank.text = UIHelper.GetLanguageText("GlobalRank") + m_CharBaseData.globalRank.ToString();
@@ -1151,10 +1154,8 @@ public class UserInformationView : IView
                 {
                     skinList.Add(itemDesc);
                     // Collection value is the running total of every item counted by any sub-type
-                    // call since m_Value was last zeroed. Only OnShow zeroes it, so each extra
-                    // UpdateSkin call while the view stays open adds the same items again. For
-                    // example, two items worth 100 and 50 show 150 after the first pass and 300
-                    // after the second.
+                    // call since m_Value was last zeroed. UpdateSkin zeroes it before each pass, so
+                    // for example two items worth 100 and 50 show 150 after every pass.
                     m_Value += itemDesc.m_value;
                 }
             }
@@ -1460,8 +1461,9 @@ public class UserInformationView : IView
                 m_LblLimitTime.enabled = true;
 
                 var data = GamePlayer.Instance.GetItemManager().GetItemByTempId(desc.m_id);
+                m_LblLimitTime.enabled = data != null;
                 long nowTime = CommonHelper.ServerTimestamp;
-                long itemusetime = nowTime - data.CreatTime;
+                long itemusetime = data != null ? nowTime - data.CreatTime : 0;
                 // A creation time ahead of server time returns early, leaving the limit label text
                 // unchanged. This also skips the icon setup below for this entry.
                 if (itemusetime < 0)
