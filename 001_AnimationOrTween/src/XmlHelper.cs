@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using UnityEngine;
 
@@ -74,9 +75,9 @@ public static class XmlHelper
             return 0f;
         }
 
-        // No format check: bad text throws, and parsing follows the current culture, so "1.5" can
-        // fail where the decimal separator is a comma.
-        return Convert.ToSingle(str);
+        // No format check: bad text throws. Parsing uses the invariant culture, so "1.5" reads the
+        // same on every device.
+        return Convert.ToSingle(str, CultureInfo.InvariantCulture);
     }
 
     ///<summary>
@@ -143,7 +144,7 @@ public static class XmlHelper
         // trailing "f" as in the example text makes Convert.ToSingle throw.
         if (temp_array.Length == 2)
         {
-            return new Vector2(Convert.ToSingle(temp_array[0]), Convert.ToSingle(temp_array[1]));
+            return new Vector2(Convert.ToSingle(temp_array[0], CultureInfo.InvariantCulture), Convert.ToSingle(temp_array[1], CultureInfo.InvariantCulture));
         }
 
         Debuger.LogError("Error: " + str + " Str2Vector2@ string format is error");
@@ -155,9 +156,9 @@ public static class XmlHelper
     /// </summary>
     public static string Vector2ToString(Vector2 vec)
     {
-        // The output uses the current culture, so on a comma-decimal device the text may not parse
-        // back through Str2Vector2.
-        return string.Format("{0},{1}", vec.x, vec.y);
+        // The output uses the invariant culture, so the text parses back through Str2Vector2 on
+        // any device.
+        return string.Format(CultureInfo.InvariantCulture, "{0},{1}", vec.x, vec.y);
     }
 
     /// <summary>
@@ -174,7 +175,7 @@ public static class XmlHelper
         string[] temp_array = str.Split(',');
         if (temp_array.Length == 3)
         {
-            return new Vector3(Convert.ToSingle(temp_array[0]), Convert.ToSingle(temp_array[1]), Convert.ToSingle(temp_array[2]));
+            return new Vector3(Convert.ToSingle(temp_array[0], CultureInfo.InvariantCulture), Convert.ToSingle(temp_array[1], CultureInfo.InvariantCulture), Convert.ToSingle(temp_array[2], CultureInfo.InvariantCulture));
         }
 
         Debuger.LogError("Error: " + str + " Str2Vector3@ string format is error");
@@ -196,7 +197,7 @@ public static class XmlHelper
         string[] temp_array = str.Split(',');
         if (temp_array.Length == 4)
         {
-            return new Vector4(Convert.ToSingle(temp_array[0]), Convert.ToSingle(temp_array[1]), Convert.ToSingle(temp_array[2]), Convert.ToSingle(temp_array[3]));
+            return new Vector4(Convert.ToSingle(temp_array[0], CultureInfo.InvariantCulture), Convert.ToSingle(temp_array[1], CultureInfo.InvariantCulture), Convert.ToSingle(temp_array[2], CultureInfo.InvariantCulture), Convert.ToSingle(temp_array[3], CultureInfo.InvariantCulture));
         }
 
         Debuger.LogError("Error: " + str + " Str2Vector4@ string format is error");
