@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
+using System.Globalization;
 
 public class BattleConstant
 {
@@ -70,7 +71,7 @@ public class FoodObj
 
   
         float energyScale = 30f / 380f;
-        float foodSize = float.Parse(desc[3]);        
+        float foodSize = float.Parse(desc[3], CultureInfo.InvariantCulture);        
         // Scale grows by 30/380 per energy point from a base of 350/380, capped at 3.1, then
         // shrunk by 0.8 and the skin's size factor. Example: energy 10 gives min(3.1, 0.789 +
         // 0.921) = 1.71, times 0.8 is 1.368 before foodSize.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 
@@ -134,8 +135,8 @@ public class SnakeObj
             m_kHeadTrans.Find("OneEye").gameObject.SetActive(true);
             m_kHeadTrans.Find("TwoEye").gameObject.SetActive(false);
             SpriteRenderer eye01 = m_kHeadTrans.Find("OneEye/Eye01").GetComponent<SpriteRenderer>();
-            float eye01_x = float.Parse(eye_res[3]);
-            float eye01_y = float.Parse(eye_res[4]);
+            float eye01_x = float.Parse(eye_res[3], CultureInfo.InvariantCulture);
+            float eye01_y = float.Parse(eye_res[4], CultureInfo.InvariantCulture);
             eye01.transform.localPosition = new Vector2(eye01_x, eye01_y);
             eye01.sprite = ResourcesManager.Instance.LoadSpriteFromPrefab(eye_res[1]);
             eye01.color = NGUIText.ParseColor(eye_res[2]);
@@ -163,14 +164,14 @@ public class SnakeObj
             m_kHeadTrans.Find("OneEye").gameObject.SetActive(false);
             m_kHeadTrans.Find("TwoEye").gameObject.SetActive(true);
             SpriteRenderer eye1 = m_kHeadTrans.Find("TwoEye/Eye01").GetComponent<SpriteRenderer>();
-            float eye1_x = float.Parse(eye_res[3]);
-            float eye1_y = float.Parse(eye_res[4]);
+            float eye1_x = float.Parse(eye_res[3], CultureInfo.InvariantCulture);
+            float eye1_y = float.Parse(eye_res[4], CultureInfo.InvariantCulture);
             eye1.transform.localPosition = new Vector2(eye1_x, eye1_y);
             eye1.sprite = ResourcesManager.Instance.LoadSpriteFromPrefab(eye_res[1]);
             eye1.color = NGUIText.ParseColor(eye_res[2]);
             SpriteRenderer eye2 = m_kHeadTrans.Find("TwoEye/Eye02").GetComponent<SpriteRenderer>();
-            float eye2_x = float.Parse(eye_res[5]);
-            float eye2_y = float.Parse(eye_res[6]);
+            float eye2_x = float.Parse(eye_res[5], CultureInfo.InvariantCulture);
+            float eye2_y = float.Parse(eye_res[6], CultureInfo.InvariantCulture);
             eye2.transform.localPosition = new Vector2(eye2_x, eye2_y);
             eye2.sprite = ResourcesManager.Instance.LoadSpriteFromPrefab(eye_res[1]);
             eye2.color = NGUIText.ParseColor(eye_res[2]);
@@ -216,8 +217,8 @@ public class SnakeObj
             int amount = int.Parse(res[0]);
             for (int i = 0; i < amount; i++)
             {
-                float x = float.Parse(res[3 + i * 2]);
-                float y = float.Parse(res[4 + i * 2]);
+                float x = float.Parse(res[3 + i * 2], CultureInfo.InvariantCulture);
+                float y = float.Parse(res[4 + i * 2], CultureInfo.InvariantCulture);
                 //创建项链
                 GameObject necklace_obj = null;
                 if (!kNecklaceObjs.ContainsKey(m_strNecklaceName))
