@@ -59,6 +59,19 @@ public class FrameworkTests
         Assert.True(GameRun.Pump(() => { net.Update(); return received != null; }));
         Assert.Equal(42, Assert.IsType<IntData>(received).data);
         Assert.False(net.Blocking);
+
+        // A reply larger than the receive buffer arrives whole, and the one behind it still parses.
+        string text = null;
+        NetMessageDispatcher.Instance.RegisterMsgHandler<StringData>("cbBig", msg => text = ((StringData)msg).data);
+        StringData big = new StringData();
+        big.data = new string('s', NetworkDefine.BufferSize);
+        MemoryStream burst = new MemoryStream();
+        burst.Write(Frame("cbBig", big));
+        reply.data = 7;
+        burst.Write(Frame("cbProbe", reply));
+        peer.GetStream().Write(burst.ToArray(), 0, (int)burst.Length);
+        Assert.True(GameRun.Pump(() => { net.Update(); return ((IntData)received).data == 7; }));
+        Assert.Equal(NetworkDefine.BufferSize, text.Length);
         net.Disconnect();
         server.Stop();
     }
