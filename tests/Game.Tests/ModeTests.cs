@@ -86,11 +86,12 @@ public class ModeTests
             guest.Game.Send("acceptInvite", RoomPart.Text(room.RoomNum));
             Assert.Equal(2, guest.Expect<IntoGameBattleRoome>("cbOpenBattleRoom").charList.Count);
             Assert.True(GameRun.Pump(() => Player.Look().Contains(guest.Char.name)));
-            // The password switched off and saved: another player gets in without one.
+            // The password switched off and saved: another player gets in without one. The members
+            // who came and went left the room's 15 minutes in the settings, and the save keeps them.
             Tap("SportsView/create/right/btn_set");
             Tap("SportsView/create/left/UIScrollView/UIGrid/selectPwd/select/grid/0");
             Tap("SportsView/create/left/btn_sure");
-            Assert.True(GameRun.Pump(() => string.IsNullOrEmpty(room.RoomPwd)));
+            Assert.True(GameRun.Pump(() => string.IsNullOrEmpty(room.RoomPwd) && room.GameTime == 15));
             other.Game.Send("joinBattleRoom", RoomPart.Text(room.RoomNum));
             Assert.Equal("room", other.Expect<StringData>("cbJoinRoom").data);
             other.Game.Send("acceptInvite", RoomPart.Text(room.RoomNum));
