@@ -95,12 +95,16 @@ public class SocialTests
             OpenRank("1", owner.Data.name);
             Assert.True(Touch("RankView/bottom/group/UIScrollView/UIGrid/0"));
             Assert.True(GameRun.Pump(() => Text("UserInformationView/Left/Panel/PanelHome/Lbl_Name") == owner.Data.name));
+            Assert.True(Touch("UserInformationView/Left/Grid/Skin"));
             Assert.True(Touch("UserInformationView/Left/Grid/Photo"));
             string praise = "UserInformationView/Left/Panel/PanelPhoto/Panel/Infor/Lbl_Praise";
             Assert.True(GameRun.Pump(() => Text("UserInformationView/Left/Panel/PanelPhoto/Panel/Infor/Lbl_Looked") == "1" && Text(praise) == "0"));
             Assert.True(Touch(praise));
             Assert.True(GameRun.Pump(() => Text(praise) == "1"));
             Assert.Equal(1, photo.likes);
+            // Back on the skin tab, each item still counts once: the default skin's value, 10.
+            Assert.True(Choose("UserInformationView/Left/Grid/Skin"));
+            Assert.Equal("Skin value: 10", Text("UserInformationView/Left/Panel/PanelSkin/Lbl_Value"));
             Assert.True(Touch("UserInformationView/Btn_Hide"));
             Assert.True(Touch("RankView/BtnClose"));
         }
