@@ -1,618 +1,471 @@
-using UnityEngine;
+using System;
 using System.Collections.Generic;
+using UnityEngine;
+using netData;
 
-public class ChaosResultView : IView
+public class ResultView : IView
 {
-	private GameObject m_kObj1;
-	private UILabel m_kTotalKill;
-	private UILabel m_kSKill;
-	private UILabel m_kRank;
+    private UILabel m_kRank;
+    private UISprite m_kRankBk;
+    private UILabel m_kExp;
+    private UILabel m_kGold;
+    private UISprite m_kSex;
+    private UILabel m_kLv;
+    private UILabel m_kKill;
+    private UILabel m_kTotalKill;
+    private UILabel m_kLength;
+    private UILabel m_kBigestLength;
+    private UITexture m_kHead;
+    private UISprite m_kExpBar;
 
-	public override EscapeState OnEscape ()
-	{
-		return EscapeState.Wait;
-	}
-	
-	/// <summary>
-	/// Only page "1" is used here. Confirm hides this view and then opens ResultView.
-	/// </summary>
-	protected override void Init ()
-	{
-		m_kObj1 = GetChild("1");
-		GameObject go = GetChild("1/Confirm");
-		UIEventListener.Get(go).onClick += CloseView;
+    private UIGrid m_kOtherGrid;
+    private GameObject m_kRankItemObj;
+    private List<RankItem> m_kOtherRanks = new List<RankItem>();
+    private UIGrid m_kOtherGrid2;
+    private GameObject m_kInfoItemObj;
+    private List<InfoItem> m_kOtherInfos = new List<InfoItem>();
+    
+    /// <summary>
+    /// Shared result payload for this screen; OnShow does nothing while it is null, so it must be
+    /// assigned before the view is shown.
+    /// </summary>
+    public static OverInfoData kOverData;
+    /// <summary>
+    /// Player's final length, kept after OnShow so the Share button can put it in the normal-mode
+    /// share text.
+    /// </summary>
+    private int length;
+    /// <summary>
+    /// One row of the ranking list, cloned from the template item and reused between showings.
+    /// </summary>
+    private class RankItem : IGroup
+    {
+        private UILabel m_kRank;
+        private UISprite m_kRankSp;
+        private UITexture m_kHead;
+        private UILabel m_kName;
+        private UILabel m_kTotalKill;
+        private UILabel m_kKill;
+        private UILabel m_kLength;
+        private GameObject m_kBk;
+        private UISprite m_kSex;
 
-		m_kRank = GetChild<UILabel>("1/Rank/Value");
-		m_kTotalKill = GetChild<UILabel>("1/TotalKill/Value");
-		m_kSKill = GetChild<UILabel>("1/SKill/Value");
-	}
+        protected override void Init()
+        {
+            m_kRank = this.GetChild<UILabel>("Rank");
+            m_kRankSp = this.GetChild<UISprite>("RankSp");
+            m_kHead = this.GetChild<UITexture>("Head");
+            m_kName = this.GetChild<UILabel>("Name");
+            m_kTotalKill = this.GetChild<UILabel>("TotalKillTitle");
+            m_kKill = this.GetChild<UILabel>("KillTitle");
+            m_kLength = this.GetChild<UILabel>("LengthTitle");
+            m_kBk = this.GetChild("Bk");
+            m_kSex = this.GetChild<UISprite>("Sex");
+        }
 
-	protected override void OnShow ()
-	{
-		m_kObj1.SetActive(true);
-		// This reads ResultView.kOverData, which must be set before the view is shown.
-		m_kRank.text = ResultView.kOverData.myInfo.myRank.ToString();
-		m_kTotalKill.text = ResultView.kOverData.myInfo.killTotal.ToString();
-		m_kSKill.text = ResultView.kOverData.myInfo.serialKill.ToString();
-	}
-	
-	private void CloseView(GameObject go)
-	{
-		Hide();
-		GUIManager.Instance.ShowView<ResultView>();
-	}
-}
+        /// <summary>
+        /// Ranks 1 to 3 show a medal sprite and hide the text label; any other rank shows the
+        /// "RankC" text instead.
+        /// </summary>
+        public void SetInfo(int rank, string headURL, string name,  int totalKill, int kill, int length, int sex)
+        {
+            // Both rank widgets are hidden first so a reused row never keeps the medal or label
+            // from its previous rank.
+            m_kRankSp.gameObject.SetActive(false);
+            m_kRank.gameObject.SetActive(false);
+            if (rank == 1)
+            {
+                m_kRankSp.gameObject.SetActive(true);
+                m_kRankSp.spriteName = "icon_BIG_top1";
+                m_kRankSp.MakePixelPerfect();
+            }
+            else if (rank == 2)
+            {
+                m_kRankSp.gameObject.SetActive(true);
+                m_kRankSp.spriteName = "icon_BIG_top2";
+                m_kRankSp.MakePixelPerfect();
+            }
+            else if (rank == 3)
+            {
+                m_kRankSp.gameObject.SetActive(true);
+                m_kRankSp.spriteName = "icon_BIG_top3";
+                m_kRankSp.MakePixelPerfect();
+            }
+            else
+            {
+                m_kRank.gameObject.SetActive(true);
+                m_kRank.text = UIHelper.GetLanguageText("RankC", rank.ToString());
+            }
 
-//排位模式
-public class RankResultView : IView
-{
-	private GameObject m_kObj1;
-	private GameObject m_kObj2;
-	
-	private UILabel m_kTotalKill;
-	private UILabel m_kSKill;
-	private UILabel m_kRank;
+            UIHelper.SetRoundPhotoByUrl(m_kHead, headURL);
+            m_kName.text = name;
+            m_kTotalKill.text = UIHelper.GetLanguageText("KillNum", totalKill);
+            m_kKill.text = UIHelper.GetLanguageText("MultiKill", kill);
+            m_kLength.text = UIHelper.GetLanguageText("Length", length) + DataManager.Instance.LanguageContainer.GetText("Meter");
 
-	private UISprite m_kRankSp;
-	private UISprite m_kRank1;
-	private UISprite m_kRank2;
-	private UISlider m_kScSlider;
-	private UILabel m_kScLab;
-	private GameObject m_kObjExpT;
+            m_kBk.SetActive(true);
+            // Sex 1 and 2 pick an icon; any other value hides the icon. It is never re-enabled
+            // here, so a reused row that once hid it stays hidden.
+            if (sex == 1)
+            {
+                m_kSex.spriteName = "icon_nanxing";
+                m_kSex.MakePixelPerfect();
+            }
+            else if (sex == 2)
+            {
+                m_kSex.spriteName = "icon_nvxing";
+                m_kSex.MakePixelPerfect();
+            }
+            else
+            {
+                m_kSex.gameObject.SetActive(false);
+            }
+        }
+    }
+    /// <summary>
+    /// One rivalry row: how often the player killed this opponent and was killed by them.
+    /// </summary>
+    private class InfoItem : IGroup
+    {
+        private UILabel m_kTitle;
+        private UITexture m_kHead;
+        private UILabel m_kName;
+        private UISprite m_kSex;
+        private UILabel m_kInfo1;
+        private UILabel m_kInfo2;
 
-	public override EscapeState OnEscape ()
-	{
-		return EscapeState.Wait;
-	}
+        protected override void Init()
+        {
+            m_kTitle = this.GetChild<UILabel>("Title");
+            m_kHead = this.GetChild<UITexture>("Head");
+            m_kName = this.GetChild<UILabel>("Name");
+            m_kSex = this.GetChild<UISprite>("Sex");
+            m_kInfo1 = this.GetChild<UILabel>("Info1");
+            m_kInfo2 = this.GetChild<UILabel>("Info2");
+        }
 
-	/// <summary>
-	/// The view has two pages. Page "1" holds the personal stats, and its Confirm button switches
-	/// to page "2", which holds the league progress and share buttons.
-	/// </summary>
-	protected override void Init ()
-	{
-		NeedUpdate = true;
-		m_kObj1 = GetChild("1");
-		GameObject go = GetChild("1/Confirm");
-		UIEventListener.Get(go).onClick += NextView;
+        /// <summary>
+        /// The title and info labels are cleared first and only written when kill or beKill is
+        /// positive; with both zero the row shows no title or info text.
+        /// </summary>
+        public void SetInfo( string headURL, string name, int sex, int kill, int beKill)
+        {
+            UIHelper.SetRoundPhotoByUrl(m_kHead, headURL);
+            m_kName.text = name;
 
-		m_kObj2 = GetChild("2");
-		go = GetChild("2/Confirm");
-		UIEventListener.Get(go).onClick += CloseView;
-		go = GetChild("2/Share");
-		UIEventListener.Get(go).onClick += Share;
+            if (sex == 1)
+            {
+                m_kSex.spriteName = "icon_nanxing";
+                m_kSex.MakePixelPerfect();
+            }
+            else if (sex == 2)
+            {
+                m_kSex.spriteName = "icon_nvxing";
+                m_kSex.MakePixelPerfect();
+            }
+            else
+            {
+                m_kSex.gameObject.SetActive(false);
+            }
 
-		m_kRank = GetChild<UILabel>("1/Rank/Value");
-		m_kTotalKill = GetChild<UILabel>("1/TotalKill/Value");
-		m_kSKill = GetChild<UILabel>("1/SKill/Value");
-		
-		m_kScSlider = GetChild<UISlider>("2/Exp");
-		m_kScLab = GetChild<UILabel>("2/Exp/LabExp");
-		m_kRankSp = GetChild<UISprite>("2/RankLevSp");
-		m_kRank1 = GetChild<UISprite>("2/RankLevSp/Rank1");
-		m_kRank2 = GetChild<UISprite>("2/RankLevSp/Rank2");
-		m_kObjExpT = GetChild("2/Exp/T");
-		
-		m_kObj1.SetActive(true);
-		m_kObj2.SetActive(false);
-	}
-	
-	protected override void OnShow ()
-	{
-		m_kObj1.SetActive(true);
-		m_kObj2.SetActive(false);
-		m_kRank.text = ResultView.kOverData.myInfo.myRank.ToString();
-		m_kTotalKill.text = ResultView.kOverData.myInfo.killTotal.ToString();
-		m_kSKill.text = ResultView.kOverData.myInfo.serialKill.ToString();
-		
-		// The displayed score is the stored score plus this match's gain. It is used both for the
-		// league tier lookup and for the progress bar.
-		int sc = GamePlayer.Instance.Score + ResultView.kOverData.score;
-		int dan = DataManager.Instance.RankDescContainer.GetDan(sc);
-		int expSc = 0;
-		RankDesc rk = DataManager.Instance.RankDescContainer.GetData(dan);
-		RankDesc nextrk = DataManager.Instance.RankDescContainer.GetData(dan + 1);
-		// At the top tier there is no next RankDesc. expSc stays 0, which selects the full-bar
-		// branch below and also avoids dividing by zero.
-		if (nextrk != null)
-		{
-			expSc = nextrk.m_integral;
-		}
-		
-		if(expSc == 0)
-		{
-			m_kScLab.text = sc.ToString();
-			m_kScSlider.value = 1;
-			m_kObjExpT.SetActive(false);
-		}
-		else
-		{
-			m_kScLab.text = sc.ToString() + "/" + expSc.ToString();
-			// The bar is the total score against the next tier's threshold, not progress within
-			// the current tier. For example, 1200 against 1500 gives 0.8.
-			m_kScSlider.value = sc * 1.0f / expSc;
-			m_kObjExpT.SetActive(m_kScSlider.value != 1);
-		}
-		
-		// rk is used without a null check, so GetDan must return a dan that has a RankDesc entry.
-		m_kRankSp.spriteName = rk.m_badge;
-		m_kRank1.spriteName = rk.m_rank;
-		m_kRank2.spriteName = rk.m_rankNumber;
-	}
+            m_kTitle.text = string.Empty;
+            m_kInfo1.text = string.Empty;
+            m_kInfo2.text = string.Empty;
+            if (kill > 0)
+            {
+                // With both counts positive the combined title is used and both info lines are
+                // filled; with kills only, Info2 stays empty.
+                if (beKill > 0)
+                {
+                    m_kTitle.text = UIHelper.GetLanguageText("KillAndBeKillTitle");
+                    m_kInfo2.text = UIHelper.GetLanguageText("BeKillInfo", beKill);
+                }
+                else
+                {
+                    m_kTitle.text = UIHelper.GetLanguageText("KillTitle");
+                }
+                m_kInfo1.text = UIHelper.GetLanguageText("KillInfo", kill);
+            }
+            else if (beKill > 0)
+            {
+                m_kTitle.text = UIHelper.GetLanguageText("BeKillTitle");
+                m_kInfo2.text = UIHelper.GetLanguageText("BeKillInfo", beKill);
+            }
+        }
+    }
 
-	public override void Update()
-	{
+    protected override void Init()
+    {
+        m_kRank = this.GetChild<UILabel>("SelfDetails/Rank/Label");
+        m_kRankBk = this.GetChild<UISprite>("SelfDetails/Rank");
+        m_kExp = this.GetChild<UILabel>("SelfDetails/ExpTitle");
+        m_kGold = this.GetChild<UILabel>("SelfDetails/GoldTitle/Gold");
+        m_kTotalKill = this.GetChild<UILabel>("SelfDetails/TotalKillTitle/TotalKill");
+        m_kSex = this.GetChild<UISprite>("SelfDetails/HeadBk/Sex");
+        m_kKill = this.GetChild<UILabel>("SelfDetails/KillTitle/Kill");
+        m_kLv = this.GetChild<UILabel>("SelfDetails/LvTitle/Lv");
+        m_kExpBar = this.GetChild<UISprite>("SelfDetails/ExpBk/Exp");
+        m_kHead = this.GetChild<UITexture>("SelfDetails/HeadBk/Head");
+        m_kLength = this.GetChild<UILabel>("SelfDetails/LengthTitle/Length");
+        m_kBigestLength = this.GetChild<UILabel>("SelfDetails/TotalLengthTitle/TotalLength");
 
-	}
-	
-	private void NextView(GameObject go)
-	{
-		m_kObj1.SetActive(false);
-		m_kObj2.SetActive(true);
-	}
+        m_kOtherGrid = this.GetChild<UIGrid>("OtherDetails/Scroll View/Grid");
+        m_kRankItemObj = this.GetChild("OtherDetails/Scroll View/Grid/Item");
+        m_kOtherGrid2 = this.GetChild<UIGrid>("OtherDetails2/Scroll View/Grid");
+        m_kInfoItemObj = this.GetChild("OtherDetails2/Scroll View/Grid/Item");
 
-	private void CloseView(GameObject go)
-	{
-		Hide();
-		GUIManager.Instance.ShowView<ResultView>();
-	}
-	
-	private void Share(GameObject go)
-	{
-		int sc = GamePlayer.Instance.Score + ResultView.kOverData.score;
-		BattlefieldDesc data = DataManager.Instance.BattlefieldDescContainer.GetData(BattleData.Instance().battleTempId);
-		if(data != null)
-		{
-			// The share template receives the score as {0} and the rank as {1}. {2} is filled with
-			// an empty string.
-			string content = string.Format(data.m_share3,
-			                                sc,
-			                                ResultView.kOverData.myInfo.myRank,
-			                                string.Empty);
-			ShareContent(content);                                
-		}
-	}
-	
-	/// <summary>
-	/// Builds one entry per social platform. The four platforms other than Weibo share the same
-	/// title, content and long URL.
-	/// </summary>
-	public void ShareContent(string content)
-	{
-		List<ShareContent> shareContentList = new List<ShareContent>();
-		ShareContent shareContent = new ShareContent();
-		shareContent.m_Platform = ESocialSharePlatform.Moments;
-		shareContent.m_ShareType = ESocialShareType.WebPage;
-		shareContent.title = UIHelper.GetLanguageText("ShareTap");
-		shareContent.content = content;
-		shareContent.webUrl = GamePlayer.Instance.ShareLongUrl;
-		shareContentList.Add(shareContent);
+        GameObject obj3 = this.GetChild("Again");
+        UIEventListener.Get(obj3).onClick += OnClick;
+        GameObject obj4 = this.GetChild("Share");
+        UIEventListener.Get(obj4).onClick += OnClick;
+        GameObject obj5 = this.GetChild("Back");
+        UIEventListener.Get(obj5).onClick += OnClick;
+        GameObject obj6 = this.GetChild("Back2");
+        UIEventListener.Get(obj6).onClick += OnClick;
 
-		shareContent = new ShareContent();
-		shareContent.m_Platform = ESocialSharePlatform.Wechat;
-		shareContent.m_ShareType = ESocialShareType.WebPage;
-		shareContent.title = UIHelper.GetLanguageText("ShareTap");
-		shareContent.content = content;
-		shareContent.webUrl = GamePlayer.Instance.ShareLongUrl;
-		shareContentList.Add(shareContent);		
+        // A spectator only gets Back2. Otherwise the battle UI type decides: Normal offers replay,
+        // share and back, and Arcade drops replay. Any other type leaves the prefab's default
+        // visibility.
+        if (CommonDefine.IsWatching)
+        {
+            obj3.SetActive(false);
+            obj4.SetActive(false);
+            obj5.SetActive(false);
+            obj6.SetActive(true);
+        }
+        else
+        {
+            if (BattleData.Instance().battleUIType == (int)UIType.Normal)
+            {
+                obj3.SetActive(true);
+                obj4.SetActive(true);
+                obj5.SetActive(true);
+                obj6.SetActive(false);
+            }
+            else if (BattleData.Instance().battleUIType == (int)UIType.Arcade)
+            {
+                obj3.SetActive(false);
+                obj4.SetActive(true);
+                obj5.SetActive(true);
+                obj6.SetActive(false);
+            }
+        }
+    }
 
-		shareContent = new ShareContent();
-		shareContent.m_Platform = ESocialSharePlatform.QQ;
-		shareContent.m_ShareType = ESocialShareType.WebPage;
-		shareContent.title = UIHelper.GetLanguageText("ShareTap");
-		shareContent.content = content;
-		shareContent.webUrl = GamePlayer.Instance.ShareLongUrl;
-		shareContentList.Add(shareContent);
-		
-		shareContent = new ShareContent();
-		shareContent.m_Platform = ESocialSharePlatform.QZone;
-		shareContent.m_ShareType = ESocialShareType.WebPage;
-		shareContent.title = UIHelper.GetLanguageText("ShareTap");
-		shareContent.content = content;
-		shareContent.webUrl = GamePlayer.Instance.ShareLongUrl;
-		shareContentList.Add(shareContent);
+    /// <summary>
+    /// Buttons are told apart by GameObject name, so renaming "Again", "Share", "Back" or "Back2"
+    /// in the prefab breaks the dispatch.
+    /// </summary>
+    private void OnClick(GameObject go)
+    {
+        if (go.name == "Again")
+        {
+            GameMain.Instance.GetGameState<GameBattle>().ReStartBattleAgain();
+        }
+        else if (go.name == "Share")
+        {
+            // The battle template id is checked against EBattlefield values. It also looks up the
+            // share template, so both must use the same numbering.
+            if (BattleData.Instance().battleTempId == (int)EBattlefield.Normal)
+            {
+                BattlefieldDesc desc = DataManager.Instance.BattlefieldDescContainer.GetData(BattleData.Instance().battleTempId);
+                if (desc != null)
+                {
+                    int rank = ResultView.kOverData.myInfo.myRank;
+                    // The share template gets length as {0}, rank as {1} and an empty {2}. For
+                    // example, length 120 and rank 3 fill the template as 120 and 3.
+                    string content = string.Format(desc.m_share, length, rank, string.Empty);
+                    ShareContent(content);
+                }
+            }
+            else if (BattleData.Instance().battleTempId == (int)EBattlefield.Endless)
+            {
+                BattlefieldDesc desc = DataManager.Instance.BattlefieldDescContainer.GetData(BattleData.Instance().battleTempId);
+                // Endless mode shares a score made of the player's stored score plus the score
+                // from this match, for example 500 + 80 = 580.
+                int fenshu = GamePlayer.Instance.Score + ResultView.kOverData.score;
+                string content = string.Format(desc.m_share, fenshu, ResultView.kOverData.myInfo.myRank, string.Empty);
+                ShareContent(content);
+            }
+        }
+        else if (go.name == "Back" || go.name == "Back2")
+        {
+            GameMain.Instance.GetGameState<GameBattle>().EndBattle();
+        }
+    }
 
-		shareContent = new ShareContent();
-		shareContent.m_Platform = ESocialSharePlatform.Weibo;
-		shareContent.m_ShareType = ESocialShareType.WebPage;
-		// The Weibo entry has no title or webUrl. Instead, the topic text and the short ShareUrl
-		// are placed inside the message body.
-		shareContent.content = DataManager.Instance.LanguageContainer.GetText("WeiboHuaTi") 
-			+ "  " + content + " " + GamePlayer.Instance.ShareUrl;
-		shareContentList.Add(shareContent);
-		
-		LogicEventDispatcher.Instance.SendLogicEventForce<ShareSocialView>(
-			LogicEventType.ShareContent, shareContentList.ToArray());
-	}
-}
+    /// <summary>
+    /// Sends one entry per platform. Every entry except Weibo shares a web page titled "ShareTap"
+    /// with the long URL. Weibo gets no title, and its text puts the topic tag first and the short
+    /// URL last.
+    /// </summary>
+    private void ShareContent(string content)
+    {
+        List<ShareContent> SocialContentList = new List<ShareContent>();
 
-public class ResultTeamView : IView
-{
-	public static netData.OverInfoData kOverData;
-	private int nSelfTeamRank;
-	private int nRTRank = 1;
-	private int nBTRank = 1;
-	private int nYTRank = 1;
-	
-	private int nRTSc = 0;
-	private int nBTSc = 0;
-	private int nYTSc = 0;
-	
-	private class TeamDetails:IGroup
-	{
-		private UILabel m_kRank;
-		private UISprite m_kRankSp;
-		private UILabel m_kLength;
-		private List<PlayerDetails> m_kPlayers = new List<PlayerDetails>();
-		/// <summary>
-		/// This must match the number of "Grid/1".."Grid/N" child slots in the prefab, because Init
-		/// builds one PlayerDetails per slot.
-		/// </summary>
-		private int nPlayerCount = 5;
+        ShareContent shareContent = new ShareContent();
+        shareContent.m_Platform = ESocialSharePlatform.Moments;
+        shareContent.m_ShareType = ESocialShareType.WebPage;
+        shareContent.title = UIHelper.GetLanguageText("ShareTap");
+        shareContent.content = content;
+        shareContent.webUrl = GamePlayer.Instance.ShareLongUrl;
+        SocialContentList.Add(shareContent);
 
-		protected override void Init()
-		{
-			m_kRank = GetChild<UILabel>("Rank/Rank");
-			m_kRankSp = GetChild<UISprite>("Rank/RankSp");
-			
-			m_kLength = GetChild<UILabel>("TeamLength");
-			
-			for(int i = 0; i < nPlayerCount; i++)
-			{
-				GameObject go = GetChild("Grid/" + (i + 1).ToString());
-				PlayerDetails pd = CreateGroup<PlayerDetails>(go);
-				m_kPlayers.Add(pd);
-			}
-		}
-		
-		public void SetTeamData(int tRank, int tSc, List<netData.RoomCharInfoData> players)
-		{
-			// Naming the team object by its rank lets the parent UIGrid, if it sorts by name,
-			// order the teams by rank when Reposition runs.
-			m_UIGameObj.name = tRank.ToString();
-			m_kRank.text = tRank.ToString();
-			if(tRank == 1)
-			{
-				m_kRankSp.spriteName = "icon_BIG_top1";
-			}
-			else if(tRank == 2)
-			{
-				m_kRankSp.spriteName = "icon_BIG_top2";
-			}
-			else
-			{
-				m_kRankSp.spriteName = "icon_BIG_top3";
-			}
-			
-			m_kLength.text = tSc.ToString();
-			
-			// Rows are filled in list order, and the slots above players.Count are cleared. A team
-			// with more than nPlayerCount players would index past m_kPlayers and throw.
-			for(int i = 0; i < players.Count; i++)
-			{
-				m_kPlayers[i].SetPlayerData(players[i], tSc);
-			}
-			
-			for(int i = players.Count; i < nPlayerCount; i++)
-			{
-				m_kPlayers[i].SetPlayerData(null, 0);
-			}
-		}
-		
-		private class PlayerDetails : IGroup
-		{
-			private netData.RoomCharInfoData data;
-			
-			private GameObject m_kBk1;
-			private GameObject m_kBk2;
-			private GameObject m_kKongQue;
-			private GameObject m_kDetails;
-			private UITexture m_kIcon;
-			private UILabel m_kName;
-			private UILabel m_kKilled;
-			private UILabel m_kKill;
-			private UILabel m_kTeamPer;
-			private UISlider m_kTeamPerSlider;
-			
-			private UISprite m_kSex;
-			
-			private GameObject m_kAddFriend;
+        shareContent = new ShareContent();
+        shareContent.m_Platform = ESocialSharePlatform.Wechat;
+        shareContent.m_ShareType = ESocialShareType.WebPage;
+        shareContent.title = UIHelper.GetLanguageText("ShareTap");
+        shareContent.content = content;
+        shareContent.webUrl = GamePlayer.Instance.ShareLongUrl;
+        SocialContentList.Add(shareContent);
 
-			private UILabel m_kGold;
-			private UILabel m_kExp;
-			
-			protected override void Init()
-			{
-				m_kBk1 = GetChild("Bk");
-				m_kBk2 = GetChild("Bk2");
-				m_kKongQue = GetChild("KongQue");
-				m_kDetails = GetChild("Details");
-				
-				m_kIcon = GetChild<UITexture>("Details/Head");
-				m_kName = GetChild<UILabel>("Details/Name");
-				m_kKilled = GetChild<UILabel>("Details/Killed");
-				m_kKill = GetChild<UILabel>("Details/Kill");
-				m_kTeamPer = GetChild<UILabel>("Details/Length");
-				m_kTeamPerSlider = GetChild<UISlider>("Details/LengthSlider");
+        shareContent = new ShareContent();
+        shareContent.m_Platform = ESocialSharePlatform.QZone;
+        shareContent.m_ShareType = ESocialShareType.WebPage;
+        shareContent.title = UIHelper.GetLanguageText("ShareTap");
+        shareContent.content = content;
+        shareContent.webUrl = GamePlayer.Instance.ShareLongUrl;
+        SocialContentList.Add(shareContent);
 
-				m_kSex = GetChild<UISprite>("Details/Sex");
-				
-				m_kAddFriend = GetChild("Details/AddFriend");
-				// The handler is assigned with "=" rather than "+=", so it replaces any earlier
-				// handler instead of stacking a duplicate.
-				UIEventListener.Get(m_kAddFriend).onClick = AddFriend;
-				
-				m_kGold = GetChild<UILabel>("Details/Glod");
-				m_kExp = GetChild<UILabel>("Details/Exp");
-			}
-			
-			public void SetPlayerData(netData.RoomCharInfoData data, int teamSc)
-			{
-				this.data = data;
-				if(data == null)
-				{
-					m_kDetails.SetActive(false);
-					m_kKongQue.SetActive(true);
-					m_kBk2.SetActive(false);
-					m_kBk1.SetActive(true);
-				}
-				else
-				{
-					m_kDetails.SetActive(true);
-					m_kKongQue.SetActive(false);
-					UIHelper.SetRoundPhotoByUrl(m_kIcon, data.resCode);
-					m_kName.text = data.name;
-					m_kKilled.text = data.killedTotal.ToString();
-					m_kKill.text = data.killTotal.ToString();
-					// Each member's share is their foodLength over the team total summed in
-					// OnShow. A team with players but a zero total divides by zero, and the float
-					// result then becomes NaN or infinity in the label and slider.
-					float per = data.foodLength * 1.0f / teamSc;
-					// This truncates to one decimal place without rounding: per 0.4567 gives 456,
-					// which becomes 45.6, so the label reads "45.6%".
-					m_kTeamPer.text = ((int)(per * 1000) * 1.0f / 10) + "%";
-					m_kTeamPerSlider.value = per;
-					
-					if(data.sex == 1)
-					{
-						m_kSex.spriteName = "icon_nanxing";
-						m_kSex.MakePixelPerfect();
-					}
-					else if(data.sex == 2)
-					{
-						m_kSex.spriteName = "icon_nvxing";
-						m_kSex.MakePixelPerfect();
-					}
-					else
-					{
-						m_kSex.spriteName = string.Empty;
-					}
-					
-					// The local player's row is found by matching rank rather than character id,
-					// so it only works while ranks in rankList are unique.
-					if(data.myRank == ResultTeamView.kOverData.myInfo.myRank)
-					{
-						m_kBk2.SetActive(true);
-						m_kBk1.SetActive(false);
-						m_kAddFriend.SetActive(false);
-						m_kGold.gameObject.SetActive(true);
-						m_kExp.gameObject.SetActive(true);
-						m_kGold.text = "+" + ResultTeamView.kOverData.money;								
-						m_kExp.text = "+" + ResultTeamView.kOverData.exp;
-					}
-					else
-					{
-						m_kGold.gameObject.SetActive(false);
-						m_kExp.gameObject.SetActive(false);
-					}					
-				}
-			}
-			
-			private void AddFriend(GameObject go)
-			{
-				// Empty slots clear data, so clicking in an empty slot sends nothing.
-				if(data != null)
-				{
-					NetLogicManager.Instance.GetNetLogic<PlayerNetLogic>().SendAddAttention(data.cid);
-				}
-			}
-		}
-	}
-	
-	private GameObject m_kRankTitle1;
-	private GameObject m_kRankTitle2;
-	private GameObject m_kRankTitle3;
-	
-	private TeamDetails m_kRt;
-	private TeamDetails m_kBt;
-	private TeamDetails m_kYt;
-	
-	private UIGrid m_kGrid;	
+        shareContent = new ShareContent();
+        shareContent.m_Platform = ESocialSharePlatform.QQ;
+        shareContent.m_ShareType = ESocialShareType.WebPage;
+        shareContent.title = UIHelper.GetLanguageText("ShareTap");
+        shareContent.content = content;
+        shareContent.webUrl = GamePlayer.Instance.ShareLongUrl;
+        SocialContentList.Add(shareContent);
 
-	public override EscapeState OnEscape ()
-	{
-		return EscapeState.Wait;
-	}
+        shareContent = new ShareContent();
+        shareContent.m_Platform = ESocialSharePlatform.Weibo;
+        shareContent.m_ShareType = ESocialShareType.WebPage;
+        shareContent.content = DataManager.Instance.LanguageContainer.GetText("WeiboHuaTi") + "  " + content + " " + GamePlayer.Instance.ShareUrl;
+        SocialContentList.Add(shareContent);
 
-	protected override void Init ()
-	{
-		m_kRankTitle1 = GetChild("Bk1/1");
-		m_kRankTitle2 = GetChild("Bk1/2");
-		m_kRankTitle3 = GetChild("Bk1/3");
-		
-		GameObject go = GetChild("Share");
-		UIEventListener.Get(go).onClick = ShareResult;
-		
-		go = GetChild("Back");
-		UIEventListener.Get(go).onClick = Close;
+        LogicEventDispatcher.Instance.SendLogicEventForce<ShareSocialView>(LogicEventType.ShareContent, SocialContentList.ToArray());
+    }
 
-		m_kRt = CreateGroup<TeamDetails>(GetChild("Details/Scroll View/Grid/RTeam"));
-		m_kBt = CreateGroup<TeamDetails>(GetChild("Details/Scroll View/Grid/BTeam"));
-		m_kYt = CreateGroup<TeamDetails>(GetChild("Details/Scroll View/Grid/YTeam"));
-		
-		m_kGrid = GetChild<UIGrid>("Details/Scroll View/Grid");
-	}
+    /// <summary>
+    /// Escape is held back while this screen is up, so the player has to leave through a button.
+    /// </summary>
+    public override EscapeState OnEscape()
+    {
+        return EscapeState.Wait;
+    }
 
-	protected override void OnShow ()
-	{
-		// Without over data nothing is refreshed, and the board keeps whatever it showed last
-		// time.
-		if(kOverData != null)
-		{
-			// Any team missing from teamRank keeps 3 and gets the third-place badge. nSelfTeamRank
-			// is not reset, so if our team is absent it keeps the value from an earlier show.
-			nRTRank = 3;
-			nBTRank = 3;
-			nYTRank = 3;
-			nRTSc = 0;
-			nBTSc = 0;
-			nYTSc = 0;
-			//团队排名
-			for(int i = 0; i < kOverData.teamRank.Count; i++)
-			{
-				if(kOverData.teamRank[i] == BattleData.Instance().battleTeamId)
-				{
-					// The rank is the 1-based position in teamRank, so the list must be ordered
-					// best team first.
-					nSelfTeamRank = i + 1;					
-				}
-				
-				if(kOverData.teamRank[i] == (int)ETeamId.Red)
-				{
-					nRTRank = i + 1;					
-				}	
-				if(kOverData.teamRank[i] == (int)ETeamId.Blue)
-				{
-					nBTRank = i + 1;					
-				}	
-				if(kOverData.teamRank[i] == (int)ETeamId.Yellow)
-				{
-					nYTRank = i + 1;					
-				}					
-			}
-			
-			if(nSelfTeamRank == 1)
-			{
-				m_kRankTitle1.SetActive(true);
-				m_kRankTitle2.SetActive(false);
-				m_kRankTitle3.SetActive(false);
-			}
-			else if(nSelfTeamRank == 2)
-			{
-				m_kRankTitle1.SetActive(false);
-				m_kRankTitle2.SetActive(true);
-				m_kRankTitle3.SetActive(false);
-			}
-			else if(nSelfTeamRank == 3)
-			{
-				m_kRankTitle1.SetActive(false);
-				m_kRankTitle2.SetActive(false);
-				m_kRankTitle3.SetActive(true);
-			}
-			
-			List<netData.RoomCharInfoData> rtPlayer = new List<netData.RoomCharInfoData>();
-			List<netData.RoomCharInfoData> btPlayer = new List<netData.RoomCharInfoData>();
-			List<netData.RoomCharInfoData> ytPlayer = new List<netData.RoomCharInfoData>();
-			
-			for(int i = 0; i < kOverData.rankList.Count; i++)
-			{
-				netData.RoomCharInfoData data = kOverData.rankList[i];
-				if(data.teamId == (int)ETeamId.Red)
-				{
-					// These totals are instance fields that are reset to zero above, so each
-					// OnShow sums only this match's lengths.
-					nRTSc += data.foodLength;					
-					rtPlayer.Add(data);
-				}
-				else if(data.teamId == (int)ETeamId.Blue)
-				{
-					nBTSc += data.foodLength;
-					btPlayer.Add(data);					
-				}
-				else if(data.teamId == (int)ETeamId.Yellow)
-				{
-					nYTSc += data.foodLength;
-					ytPlayer.Add(data);					
-				}
-			}
-			
-			m_kRt.SetTeamData(nRTRank, nRTSc, rtPlayer);
-			m_kBt.SetTeamData(nBTRank, nBTSc, btPlayer);
-			m_kYt.SetTeamData(nYTRank, nYTSc, ytPlayer);
-			
-			// The grid is repositioned after every team has been renamed, so its layout reflects
-			// the new ranks.
-			m_kGrid.Reposition();
-		}
-	}
-	
-	private void ShareResult(GameObject go)
-	{
-		// Team mode shares the local player's foodLength and the team rank, using the Multiple
-		// battlefield template.
-		int sc = kOverData.myInfo.foodLength;
-		BattlefieldDesc data = DataManager.Instance.BattlefieldDescContainer.GetData((int)EBattlefield.Multiple);
-		if(data != null)
-		{
-			string content = string.Format(data.m_share,
-			                                sc,
-			                               nSelfTeamRank,
-			                                string.Empty);
-			ShareContent(content);                                
-		}
-	}
-	
-	public void ShareContent(string content)
-	{
-		List<ShareContent> shareContentList = new List<ShareContent>();
-		ShareContent shareContent = new ShareContent();
-		shareContent.m_Platform = ESocialSharePlatform.Moments;
-		shareContent.m_ShareType = ESocialShareType.WebPage;
-		shareContent.title = UIHelper.GetLanguageText("ShareTap");
-		shareContent.content = content;
-		shareContent.webUrl = GamePlayer.Instance.ShareLongUrl;
-		shareContentList.Add(shareContent);
+    protected override void OnShow()
+    {
+        // Debug-only size estimates: 32 bytes per added food and 8 per removed, for example 100
+        // adds log 3200.
+        Debuger.Log("Add Food Data Size : " + 32 * BattleData.Instance().totalAddFoodCount);
+        Debuger.Log("Del Food Data Size : " + 8 * BattleData.Instance().totalDelFoodCount);
 
-		shareContent = new ShareContent();
-		shareContent.m_Platform = ESocialSharePlatform.Wechat;
-		shareContent.m_ShareType = ESocialShareType.WebPage;
-		shareContent.title = UIHelper.GetLanguageText("ShareTap");
-		shareContent.content = content;
-		shareContent.webUrl = GamePlayer.Instance.ShareLongUrl;
-		shareContentList.Add(shareContent);		
+        if (kOverData != null)
+        {
+            if (kOverData.myInfo.myRank == 1)
+            {
+                m_kRankBk.spriteName = "icon_BIG_top1";
+            }
+            else if (kOverData.myInfo.myRank == 2)
+            {
+                m_kRankBk.spriteName = "icon_BIG_top2";
+            }
+            else if (kOverData.myInfo.myRank == 3)
+            {
+                m_kRankBk.spriteName = "icon_BIG_top3";
+            }
+            else
+            {
+                // Outside the top three the rank background sprite is cleared, leaving only the
+                // text rank.
+                m_kRankBk.spriteName = string.Empty;
+            }
+            m_kRank.text = UIHelper.GetLanguageText("RankC", kOverData.myInfo.myRank.ToString());
+            
+            m_kExp.text = UIHelper.GetLanguageText("GetExp", kOverData.exp);
+            m_kGold.text = "+" + kOverData.money;
 
-		shareContent = new ShareContent();
-		shareContent.m_Platform = ESocialSharePlatform.QQ;
-		shareContent.m_ShareType = ESocialShareType.WebPage;
-		shareContent.title = UIHelper.GetLanguageText("ShareTap");
-		shareContent.content = content;
-		shareContent.webUrl = GamePlayer.Instance.ShareLongUrl;
-		shareContentList.Add(shareContent);
-		
-		shareContent = new ShareContent();
-		shareContent.m_Platform = ESocialSharePlatform.QZone;
-		shareContent.m_ShareType = ESocialShareType.WebPage;
-		shareContent.title = UIHelper.GetLanguageText("ShareTap");
-		shareContent.content = content;
-		shareContent.webUrl = GamePlayer.Instance.ShareLongUrl;
-		shareContentList.Add(shareContent);
+            if (kOverData.myInfo.sex == 1)
+            {
+                m_kSex.spriteName = "icon_nanxing";
+                m_kSex.MakePixelPerfect();
+            }
+            else if (kOverData.myInfo.sex == 2)
+            {
+                m_kSex.spriteName = "icon_nvxing";
+                m_kSex.MakePixelPerfect();
+            }
+            else
+            {
+                m_kSex.spriteName = string.Empty;
+            }
+            
+            m_kTotalKill.text = kOverData.myInfo.killTotal.ToString();
+            m_kKill.text = kOverData.myInfo.serialKill.ToString();
+            length = kOverData.myInfo.foodLength;
+            m_kLength.text = length.ToString() + DataManager.Instance.LanguageContainer.GetText("Meter");
+            m_kBigestLength.text = kOverData.myInfo.foodMaxLength.ToString() + DataManager.Instance.LanguageContainer.GetText("Meter");
+            m_kLv.text = kOverData.myInfo.lv.ToString();
+            // The experience bar is always drawn full here; the exp gained is only shown as text.
+            m_kExpBar.fillAmount = 1;
+            UIHelper.SetRoundPhotoByUrl(m_kHead, kOverData.myInfo.resCode);
 
-		shareContent = new ShareContent();
-		shareContent.m_Platform = ESocialSharePlatform.Weibo;
-		shareContent.m_ShareType = ESocialShareType.WebPage;
-		shareContent.content = DataManager.Instance.LanguageContainer.GetText("WeiboHuaTi") 
-			+ "  " + content + " " + GamePlayer.Instance.ShareUrl;
-		shareContentList.Add(shareContent);
-		
-		LogicEventDispatcher.Instance.SendLogicEventForce<ShareSocialView>(
-			LogicEventType.ShareContent, shareContentList.ToArray());
-	}
-	
-	/// <summary>
-	/// Back ends the whole battle state rather than just hiding this view.
-	/// </summary>
-	private void Close(GameObject go)
-	{
-		GameMain.Instance.GetGameState<GameBattle>().EndBattle();
-	}
+            // Rows are reused by index and new ones are cloned only when the list grows; extra
+            // rows are hidden. With an empty list nothing is hidden, so rows from a previous
+            // showing stay visible.
+            if (kOverData.rankList.Count > 0)
+            {
+                for (int i = 0; i < kOverData.rankList.Count; i++)
+                {
+                    RoomCharInfoData tempData = kOverData.rankList[i];
+                    RankItem temp;
+                    if (i >= m_kOtherRanks.Count)
+                    {
+                        temp = CloneGroup<RankItem>(m_kRankItemObj);
+                        m_kOtherRanks.Add(temp);
+                    }
+                    else
+                    {
+                        temp = m_kOtherRanks[i];
+                    }
+                    temp.SetInfo(tempData.myRank, tempData.resCode, tempData.name, tempData.killTotal, tempData.serialKill, tempData.foodLength, tempData.sex);
+                    temp.Show();
+                }
+
+                for (int i = kOverData.rankList.Count; i < m_kOtherRanks.Count; i++)
+                {
+                    m_kOtherRanks[i].Hide();
+                }
+            }
+
+            // Reposition runs after the rows are toggled so the grid lays out only the active
+            // ones.
+            m_kOtherGrid.Reposition();
+
+            if (kOverData.enemyList.Count > 0)
+            {
+                for (int i = 0; i < kOverData.enemyList.Count; i++)
+                {
+                    OverEnemyInfoData tempData = kOverData.enemyList[i];
+                    InfoItem temp;
+                    if (i >= m_kOtherInfos.Count)
+                    {
+                        temp = CloneGroup<InfoItem>(m_kInfoItemObj);
+                        m_kOtherInfos.Add(temp);
+                    }
+                    else
+                    {
+                        temp = m_kOtherInfos[i];
+                    }
+                    temp.SetInfo(tempData.resCode, tempData.name, tempData.sex, tempData.killCnt, tempData.killedCnt);
+                    temp.Show();
+                }
+            }
+            for (int i = kOverData.enemyList.Count; i < m_kOtherInfos.Count; i++)
+            {
+                m_kOtherInfos[i].Hide();
+            }
+
+            m_kOtherGrid2.Reposition();
+        }
+    }
 }
