@@ -10,10 +10,3 @@ public enum MailIconType
     Money,
     Prop,
 }
-
-
-public enum PopShowType
-{
-    None,
-    Award_Get,
-}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public enum PopShowType
+{
+    None,
+    Award_Get,
+}
