@@ -45,19 +45,19 @@ public class AccountManager
 		{
 			'|'
 		});
-		foreach (string text2 in array)
+		foreach (string entry in array)
 		{
-			string[] array3 = text2.Split(new char[]
+			string[] fields = entry.Split(new char[]
 			{
 				'#'
 			});
-			if (array3.Length > 1)
+			if (fields.Length > 1)
 			{
-				string strValue = XmlHelper.GetStrValue(text2, 2);
-				if (strValue != GamePlayer.ClientUniqueUserId)
+				string deviceId = XmlHelper.GetStrValue(entry, 2);
+				if (deviceId != GamePlayer.ClientUniqueUserId)
 				{
-					string strValue2 = XmlHelper.GetStrValue(text2, 1);
-					if (strValue2 == account)
+					string name = XmlHelper.GetStrValue(entry, 1);
+					if (name == account)
 					{
 						return false;
 					}
@@ -100,11 +100,11 @@ public class AccountManager
 			for (int i = 0; i < array.Length; i++)
 			{
 				string node = array[i];
-				string[] array3 = node.Split(new char[]
+				string[] fields = node.Split(new char[]
 				{
 					'#'
 				});
-				if (array3.Length == 2)
+				if (fields.Length == 2)
 				{
 					string strValue = XmlHelper.GetStrValue(node, 1);
 					if (strValue == oldMobile)
@@ -186,34 +186,34 @@ public class AccountManager
 	{
 		if (type == MobileRequestCDType.Bind)
 		{
-			long num = CommonHelper.ServerTimestamp - PlayerPrefsManager.Instance.GetBindMobileTime();
-			if (num < 60L)
+			long elapsed = CommonHelper.ServerTimestamp - PlayerPrefsManager.Instance.GetBindMobileTime();
+			if (elapsed < 60L)
 			{
-				return 60L - num;
+				return 60L - elapsed;
 			}
 		}
 		else if (type == MobileRequestCDType.Login)
 		{
-			long num2 = CommonHelper.ServerTimestamp - PlayerPrefsManager.Instance.GetLoginMobileTime();
-			if (num2 < 60L)
+			long elapsed = CommonHelper.ServerTimestamp - PlayerPrefsManager.Instance.GetLoginMobileTime();
+			if (elapsed < 60L)
 			{
-				return 60L - num2;
+				return 60L - elapsed;
 			}
 		}
 		else if (type == MobileRequestCDType.Modify_New)
 		{
-			long num3 = CommonHelper.ServerTimestamp - PlayerPrefsManager.Instance.GetChangeMobileTime1();
-			if (num3 < 60L)
+			long elapsed = CommonHelper.ServerTimestamp - PlayerPrefsManager.Instance.GetChangeMobileTime1();
+			if (elapsed < 60L)
 			{
-				return 60L - num3;
+				return 60L - elapsed;
 			}
 		}
 		else if (type == MobileRequestCDType.Modify_Old)
 		{
-			long num4 = CommonHelper.ServerTimestamp - PlayerPrefsManager.Instance.GetChangeMobileTime2();
-			if (num4 < 60L)
+			long elapsed = CommonHelper.ServerTimestamp - PlayerPrefsManager.Instance.GetChangeMobileTime2();
+			if (elapsed < 60L)
 			{
-				return 60L - num4;
+				return 60L - elapsed;
 			}
 		}
 		return 0L;
@@ -221,10 +221,10 @@ public class AccountManager
 
 	public long GetRefreshRoomList()
 	{
-		long num = CommonHelper.ServerTimestamp - PlayerPrefsManager.Instance.GetRefreshRoomList();
-		if (num < 10L)
+		long elapsed = CommonHelper.ServerTimestamp - PlayerPrefsManager.Instance.GetRefreshRoomList();
+		if (elapsed < 10L)
 		{
-			return 10L - num;
+			return 10L - elapsed;
 		}
 		return 0L;
 	}
@@ -311,10 +311,10 @@ public class AccountManager
 			string text = hashtable["status"].ToString();
 			if (text == "success")
 			{
-				string text2 = hashtable["mobile"].ToString();
+				string mobile = hashtable["mobile"].ToString();
 				this.MsgChangeMobiletoken = hashtable["smstoken"].ToString();
-				this.MsgChangeMobilenum = text2;
-				if (text2 == AccountManager.MobilephoneNum)
+				this.MsgChangeMobilenum = mobile;
+				if (mobile == AccountManager.MobilephoneNum)
 				{
 					LogicEventDispatcher.Instance.SendLogicEvent(LogicEventType.MobilePhoneModifyHttpResponse1, new object[0]);
 				}

@@ -214,40 +214,40 @@ public class ResultView : IView
         m_kOtherGrid2 = this.GetChild<UIGrid>("OtherDetails2/Scroll View/Grid");
         m_kInfoItemObj = this.GetChild("OtherDetails2/Scroll View/Grid/Item");
 
-        GameObject obj3 = this.GetChild("Again");
-        UIEventListener.Get(obj3).onClick += OnClick;
-        GameObject obj4 = this.GetChild("Share");
-        UIEventListener.Get(obj4).onClick += OnClick;
-        GameObject obj5 = this.GetChild("Back");
-        UIEventListener.Get(obj5).onClick += OnClick;
-        GameObject obj6 = this.GetChild("Back2");
-        UIEventListener.Get(obj6).onClick += OnClick;
+        GameObject objAgain = this.GetChild("Again");
+        UIEventListener.Get(objAgain).onClick += OnClick;
+        GameObject objShare = this.GetChild("Share");
+        UIEventListener.Get(objShare).onClick += OnClick;
+        GameObject objBack = this.GetChild("Back");
+        UIEventListener.Get(objBack).onClick += OnClick;
+        GameObject objBack2 = this.GetChild("Back2");
+        UIEventListener.Get(objBack2).onClick += OnClick;
 
         // A spectator only gets Back2. Otherwise the battle UI type decides: Normal offers replay,
         // share and back, and Arcade drops replay. Any other type leaves the prefab's default
         // visibility.
         if (CommonDefine.IsWatching)
         {
-            obj3.SetActive(false);
-            obj4.SetActive(false);
-            obj5.SetActive(false);
-            obj6.SetActive(true);
+            objAgain.SetActive(false);
+            objShare.SetActive(false);
+            objBack.SetActive(false);
+            objBack2.SetActive(true);
         }
         else
         {
             if (BattleData.Instance().battleUIType == (int)UIType.Normal)
             {
-                obj3.SetActive(true);
-                obj4.SetActive(true);
-                obj5.SetActive(true);
-                obj6.SetActive(false);
+                objAgain.SetActive(true);
+                objShare.SetActive(true);
+                objBack.SetActive(true);
+                objBack2.SetActive(false);
             }
             else if (BattleData.Instance().battleUIType == (int)UIType.Arcade)
             {
-                obj3.SetActive(false);
-                obj4.SetActive(true);
-                obj5.SetActive(true);
-                obj6.SetActive(false);
+                objAgain.SetActive(false);
+                objShare.SetActive(true);
+                objBack.SetActive(true);
+                objBack2.SetActive(false);
             }
         }
     }
