@@ -1458,7 +1458,6 @@ public class UserInformationView : IView
             else
             {
                 m_LblLimitSkin.enabled = true;
-                m_LblLimitTime.enabled = true;
 
                 var data = GamePlayer.Instance.GetItemManager().GetItemByTempId(desc.m_id);
                 m_LblLimitTime.enabled = data != null;
