@@ -569,14 +569,11 @@ public class CreatRoom : IGroup
             {
                 // Rows from any earlier list are removed first, so a row is cloned for every
                 // player who is not already in the room.
-                if (i >= m_ObjDic.Count)
-                {
-                    GameRoomPlayer roomplay = CloneGroup<GameRoomPlayer>(m_ObjInvitePlayer);
-                    // Rows go through UpdatePlayer, so invite rows are named with a one-letter
-                    // prefix plus the uid, the same as member rows.
-                    roomplay.UpdatePlayer(list[i], m_PlayerGrid.transform,i);
-                    m_ObjDic.Add(roomplay.m_ObjPlayer, roomplay);
-                }
+                GameRoomPlayer roomplay = CloneGroup<GameRoomPlayer>(m_ObjInvitePlayer);
+                // Rows go through UpdatePlayer, so invite rows are named with a one-letter
+                // prefix plus the uid, the same as member rows.
+                roomplay.UpdatePlayer(list[i], m_PlayerGrid.transform,i);
+                m_ObjDic.Add(roomplay.m_ObjPlayer, roomplay);
             }            
         }
         m_PlayerGrid.Reposition();

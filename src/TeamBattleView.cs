@@ -155,12 +155,9 @@ public class TeamBattleView : IView
             {
                 // Rows from any earlier reply are removed first, so a row is cloned for every
                 // player in this list.
-                if (i >= m_ObjDic.Count)
-                {
-                    InvitePlayer player = CloneGroup<InvitePlayer>(m_ObjInvitePlayer);
-                    player.SetInfo(chars[i], m_PlayerGrid.transform);
-                    m_ObjDic.Add(player.m_ObjPlayer, player);
-                }
+                InvitePlayer player = CloneGroup<InvitePlayer>(m_ObjInvitePlayer);
+                player.SetInfo(chars[i], m_PlayerGrid.transform);
+                m_ObjDic.Add(player.m_ObjPlayer, player);
             }
             m_PlayerGrid.Reposition();
         }
