@@ -75,12 +75,17 @@ public class LobbyTests
         ServerChar me = Me();
         ActivityManager signs = GamePlayer.Instance.GetActivityManager();
         int today = DateTime.Now.Day;
-        string days = "/" + DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month);
+        // This month's rows of SignInConfig, as SignView shows them; today's names the purse
+        // (type 1 gems, 2 money) and the amount.
+        List<SignInDesc> month = DataManager.Instance.SignInDescContainer.GetListByMonth(DateTime.Now.Month);
+        string days = "/" + month.Count;
         TapFor("MainView/Btn_Sign", "0" + days);
-        long money = me.Data.money;
+        string award = month.Find(desc => desc.m_day == today).m_award;
+        Func<long> purse = XmlHelper.GetIntValue(award, 1) == 1 ? () => GamePlayer.Instance.Gold : () => GamePlayer.Instance.Money;
+        long held = purse();
         TapFor("SignView/sign", "PrizePopView");
         Assert.Contains("1" + days, Player.Look());
-        Assert.Equal(money + 100, GamePlayer.Instance.Money);
+        Assert.Equal(held + XmlHelper.GetIntValue(award, 2), purse());
         Assert.True(Player.Tap("PrizePopView/Sprite"));
         Assert.True(Player.Tap("SignView/close"));
         SignsData before = signs.m_SignData;
