@@ -76,7 +76,7 @@ public class RoomList : IGroup
     {
         if (package.EventType == LogicEventType.GetRoomList)
         {
-            ShowRoomList(GamePlayer.Instance.GetGameRoom().RoomList);
+            ShowRoomList(GamePlayer.Instance.GetGameRoom().RoomList, (int)package.EventObject[0]);
         }
         else if (package.EventType == LogicEventType.JoinRoomNeedPwd)
         {
@@ -124,7 +124,7 @@ public class RoomList : IGroup
     /// Cards are created lazily and kept; once there are more cards than rooms, the extra cards are
     /// hidden.
     /// </summary>
-    void ShowRoomList(System.Collections.Generic.List<BattleRoomData> list)
+    void ShowRoomList(System.Collections.Generic.List<BattleRoomData> list, int total)
     {
         m_LblRefreshTime.gameObject.SetActive(false);
         for (int i = 0; i < list.Count; i++)
@@ -149,9 +149,9 @@ public class RoomList : IGroup
                 m_UIRoomList[i].Hide();
             }
         }
-        // Page count comes from this page's length: 0 rooms gives 0 (shown as 1/1), 5 rooms gives
-        // 1, 8 rooms gives 1.
-        int nCount = Mathf.CeilToInt(list.Count * 1.0f / (8));
+        // Page count comes from the server's total of rooms, 8 to a page: 0 rooms gives 0 (shown as
+        // 1/1), 8 rooms give 1, 9 rooms give 2.
+        int nCount = Mathf.CeilToInt(total * 1.0f / (8));
         if (nCount == 0)
         {
             m_LblRoomPage.text = string.Format("{0}/{1}", 1, 1);
@@ -171,7 +171,7 @@ public class RoomList : IGroup
             m_Btnlast.isEnabled = true;
         }
 
-        // With nCount 0 or 1 this is always true, so Next stays disabled.
+        // On the last page, or with no rooms, Next is disabled.
         if (m_RoomCurPageIndex >= nCount - 1)
         {
             m_BtnNext.isEnabled = false;

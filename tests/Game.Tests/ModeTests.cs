@@ -41,6 +41,31 @@ public class ModeTests
         CloseModes();
     }
 
+    /// <summary>Nine rooms are more than the list's page of eight: the pages count from the
+    /// server's total, and Next reaches the second.</summary>
+    [Fact]
+    public void RoomListPagesThroughMoreRoomsThanOnePageHolds()
+    {
+        OpenMode("2");
+        System.Collections.Generic.List<TestClient> owners = new System.Collections.Generic.List<TestClient>();
+        for (int i = 0; i < 9; i++)
+        {
+            owners.Add(TestClient.LogIn());
+            owners[i].Game.Send("openBattleRoom", new IntData());
+            owners[i].Expect<IntoGameBattleRoome>("cbOpenBattleRoom");
+        }
+        Tap("SportsView/Select/btn_join");
+        System.Func<string> page = () => Player.Find("SportsView/Join/Label").GetComponent<UILabel>().text;
+        Assert.True(GameRun.Pump(() => page().StartsWith("1/") && page() != "1/1"), page());
+        Tap("SportsView/Join/btn_next");
+        Assert.True(GameRun.Pump(() => page().StartsWith("2/")), page());
+        Tap("SportsView/Join/Close");
+        Tap("SportsView/Select/btn_close");
+        Assert.True(GameRun.Pump(() => !Shown("SportsView")));
+        CloseModes();
+        owners.ForEach(owner => owner.Dispose());
+    }
+
     [Fact]
     public void RoomWithAPasswordLetsInWhoGivesItAndRefusesAWrongOneAndItsOwnerKicksAndHandsOver()
     {
