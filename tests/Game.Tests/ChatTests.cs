@@ -95,6 +95,14 @@ public class ChatTests
             Assert.True(Player.Type(Input, "hi back"));
             Assert.True(GameRun.Pump(() => Player.Look().Contains("     hi back")));
             Assert.Equal(GamePlayer.Instance.Uid, ExpectChat(other, "hi back").uid);
+
+            // A horn shows on the open public tab as it comes.
+            lock (GameRun.Server)
+            {
+                GameRun.Server.ByCid[other.Char.cid].AddItem(ChatPart.HornId, 1);
+            }
+            other.Game.Send("chat", Message(ChatType.HornType, "horn from the other"));
+            Assert.True(GameRun.Pump(() => Player.Look().Contains("horn from the other")));
             chat.Close();
         }
         CloseChat();
